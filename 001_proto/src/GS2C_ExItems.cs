@@ -1,0 +1,38 @@
+using System;
+using System.Collections.Generic;
+using ProtoBuf;
+
+namespace proto
+{
+    /// <summary>
+    /// Server reply to an exchange. ErrorCode is always written. Items holds GS2C_UpdateItemAttr
+    /// entries and may be empty.
+    /// </summary>
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"GS2C_ExItems")]
+    public class GS2C_ExItems : global::ProtoBuf.IExtensible
+    {
+        public GS2C_ExItems() {}
+        
+        private int _ErrorCode;
+        [global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"ErrorCode", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        public int ErrorCode
+        {
+            get { return _ErrorCode; }
+            set { _ErrorCode = value; }
+        }
+        /// <summary>
+        /// The list has no setter. Merging data into an existing reply appends to this list, so
+        /// clear it before reusing the object.
+        /// </summary>
+        private readonly global::System.Collections.Generic.List<GS2C_UpdateItemAttr> _Items = new global::System.Collections.Generic.List<GS2C_UpdateItemAttr>();
+        [global::ProtoBuf.ProtoMember(2, Name=@"Items", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        public global::System.Collections.Generic.List<GS2C_UpdateItemAttr> Items
+        {
+            get { return _Items; }
+        }
+      
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+          { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+/// <summary>
+/// Has no members, so attaching it only tags the object.
+/// </summary>
+public class T4MPartSC : MonoBehaviour 
+{
+
+}
