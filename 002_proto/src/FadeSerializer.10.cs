@@ -402,10 +402,10 @@ public sealed partial class FadeSerializer : TypeModel
         // AttackTypeEnum members cannot change them, and any value without a case here throws
         // rather than sending an undefined number.
         switch (AttackType) {
-            case AttackTypeEnum.Melee: ProtoWriter.WriteInt32(0, dest); break;
-            case AttackTypeEnum.Ranged: ProtoWriter.WriteInt32(1, dest); break;
-            case AttackTypeEnum.AreaAttack: ProtoWriter.WriteInt32(2, dest); break;
-            case AttackTypeEnum.MoveTower: ProtoWriter.WriteInt32(3, dest); break;
+            case AttackTypeEnum.ATTACK_COMMON: ProtoWriter.WriteInt32(0, dest); break;
+            case AttackTypeEnum.ATTACK_SKILL: ProtoWriter.WriteInt32(1, dest); break;
+            case AttackTypeEnum.ATTACK_PUNCTURE: ProtoWriter.WriteInt32(2, dest); break;
+            case AttackTypeEnum.ATTACK_ANTI: ProtoWriter.WriteInt32(3, dest); break;
             default: ProtoWriter.ThrowEnumException(dest, AttackType); break;
         }
         float AttackRange = obj.AttackRange;

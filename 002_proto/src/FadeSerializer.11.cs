@@ -79,19 +79,19 @@ public sealed partial class FadeSerializer : TypeModel {
 				value = source.ReadInt32();
 				if (value == 0)
 				{
-					attackType = AttackTypeEnum.Physics;
+					attackType = AttackTypeEnum.ATTACK_COMMON;
 				}
 				else if (value == 1)
 				{
-					attackType = AttackTypeEnum.Magic;
+					attackType = AttackTypeEnum.ATTACK_SKILL;
 				}
 				else if (value == 2)
 				{
-					attackType = AttackTypeEnum.Shield;
+					attackType = AttackTypeEnum.ATTACK_PUNCTURE;
 				}
 				else if (value == 3)
 				{
-					attackType = AttackTypeEnum.Spirit;
+					attackType = AttackTypeEnum.ATTACK_ANTI;
 				}
 				else
 				{
@@ -362,19 +362,19 @@ public sealed partial class FadeSerializer : TypeModel {
 	private static void Write(ChatLanguage value, ProtoWriter dest)
 	{
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-		if (value == ChatLanguage.SIMPLE)
+		if (value == ChatLanguage.Chinese)
 		{
 			ProtoWriter.WriteInt32(0, dest);
 		}
-		else if (value == ChatLanguage.TRADITIONAL)
+		else if (value == ChatLanguage.English)
 		{
 			ProtoWriter.WriteInt32(1, dest);
 		}
-		else if (value == ChatLanguage.JAPANESE)
+		else if (value == ChatLanguage.Japanese)
 		{
 			ProtoWriter.WriteInt32(2, dest);
 		}
-		else if (value == ChatLanguage.ENGLISH)
+		else if (value == ChatLanguage.Korean)
 		{
 			ProtoWriter.WriteInt32(3, dest);
 		}
@@ -393,16 +393,16 @@ public sealed partial class FadeSerializer : TypeModel {
 		switch (number)
 		{
 		case 0:
-			result = ChatLanguage.SIMPLE;
+			result = ChatLanguage.Chinese;
 			break;
 		case 1:
-			result = ChatLanguage.TRADITIONAL;
+			result = ChatLanguage.English;
 			break;
 		case 2:
-			result = ChatLanguage.JAPANESE;
+			result = ChatLanguage.Japanese;
 			break;
 		case 3:
-			result = ChatLanguage.ENGLISH;
+			result = ChatLanguage.Korean;
 			break;
 		default:
 			source.ThrowEnumException(typeof(ChatLanguage), number);
@@ -993,11 +993,11 @@ public sealed partial class FadeSerializer : TypeModel {
 	{
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		// auto_exit is 0 and self_exit is 1. The reader below relies on the same pair.
-		if (value == EndCopyResult.auto_exit)
+		if (value == EndCopyResult.ECOPY_RESULT_VICTORY)
 		{
 			ProtoWriter.WriteInt32(0, dest);
 		}
-		else if (value == EndCopyResult.self_exit)
+		else if (value == EndCopyResult.EndCopyResultLose)
 		{
 			ProtoWriter.WriteInt32(1, dest);
 		}
@@ -1016,10 +1016,10 @@ public sealed partial class FadeSerializer : TypeModel {
 		switch (number)
 		{
 		case 0:
-			result = EndCopyResult.auto_exit;
+			result = EndCopyResult.ECOPY_RESULT_VICTORY;
 			break;
 		case 1:
-			result = EndCopyResult.self_exit;
+			result = EndCopyResult.EndCopyResultLose;
 			break;
 		default:
 			source.ThrowEnumException(typeof(EndCopyResult), number);

@@ -10,7 +10,7 @@ namespace proto {
     private static void Write(EnemyAttr value, ProtoWriter dest) {
       // Only the exact type is accepted. A subclass throws here, because this method writes only
       // the fields declared on EnemyAttr.
-      if(value.GetType() != typeof(global::EnemyAttr)) TypeModel.ThrowUnexpectedSubtype(typeof(global::EnemyAttr), value.GetType());
+      if(value.GetType() != typeof(global::proto.EnemyAttr)) TypeModel.ThrowUnexpectedSubtype(typeof(global::proto.EnemyAttr), value.GetType());
       {
         CharAttr object__0 = value.BaseAttr;
         if(object__0 != null)
@@ -91,8 +91,8 @@ namespace proto {
         case 1: {
           // The instance is created on the first field seen. NoteObject registers it with the
           // reader before any nested read, so reference tracking sees it first.
-          if(value==null) { value = new global::EnemyAttr(); ProtoReader.NoteObject(value, source); }
-          CharAttr object__0 = ((global::EnemyAttr)value).BaseAttr;
+          if(value==null) { value = new global::proto.EnemyAttr(); ProtoReader.NoteObject(value, source); }
+          CharAttr object__0 = ((global::proto.EnemyAttr)value).BaseAttr;
           // StartSubItem limits the nested Read to the declared length, and EndSubItem checks that
           // the whole block was consumed.
           SubItemToken token__0 = ProtoReader.StartSubItem(source);
@@ -101,31 +101,31 @@ namespace proto {
           // returns non-null.
           object__0 = (CharAttr)Read(object__0, source);
           ProtoReader.EndSubItem(token__0, source);
-          if(object__0 != null) ((global::EnemyAttr)value).BaseAttr = (object__0);
+          if(object__0 != null) ((global::proto.EnemyAttr)value).BaseAttr = (object__0);
 	} break;
         case 2: {
           int field2Value;
-          if(value==null) { value = new global::EnemyAttr(); ProtoReader.NoteObject(value, source); }
+          if(value==null) { value = new global::proto.EnemyAttr(); ProtoReader.NoteObject(value, source); }
           field2Value = source.ReadInt32();
-          ((global::EnemyAttr)value).EarnExp = field2Value;
+          ((global::proto.EnemyAttr)value).EarnExp = field2Value;
 	} break;
         case 3: {
           int field3Value;
-          if(value==null) { value = new global::EnemyAttr(); ProtoReader.NoteObject(value, source); }
+          if(value==null) { value = new global::proto.EnemyAttr(); ProtoReader.NoteObject(value, source); }
           field3Value = source.ReadInt32();
-          ((global::EnemyAttr)value).EarnGold = field3Value;
+          ((global::proto.EnemyAttr)value).EarnGold = field3Value;
 	} break;
         case 4: {
           string val;
-          if(value==null) { value = new global::EnemyAttr(); ProtoReader.NoteObject(value, source); }
+          if(value==null) { value = new global::proto.EnemyAttr(); ProtoReader.NoteObject(value, source); }
           val = source.ReadString();
-          if(val != null) ((global::EnemyAttr)value).AIParam = (val);
-          ((global::EnemyAttr)value).AIParamSpecified = true;
+          if(val != null) ((global::proto.EnemyAttr)value).AIParam = (val);
+          ((global::proto.EnemyAttr)value).AIParamSpecified = true;
 	} break;
         case 5: {
           System.Collections.Generic.List<int> list;
-          if(value==null) { value = new global::EnemyAttr(); ProtoReader.NoteObject(value, source); }
-          list = ((global::EnemyAttr)value).DropItemsId;
+          if(value==null) { value = new global::proto.EnemyAttr(); ProtoReader.NoteObject(value, source); }
+          list = ((global::proto.EnemyAttr)value).DropItemsId;
           if(list == null) list = new System.Collections.Generic.List<int>();
           // This accepts both encodings of a repeated int field. Packed, the list [3, 300] is 2A
           // 03 03 AC 02: field 5 with wire type 2 gives 42 = 0x2A, then a length of 3. One by one,
@@ -157,7 +157,7 @@ namespace proto {
           }
 	} break;
         default: {
-          if(value==null) { value = new global::EnemyAttr(); ProtoReader.NoteObject(value, source); }
+          if(value==null) { value = new global::proto.EnemyAttr(); ProtoReader.NoteObject(value, source); }
           // Field numbers not handled above are stored on the object as extension data instead of
           // being dropped. This is what lets Write emit them again.
           source.AppendExtensionData((IExtensible)value);
@@ -165,7 +165,7 @@ namespace proto {
       }
       // An empty message has no fields, so the loop never runs. This line still returns a new
       // instance instead of null.
-      if (value == null) { value = new global::EnemyAttr(); ProtoReader.NoteObject(value, source); }
+      if (value == null) { value = new global::proto.EnemyAttr(); ProtoReader.NoteObject(value, source); }
       return value;
     }
     /// <summary>
@@ -173,17 +173,17 @@ namespace proto {
     /// written.
     /// </summary>
     private static void Write(EnemyData value, ProtoWriter dest) {
-      if(value.GetType() != typeof(global::EnemyData)) TypeModel.ThrowUnexpectedSubtype(typeof(global::EnemyData), value.GetType());
+      if(value.GetType() != typeof(global::proto.EnemyData)) TypeModel.ThrowUnexpectedSubtype(typeof(global::proto.EnemyData), value.GetType());
       {
-        System.Collections.Generic.List<global::EnemyAttr> list = value.List;
+        System.Collections.Generic.List<global::proto.EnemyAttr> list = value.List;
         if(list != null)
         {
-          System.Collections.Generic.List<global::EnemyAttr>.Enumerator enumerator =  list.GetEnumerator();
+          System.Collections.Generic.List<global::proto.EnemyAttr>.Enumerator enumerator =  list.GetEnumerator();
           try
           {
             while(enumerator.MoveNext())
             {
-              global::EnemyAttr item = enumerator.Current;
+              global::proto.EnemyAttr item = enumerator.Current;
               ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
               SubItemToken token__0 = ProtoWriter.StartSubItem(item, dest);
               Write(item, dest);
@@ -214,8 +214,8 @@ namespace proto {
       while ((fieldNumber = source.ReadFieldHeader()) > 0)
       switch(fieldNumber) {
         case 1: {
-          if(value==null) { value = new global::EnemyData(); ProtoReader.NoteObject(value, source); }
-          System.Collections.Generic.List<EnemyAttr> list = ((global::EnemyData)value).List;
+          if(value==null) { value = new global::proto.EnemyData(); ProtoReader.NoteObject(value, source); }
+          System.Collections.Generic.List<EnemyAttr> list = ((global::proto.EnemyData)value).List;
           if(list == null) list = new System.Collections.Generic.List<EnemyAttr>();
           {
             int field = source.FieldNumber;
@@ -238,23 +238,23 @@ namespace proto {
 	} break;
         case 2: {
           float field2Value;
-          if(value==null) { value = new global::EnemyData(); ProtoReader.NoteObject(value, source); }
+          if(value==null) { value = new global::proto.EnemyData(); ProtoReader.NoteObject(value, source); }
           field2Value = source.ReadSingle();
-          ((global::EnemyData)value).ComeOutTime = field2Value;
+          ((global::proto.EnemyData)value).ComeOutTime = field2Value;
 	} break;
         default: {
-          if(value==null) { value = new global::EnemyData(); ProtoReader.NoteObject(value, source); }
+          if(value==null) { value = new global::proto.EnemyData(); ProtoReader.NoteObject(value, source); }
           source.AppendExtensionData((IExtensible)value);
 	} break;
       }
-      if (value == null) { value = new global::EnemyData(); ProtoReader.NoteObject(value, source); }
+      if (value == null) { value = new global::proto.EnemyData(); ProtoReader.NoteObject(value, source); }
       return value;
     }
     /// <summary>
     /// HoldTime and DelayTime are always written, before the EnemyData entries.
     /// </summary>
     private static void Write(EnemyWave value, ProtoWriter dest) {
-      if(value.GetType() != typeof(global::EnemyWave)) TypeModel.ThrowUnexpectedSubtype(typeof(global::EnemyWave), value.GetType());
+      if(value.GetType() != typeof(global::proto.EnemyWave)) TypeModel.ThrowUnexpectedSubtype(typeof(global::proto.EnemyWave), value.GetType());
       {
         float num = value.HoldTime;
         ProtoWriter.WriteFieldHeader(1, WireType.Fixed32, dest);
@@ -266,15 +266,15 @@ namespace proto {
         ProtoWriter.WriteSingle(num, dest);
       }
       {
-        System.Collections.Generic.List<global::EnemyData> list = value.Enemies;
+        System.Collections.Generic.List<global::proto.EnemyData> list = value.Enemies;
         if(list != null)
         {
-          System.Collections.Generic.List<global::EnemyData>.Enumerator enumerator =  list.GetEnumerator();
+          System.Collections.Generic.List<global::proto.EnemyData>.Enumerator enumerator =  list.GetEnumerator();
           try
           {
             while(enumerator.MoveNext())
             {
-              global::EnemyData item = enumerator.Current;
+              global::proto.EnemyData item = enumerator.Current;
               ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
               SubItemToken token__0 = ProtoWriter.StartSubItem(item, dest);
               Write(item, dest);
@@ -299,20 +299,20 @@ namespace proto {
       switch(fieldNumber) {
         case 1: {
           float field;
-          if(value==null) { value = new global::EnemyWave(); ProtoReader.NoteObject(value, source); }
+          if(value==null) { value = new global::proto.EnemyWave(); ProtoReader.NoteObject(value, source); }
           field = source.ReadSingle();
-          ((global::EnemyWave)value).HoldTime = field;
+          ((global::proto.EnemyWave)value).HoldTime = field;
 	} break;
         case 2: {
           float field2;
-          if(value==null) { value = new global::EnemyWave(); ProtoReader.NoteObject(value, source); }
+          if(value==null) { value = new global::proto.EnemyWave(); ProtoReader.NoteObject(value, source); }
           field2 = source.ReadSingle();
-          ((global::EnemyWave)value).DelayTime = field2;
+          ((global::proto.EnemyWave)value).DelayTime = field2;
 	} break;
         case 3: {
           System.Collections.Generic.List<EnemyData> list;
-          if(value==null) { value = new global::EnemyWave(); ProtoReader.NoteObject(value, source); }
-          list = ((global::EnemyWave)value).Enemies;
+          if(value==null) { value = new global::proto.EnemyWave(); ProtoReader.NoteObject(value, source); }
+          list = ((global::proto.EnemyWave)value).Enemies;
           if(list == null) list = new System.Collections.Generic.List<EnemyData>();
           {
             int field3 = source.FieldNumber;
@@ -332,11 +332,11 @@ namespace proto {
           }
 	} break;
         default: {
-          if(value==null) { value = new global::EnemyWave(); ProtoReader.NoteObject(value, source); }
+          if(value==null) { value = new global::proto.EnemyWave(); ProtoReader.NoteObject(value, source); }
           source.AppendExtensionData((IExtensible)value);
 	} break;
       }
-      if (value == null) { value = new global::EnemyWave(); ProtoReader.NoteObject(value, source); }
+      if (value == null) { value = new global::proto.EnemyWave(); ProtoReader.NoteObject(value, source); }
       return value;
     }
     /// <summary>
@@ -344,7 +344,7 @@ namespace proto {
     /// method ties their lengths together.
     /// </summary>
     private static void Write(ExItem value, ProtoWriter dest) {
-      if(value.GetType() != typeof(global::ExItem)) TypeModel.ThrowUnexpectedSubtype(typeof(global::ExItem), value.GetType());
+      if(value.GetType() != typeof(global::proto.ExItem)) TypeModel.ThrowUnexpectedSubtype(typeof(global::proto.ExItem), value.GetType());
       {
         System.Collections.Generic.List<string> list = value.ItemId;
         if(list != null)
@@ -397,8 +397,8 @@ namespace proto {
       switch(fieldNumber) {
         case 1: {
           System.Collections.Generic.List<string> list;
-          if(value==null) { value = new global::ExItem(); ProtoReader.NoteObject(value, source); }
-          list = ((global::ExItem)value).ItemId;
+          if(value==null) { value = new global::proto.ExItem(); ProtoReader.NoteObject(value, source); }
+          list = ((global::proto.ExItem)value).ItemId;
           if(list == null) list = new System.Collections.Generic.List<string>();
           {
             int field = source.FieldNumber;
@@ -413,8 +413,8 @@ namespace proto {
 	} break;
         case 2: {
           System.Collections.Generic.List<int> list2;
-          if(value==null) { value = new global::ExItem(); ProtoReader.NoteObject(value, source); }
-          list2 = ((global::ExItem)value).ExchnageNum;
+          if(value==null) { value = new global::proto.ExItem(); ProtoReader.NoteObject(value, source); }
+          list2 = ((global::proto.ExItem)value).ExchnageNum;
           if(list2 == null) list2 = new System.Collections.Generic.List<int>();
           // Like DropItemsId, this field is decoded whether it arrives packed or one header per
           // value.
@@ -441,28 +441,28 @@ namespace proto {
           }
 	} break;
         default: {
-          if(value==null) { value = new global::ExItem(); ProtoReader.NoteObject(value, source); }
+          if(value==null) { value = new global::proto.ExItem(); ProtoReader.NoteObject(value, source); }
           source.AppendExtensionData((IExtensible)value);
 	} break;
       }
-      if (value == null) { value = new global::ExItem(); ProtoReader.NoteObject(value, source); }
+      if (value == null) { value = new global::proto.ExItem(); ProtoReader.NoteObject(value, source); }
       return value;
     }
     /// <summary>
     /// Gold is always written, after the list entries.
     /// </summary>
     private static void Write(ExItemsData value, ProtoWriter dest) {
-      if(value.GetType() != typeof(global::ExItemsData)) TypeModel.ThrowUnexpectedSubtype(typeof(global::ExItemsData), value.GetType());
+      if(value.GetType() != typeof(global::proto.ExItemsData)) TypeModel.ThrowUnexpectedSubtype(typeof(global::proto.ExItemsData), value.GetType());
       {
-        System.Collections.Generic.List<global::SkillLevel> list = value.ExItemList;
+        System.Collections.Generic.List<global::proto.SkillLevel> list = value.ExItemList;
         if(list != null)
         {
-          System.Collections.Generic.List<global::SkillLevel>.Enumerator enumerator =  list.GetEnumerator();
+          System.Collections.Generic.List<global::proto.SkillLevel>.Enumerator enumerator =  list.GetEnumerator();
           try
           {
             while(enumerator.MoveNext())
             {
-              global::SkillLevel item = enumerator.Current;
+              global::proto.SkillLevel item = enumerator.Current;
               // ExItemList holds SkillLevel records, and each one is written as a separate field 1
               // sub-message.
               ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
@@ -494,8 +494,8 @@ namespace proto {
       switch(fieldNumber) {
         case 1: {
           System.Collections.Generic.List<SkillLevel> list;
-          if(value==null) { value = new global::ExItemsData(); ProtoReader.NoteObject(value, source); }
-          list = ((global::ExItemsData)value).ExItemList;
+          if(value==null) { value = new global::proto.ExItemsData(); ProtoReader.NoteObject(value, source); }
+          list = ((global::proto.ExItemsData)value).ExItemList;
           if(list == null) list = new System.Collections.Generic.List<SkillLevel>();
           {
             int field = source.FieldNumber;
@@ -516,16 +516,16 @@ namespace proto {
 	} break;
         case 2: {
           int field2;
-          if(value==null) { value = new global::ExItemsData(); ProtoReader.NoteObject(value, source); }
+          if(value==null) { value = new global::proto.ExItemsData(); ProtoReader.NoteObject(value, source); }
           field2 = source.ReadInt32();
-          ((global::ExItemsData)value).Gold = field2;
+          ((global::proto.ExItemsData)value).Gold = field2;
 	} break;
         default: {
-          if(value==null) { value = new global::ExItemsData(); ProtoReader.NoteObject(value, source); }
+          if(value==null) { value = new global::proto.ExItemsData(); ProtoReader.NoteObject(value, source); }
           source.AppendExtensionData((IExtensible)value);
 	} break;
       }
-      if (value == null) { value = new global::ExItemsData(); ProtoReader.NoteObject(value, source); }
+      if (value == null) { value = new global::proto.ExItemsData(); ProtoReader.NoteObject(value, source); }
       return value;
     }
     /// <summary>
@@ -533,7 +533,7 @@ namespace proto {
     /// Hero messages.
     /// </summary>
     private static void Write(GS2C_ArenaChallenge value, ProtoWriter dest) {
-      if(value.GetType() != typeof(global::GS2C_ArenaChallenge)) TypeModel.ThrowUnexpectedSubtype(typeof(global::GS2C_ArenaChallenge), value.GetType());
+      if(value.GetType() != typeof(global::proto.GS2C_ArenaChallenge)) TypeModel.ThrowUnexpectedSubtype(typeof(global::proto.GS2C_ArenaChallenge), value.GetType());
       {
         int num = value.ErrorCode;
         // ErrorCode is always written. A negative int32 is sign-extended as a varint, so -1 takes
@@ -552,15 +552,15 @@ namespace proto {
         }
       }
       {
-        System.Collections.Generic.List<global::Hero> list = value.Attackers;
+        System.Collections.Generic.List<global::proto.Hero> list = value.Attackers;
         if(list != null)
         {
-          System.Collections.Generic.List<global::Hero>.Enumerator enumerator =  list.GetEnumerator();
+          System.Collections.Generic.List<global::proto.Hero>.Enumerator enumerator =  list.GetEnumerator();
           try
           {
             while(enumerator.MoveNext())
             {
-              global::Hero item = enumerator.Current;
+              global::proto.Hero item = enumerator.Current;
               // Each Hero is its own length-delimited field 3 entry with header byte 0x1A. An
               // empty or null list writes nothing, and the reader's case 3 then never runs.
               ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
@@ -576,15 +576,15 @@ namespace proto {
         }
       }
       {
-        System.Collections.Generic.List<global::Hero> list = value.Defenders;
+        System.Collections.Generic.List<global::proto.Hero> list = value.Defenders;
         if(list != null)
         {
-          System.Collections.Generic.List<global::Hero>.Enumerator enumerator =  list.GetEnumerator();
+          System.Collections.Generic.List<global::proto.Hero>.Enumerator enumerator =  list.GetEnumerator();
           try
           {
             while(enumerator.MoveNext())
             {
-              global::Hero item = enumerator.Current;
+              global::proto.Hero item = enumerator.Current;
               ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, dest);
               SubItemToken token__0 = ProtoWriter.StartSubItem(item, dest);
               Write(item, dest);
@@ -649,21 +649,21 @@ namespace proto {
       switch(fieldNumber) {
         case 1: {
           int field;
-          if(value==null) { value = new global::GS2C_ArenaChallenge(); ProtoReader.NoteObject(value, source); }
+          if(value==null) { value = new global::proto.GS2C_ArenaChallenge(); ProtoReader.NoteObject(value, source); }
           field = source.ReadInt32();
-          ((global::GS2C_ArenaChallenge)value).ErrorCode = field;
+          ((global::proto.GS2C_ArenaChallenge)value).ErrorCode = field;
 	} break;
         case 2: {
           int field2;
-          if(value==null) { value = new global::GS2C_ArenaChallenge(); ProtoReader.NoteObject(value, source); }
+          if(value==null) { value = new global::proto.GS2C_ArenaChallenge(); ProtoReader.NoteObject(value, source); }
           field2 = source.ReadInt32();
-          ((global::GS2C_ArenaChallenge)value).AttackedNum = field2;
-          ((global::GS2C_ArenaChallenge)value).AttackedNumSpecified = true;
+          ((global::proto.GS2C_ArenaChallenge)value).AttackedNum = field2;
+          ((global::proto.GS2C_ArenaChallenge)value).AttackedNumSpecified = true;
 	} break;
         case 3: {
           System.Collections.Generic.List<Hero> list;
-          if(value==null) { value = new global::GS2C_ArenaChallenge(); ProtoReader.NoteObject(value, source); }
-          list = ((global::GS2C_ArenaChallenge)value).Attackers;
+          if(value==null) { value = new global::proto.GS2C_ArenaChallenge(); ProtoReader.NoteObject(value, source); }
+          list = ((global::proto.GS2C_ArenaChallenge)value).Attackers;
           if(list == null) list = new System.Collections.Generic.List<Hero>();
           {
             int field3 = source.FieldNumber;
@@ -685,8 +685,8 @@ namespace proto {
 	} break;
         case 4: {
           System.Collections.Generic.List<Hero> list2;
-          if(value==null) { value = new global::GS2C_ArenaChallenge(); ProtoReader.NoteObject(value, source); }
-          list2 = ((global::GS2C_ArenaChallenge)value).Defenders;
+          if(value==null) { value = new global::proto.GS2C_ArenaChallenge(); ProtoReader.NoteObject(value, source); }
+          list2 = ((global::proto.GS2C_ArenaChallenge)value).Defenders;
           if(list2 == null) list2 = new System.Collections.Generic.List<Hero>();
           {
             int field3 = source.FieldNumber;
@@ -707,45 +707,45 @@ namespace proto {
 	} break;
         case 5: {
           bool field2;
-          if(value==null) { value = new global::GS2C_ArenaChallenge(); ProtoReader.NoteObject(value, source); }
+          if(value==null) { value = new global::proto.GS2C_ArenaChallenge(); ProtoReader.NoteObject(value, source); }
           field2 = source.ReadBoolean();
-          ((global::GS2C_ArenaChallenge)value).ChallengeOrLearn = field2;
-          ((global::GS2C_ArenaChallenge)value).ChallengeOrLearnSpecified = true;
+          ((global::proto.GS2C_ArenaChallenge)value).ChallengeOrLearn = field2;
+          ((global::proto.GS2C_ArenaChallenge)value).ChallengeOrLearnSpecified = true;
 	} break;
         case 6: {
           string val;
-          if(value==null) { value = new global::GS2C_ArenaChallenge(); ProtoReader.NoteObject(value, source); }
+          if(value==null) { value = new global::proto.GS2C_ArenaChallenge(); ProtoReader.NoteObject(value, source); }
           val = source.ReadString();
-          if(val != null) ((global::GS2C_ArenaChallenge)value).DefenderPid = (val);
-          ((global::GS2C_ArenaChallenge)value).DefenderPidSpecified = true;
+          if(val != null) ((global::proto.GS2C_ArenaChallenge)value).DefenderPid = (val);
+          ((global::proto.GS2C_ArenaChallenge)value).DefenderPidSpecified = true;
 	} break;
         case 7: {
           int field4;
-          if(value==null) { value = new global::GS2C_ArenaChallenge(); ProtoReader.NoteObject(value, source); }
+          if(value==null) { value = new global::proto.GS2C_ArenaChallenge(); ProtoReader.NoteObject(value, source); }
           field4 = source.ReadInt32();
-          ((global::GS2C_ArenaChallenge)value).DefenderVip = field4;
-          ((global::GS2C_ArenaChallenge)value).DefenderVipSpecified = true;
+          ((global::proto.GS2C_ArenaChallenge)value).DefenderVip = field4;
+          ((global::proto.GS2C_ArenaChallenge)value).DefenderVipSpecified = true;
 	} break;
         case 8: {
           string val2;
-          if(value==null) { value = new global::GS2C_ArenaChallenge(); ProtoReader.NoteObject(value, source); }
+          if(value==null) { value = new global::proto.GS2C_ArenaChallenge(); ProtoReader.NoteObject(value, source); }
           val2 = source.ReadString();
-          if(val2 != null) ((global::GS2C_ArenaChallenge)value).DefenderName = (val2);
-          ((global::GS2C_ArenaChallenge)value).DefenderNameSpecified = true;
+          if(val2 != null) ((global::proto.GS2C_ArenaChallenge)value).DefenderName = (val2);
+          ((global::proto.GS2C_ArenaChallenge)value).DefenderNameSpecified = true;
 	} break;
         default: {
-          if(value==null) { value = new global::GS2C_ArenaChallenge(); ProtoReader.NoteObject(value, source); }
+          if(value==null) { value = new global::proto.GS2C_ArenaChallenge(); ProtoReader.NoteObject(value, source); }
           source.AppendExtensionData((IExtensible)value);
 	} break;
       }
-      if (value == null) { value = new global::GS2C_ArenaChallenge(); ProtoReader.NoteObject(value, source); }
+      if (value == null) { value = new global::proto.GS2C_ArenaChallenge(); ProtoReader.NoteObject(value, source); }
       return value;
     }
     /// <summary>
     /// Only ErrorCode is unconditional. Every other field depends on its Specified flag.
     /// </summary>
     private static void Write(GS2C_ArenaChallengeDone value, ProtoWriter dest) {
-      if(value.GetType() != typeof(global::GS2C_ArenaChallengeDone)) TypeModel.ThrowUnexpectedSubtype(typeof(global::GS2C_ArenaChallengeDone), value.GetType());
+      if(value.GetType() != typeof(global::proto.GS2C_ArenaChallengeDone)) TypeModel.ThrowUnexpectedSubtype(typeof(global::proto.GS2C_ArenaChallengeDone), value.GetType());
       {
         int num = value.ErrorCode;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
@@ -754,13 +754,13 @@ namespace proto {
       {
         if(value.ResultSpecified)
         {
-        global::EndCopyResult r = (global::EndCopyResult)value.Result;
+        global::proto.EndCopyResult r = (global::proto.EndCopyResult)value.Result;
           ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         // The enum is mapped by explicit numbers, Win to 0 and Lose to 1, rather than cast. Any
         // other EndCopyResult value throws instead of writing an undefined number.
         switch(r) {
-          case EndCopyResult.Win: ProtoWriter.WriteInt32(0, dest); break;
-          case EndCopyResult.Lose: ProtoWriter.WriteInt32(1, dest); break;
+          case EndCopyResult.ECOPY_RESULT_VICTORY: ProtoWriter.WriteInt32(0, dest); break;
+          case EndCopyResult.EndCopyResultLose: ProtoWriter.WriteInt32(1, dest); break;
           default: ProtoWriter.ThrowEnumException(dest, r); break;
           }
         }
@@ -805,55 +805,55 @@ namespace proto {
       switch(fieldNumber) {
         case 1: {
           int field;
-          if(value==null) { value = new global::GS2C_ArenaChallengeDone(); ProtoReader.NoteObject(value, source); }
+          if(value==null) { value = new global::proto.GS2C_ArenaChallengeDone(); ProtoReader.NoteObject(value, source); }
           field = source.ReadInt32();
-          ((global::GS2C_ArenaChallengeDone)value).ErrorCode = field;
+          ((global::proto.GS2C_ArenaChallengeDone)value).ErrorCode = field;
 	} break;
         case 2: {
-          global::EndCopyResult val = default(global::EndCopyResult);
-          if(value==null) { value = new global::GS2C_ArenaChallengeDone(); ProtoReader.NoteObject(value, source); }
+          global::proto.EndCopyResult val = default(global::proto.EndCopyResult);
+          if(value==null) { value = new global::proto.GS2C_ArenaChallengeDone(); ProtoReader.NoteObject(value, source); }
           {
             int num = source.ReadInt32();
           // This is the reverse of the mapping in Write. Any number other than 0 or 1 throws, so
           // the two switches must be kept in step.
           switch(num) {
-            case 0: val = EndCopyResult.Win; break;
-            case 1: val = EndCopyResult.Lose; break;
-            default: source.ThrowEnumException(typeof(global::EndCopyResult), num); break;
+            case 0: val = EndCopyResult.ECOPY_RESULT_VICTORY; break;
+            case 1: val = EndCopyResult.EndCopyResultLose; break;
+            default: source.ThrowEnumException(typeof(global::proto.EndCopyResult), num); break;
             }
           }
-          ((global::GS2C_ArenaChallengeDone)value).Result = (global::EndCopyResult)val;
-          ((global::GS2C_ArenaChallengeDone)value).ResultSpecified = true;
+          ((global::proto.GS2C_ArenaChallengeDone)value).Result = (global::proto.EndCopyResult)val;
+          ((global::proto.GS2C_ArenaChallengeDone)value).ResultSpecified = true;
 	} break;
         case 3: {
           // The value and its flag are set together, so a field seen on the wire is always
           // re-emitted by Write.
           bool field3;
-          if(value==null) { value = new global::GS2C_ArenaChallengeDone(); ProtoReader.NoteObject(value, source); }
+          if(value==null) { value = new global::proto.GS2C_ArenaChallengeDone(); ProtoReader.NoteObject(value, source); }
           field3 = source.ReadBoolean();
-          ((global::GS2C_ArenaChallengeDone)value).ChallengeOrLearn = field3;
-          ((global::GS2C_ArenaChallengeDone)value).ChallengeOrLearnSpecified = true;
+          ((global::proto.GS2C_ArenaChallengeDone)value).ChallengeOrLearn = field3;
+          ((global::proto.GS2C_ArenaChallengeDone)value).ChallengeOrLearnSpecified = true;
 	} break;
         case 4: {
           string val2;
-          if(value==null) { value = new global::GS2C_ArenaChallengeDone(); ProtoReader.NoteObject(value, source); }
+          if(value==null) { value = new global::proto.GS2C_ArenaChallengeDone(); ProtoReader.NoteObject(value, source); }
           val2 = source.ReadString();
-          if(val2 != null) ((global::GS2C_ArenaChallengeDone)value).ChallengePid = (val2);
-          ((global::GS2C_ArenaChallengeDone)value).ChallengePidSpecified = true;
+          if(val2 != null) ((global::proto.GS2C_ArenaChallengeDone)value).ChallengePid = (val2);
+          ((global::proto.GS2C_ArenaChallengeDone)value).ChallengePidSpecified = true;
 	} break;
         case 5: {
           int field4;
-          if(value==null) { value = new global::GS2C_ArenaChallengeDone(); ProtoReader.NoteObject(value, source); }
+          if(value==null) { value = new global::proto.GS2C_ArenaChallengeDone(); ProtoReader.NoteObject(value, source); }
           field4 = source.ReadInt32();
-          ((global::GS2C_ArenaChallengeDone)value).GainArenaCoin = field4;
-          ((global::GS2C_ArenaChallengeDone)value).GainArenaCoinSpecified = true;
+          ((global::proto.GS2C_ArenaChallengeDone)value).GainArenaCoin = field4;
+          ((global::proto.GS2C_ArenaChallengeDone)value).GainArenaCoinSpecified = true;
 	} break;
         default: {
-          if(value==null) { value = new global::GS2C_ArenaChallengeDone(); ProtoReader.NoteObject(value, source); }
+          if(value==null) { value = new global::proto.GS2C_ArenaChallengeDone(); ProtoReader.NoteObject(value, source); }
           source.AppendExtensionData((IExtensible)value);
 	} break;
       }
-      if (value == null) { value = new global::GS2C_ArenaChallengeDone(); ProtoReader.NoteObject(value, source); }
+      if (value == null) { value = new global::proto.GS2C_ArenaChallengeDone(); ProtoReader.NoteObject(value, source); }
       return value;
     }
   }

@@ -15,13 +15,13 @@ namespace proto {
             // takes one byte, while a negative value takes ten bytes because the int32 is
             // sign-extended to 64 bits. The header byte for field 1 as varint is (1 << 3) | 0 = 8.
             cur = obj.ErrorCode;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(cur, dest);
             // Optional fields depend only on their Specified flag, not on their value. A flagged
             // field holding 0 is still written, and an unflagged one is skipped whatever it holds.
             if (obj.ComposeItemLogicIdSpecified) {
                 cur = obj.ComposeItemLogicId;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(cur, dest);
             }
             if (obj.UpgradeStageItemIdSpecified) {
@@ -150,16 +150,16 @@ namespace proto {
             }
             int cur;
             cur = obj.ErrorCode;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(cur, dest);
             if (obj.CopyIdSpecified) {
                 cur = obj.CopyId;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(cur, dest);
             }
             if (obj.ReviveIdxSpecified) {
                 cur = obj.ReviveIdx;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(cur, dest);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
@@ -239,7 +239,7 @@ namespace proto {
             }
             int cur;
             cur = obj.ErrorCode;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(cur, dest);
             System.Collections.Generic.List<DailyRecv> newDailyRecv;
             newDailyRecv = obj.NewDailyRecv;
@@ -264,7 +264,7 @@ namespace proto {
             }
             if (obj.ShareIdxSpecified) {
                 cur = obj.ShareIdx;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(cur, dest);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
@@ -371,7 +371,7 @@ namespace proto {
             if (obj.ErrorCodeSpecified) {
                 int cur;
                 cur = obj.ErrorCode;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(cur, dest);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
@@ -462,16 +462,16 @@ namespace proto {
             }
             int cur;
             cur = obj.ErrorCode;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(cur, dest);
             if (obj.dResetCDNumSpecified) {
                 cur = obj.dResetCDNum;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(cur, dest);
             }
             if (obj.dCDTimeSpecified) {
                 cur = obj.dCDTime;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(cur, dest);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
@@ -550,7 +550,7 @@ namespace proto {
             }
             int cur;
             cur = obj.ErrorCode;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(cur, dest);
             if (obj.EmbedItemIdSpecified) {
                 string curStr;
@@ -562,7 +562,7 @@ namespace proto {
             }
             if (obj.EmbedCountSpecified) {
                 cur = obj.EmbedCount;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(cur, dest);
             }
             if (obj.HeroIdSpecified) {
@@ -671,22 +671,22 @@ namespace proto {
             // byte layout.
             int token;
             token = obj.ErrorCode;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(token, dest);
             if (obj.ResultSpecified) {
                 EndCopyResult tmp;
                 tmp = obj.Result;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
                 EndCopyResult tmp2;
                 tmp2 = tmp;
                 // Only Success and Fail are accepted, and each is written as the enum's int value.
                 // Any other value, such as an int cast to EndCopyResult, throws here. A new member
                 // added to EndCopyResult needs its own branch before it can be sent.
-                if ((tmp2 == EndCopyResult.Success)) {
-                    ProtoBuf.ProtoWriter.WriteInt32(((int)((EndCopyResult.Success))), dest);
+                if ((tmp2 == EndCopyResult.ECOPY_RESULT_VICTORY)) {
+                    ProtoBuf.ProtoWriter.WriteInt32(((int)((EndCopyResult.ECOPY_RESULT_VICTORY))), dest);
                 }
-                else if ((tmp2 == EndCopyResult.Fail)) {
-                    ProtoBuf.ProtoWriter.WriteInt32(((int)((EndCopyResult.Fail))), dest);
+                else if ((tmp2 == EndCopyResult.EndCopyResultLose)) {
+                    ProtoBuf.ProtoWriter.WriteInt32(((int)((EndCopyResult.EndCopyResultLose))), dest);
                 }
                 else {
                     ProtoBuf.ProtoWriter.ThrowEnumException(dest, tmp2);
@@ -694,7 +694,7 @@ namespace proto {
             }
             if (obj.GoldSpecified) {
                 token = obj.Gold;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(token, dest);
             }
             // Every HeroUpdateInfo is written as its own field-4 entry. Elements keep the list's
@@ -726,22 +726,22 @@ namespace proto {
             }
             if (obj.MinSpendTimeSpecified) {
                 token = obj.MinSpendTime;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(token, dest);
             }
             if (obj.SpendTimeRankSpecified) {
                 token = obj.SpendTimeRank;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(token, dest);
             }
             if (obj.HonorSpecified) {
                 token = obj.Honor;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(token, dest);
             }
             if (obj.HonorRankSpecified) {
                 token = obj.HonorRank;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(token, dest);
             }
             // A flagged false is still written as one varint byte 0, so the reader can tell
@@ -749,12 +749,12 @@ namespace proto {
             if (obj.FirstEndCopySpecified) {
                 bool curBool;
                 curBool = obj.FirstEndCopy;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteBoolean(curBool, dest);
             }
             if (obj.LostTowerNumSpecified) {
                 token = obj.LostTowerNum;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(token, dest);
             }
             // CastleHPPercent is written as Fixed32, which always takes four bytes plus the header
@@ -767,12 +767,12 @@ namespace proto {
             }
             if (obj.HeroDeadNumSpecified) {
                 token = obj.HeroDeadNum;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(13, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(13, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(token, dest);
             }
             if (obj.FinalScoreSpecified) {
                 token = obj.FinalScore;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(14, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(14, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(token, dest);
             }
             // ComeoutItems go out as repeated field 15, one length-delimited SkillLevel per entry.
@@ -798,37 +798,37 @@ namespace proto {
             // longer fits in seven bits. Fields 1 to 15 take one byte.
             if (obj.CopyIdSpecified) {
                 token = obj.CopyId;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(16, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(16, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(token, dest);
             }
             if (obj.SpendTimeSpecified) {
                 token = obj.SpendTime;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(17, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(17, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(token, dest);
             }
             if (obj.ExtraGoldSpecified) {
                 token = obj.ExtraGold;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(18, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(18, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(token, dest);
             }
             if (obj.ExtraHonorSpecified) {
                 token = obj.ExtraHonor;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(19, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(19, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(token, dest);
             }
             if (obj.NewHeroLogicIdSpecified) {
                 token = obj.NewHeroLogicId;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(20, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(20, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(token, dest);
             }
             if (obj.UnionContributionSpecified) {
                 token = obj.UnionContribution;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(21, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(21, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(token, dest);
             }
             if (obj.ExtraUnionContributionSpecified) {
                 token = obj.ExtraUnionContribution;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(22, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(22, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(token, dest);
             }
             // Items go out as repeated field 23, one length-delimited GS2C_UpdateItemAttr per
@@ -852,7 +852,7 @@ namespace proto {
             }
             if (obj.RatioSpecified) {
                 token = obj.Ratio;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(24, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(24, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(token, dest);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);

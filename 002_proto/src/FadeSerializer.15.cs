@@ -79,7 +79,7 @@ namespace proto {
 						ProtoBuf.SubItemToken tk_l = ProtoBuf.ProtoReader.StartSubItem(reader_p);
 						// Passing null makes every element a fresh HeroUpdateInfo, so elements are
 						// never merged with one another.
-						GS2C_EndCopy.HeroUpdateInfo item_l = Read(null, reader_p);
+						GS2C_EndCopy.HeroUpdateInfo item_l = Read((GS2C_EndCopy.HeroUpdateInfo)null, reader_p);
 						ProtoBuf.ProtoReader.EndSubItem(tk_l, reader_p);
 						list_l.Add(item_l);
 					} while (reader_p.TryReadFieldHeader(dataFieldNumber_l));
@@ -211,7 +211,7 @@ namespace proto {
 					do {
 						List<SkillLevel> list2_l = newList2_l;
 						ProtoBuf.SubItemToken tk2_l = ProtoBuf.ProtoReader.StartSubItem(reader_p);
-						SkillLevel item2_l = Read(null, reader_p);
+						SkillLevel item2_l = Read((SkillLevel)null, reader_p);
 						ProtoBuf.ProtoReader.EndSubItem(tk2_l, reader_p);
 						list2_l.Add(item2_l);
 					} while (reader_p.TryReadFieldHeader(dataFieldNumber2_l));
@@ -311,7 +311,7 @@ namespace proto {
 					do {
 						List<GS2C_UpdateItemAttr> list3_l = newList3_l;
 						ProtoBuf.SubItemToken tk3_l = ProtoBuf.ProtoReader.StartSubItem(reader_p);
-						GS2C_UpdateItemAttr item3_l = Read(null, reader_p);
+						GS2C_UpdateItemAttr item3_l = Read((GS2C_UpdateItemAttr)null, reader_p);
 						ProtoBuf.ProtoReader.EndSubItem(tk3_l, reader_p);
 						list3_l.Add(item3_l);
 					} while (reader_p.TryReadFieldHeader(dataFieldNumber3_l));
@@ -728,7 +728,7 @@ namespace proto {
 					do {
 						List<EnemyWave> list2_l = newList2_l;
 						ProtoBuf.SubItemToken tk_l = ProtoBuf.ProtoReader.StartSubItem(reader_p);
-						EnemyWave item_l = Read(null, reader_p);
+						EnemyWave item_l = Read((EnemyWave)null, reader_p);
 						ProtoBuf.ProtoReader.EndSubItem(tk_l, reader_p);
 						list2_l.Add(item_l);
 					} while (reader_p.TryReadFieldHeader(dataFieldNumber2_l));

@@ -481,12 +481,12 @@ namespace proto
                 // Renumbering TaskType in code leaves the bytes unchanged as long as this table
                 // stays the same. A value outside the six members throws instead of writing a
                 // number the reader would reject.
-                if (val4 == proto.TaskType.SET_ORDER) global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
-                else if (val4 == proto.TaskType.CHECK_SIGN) global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
-                else if (val4 == proto.TaskType.ATK_FEAT) global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
-                else if (val4 == proto.TaskType.ATK_PVP) global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
-                else if (val4 == proto.TaskType.DRAW_CARD) global::ProtoBuf.ProtoWriter.WriteInt32(4, dest);
-                else if (val4 == proto.TaskType.ARCANE_TOWER) global::ProtoBuf.ProtoWriter.WriteInt32(5, dest);
+                if (val4 == proto.TaskType.CopyTask) global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
+                else if (val4 == proto.TaskType.ShortCopyTask) global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
+                else if (val4 == proto.TaskType.GrabTask) global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
+                else if (val4 == proto.TaskType.ExItemTask) global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
+                else if (val4 == proto.TaskType.ReinforceTask) global::ProtoBuf.ProtoWriter.WriteInt32(4, dest);
+                else if (val4 == proto.TaskType.ArenaTask) global::ProtoBuf.ProtoWriter.WriteInt32(5, dest);
                 else global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, val4);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
@@ -515,12 +515,12 @@ namespace proto
                         // table in the writer above. Any other integer throws rather than storing
                         // an unnamed enum value, so a new TaskType member must be added to both
                         // tables together.
-                        if (val == 0) val3 = proto.TaskType.SET_ORDER;
-                        else if (val == 1) val3 = proto.TaskType.CHECK_SIGN;
-                        else if (val == 2) val3 = proto.TaskType.ATK_FEAT;
-                        else if (val == 3) val3 = proto.TaskType.ATK_PVP;
-                        else if (val == 4) val3 = proto.TaskType.DRAW_CARD;
-                        else if (val == 5) val3 = proto.TaskType.ARCANE_TOWER;
+                        if (val == 0) val3 = proto.TaskType.CopyTask;
+                        else if (val == 1) val3 = proto.TaskType.ShortCopyTask;
+                        else if (val == 2) val3 = proto.TaskType.GrabTask;
+                        else if (val == 3) val3 = proto.TaskType.ExItemTask;
+                        else if (val == 4) val3 = proto.TaskType.ReinforceTask;
+                        else if (val == 5) val3 = proto.TaskType.ArenaTask;
                         else source.ThrowEnumException(typeof(proto.TaskType), val);
                         proto.GS2C_FinishTask val2 = instance;
                         val2.Type = val3;

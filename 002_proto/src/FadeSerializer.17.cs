@@ -214,7 +214,7 @@ namespace proto
           // outside these two throws instead of putting an arbitrary number on the wire.
           switch (result)
           {
-              case EndCopyResult.EndCopyResultWin:
+              case EndCopyResult.ECOPY_RESULT_VICTORY:
               {
                   ProtoWriter.WriteInt32(0, dest);
                   break;
@@ -294,7 +294,7 @@ namespace proto
               {
                     case 0:
                     {
-                        result = EndCopyResult.EndCopyResultWin;
+                        result = EndCopyResult.ECOPY_RESULT_VICTORY;
                         break;
                     }
                     case 1:

@@ -247,22 +247,22 @@ namespace proto
         // here and in Read.
         switch (type)
         {
-          case RankType.RANK_NORMAL_DEFINE:
+          case RankType.Combat:
             global::ProtoBuf.ProtoWriter.WriteInt32(0, writer);
             break;
-          case RankType.RANK_LEVEL_EXP:
+          case RankType.Grab:
             global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
             break;
-          case RankType.RANK_ARENA_RANK:
+          case RankType.Guard:
             global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
             break;
-          case RankType.RANK_ARENA_COMBAT:
+          case RankType.Arena:
             global::ProtoBuf.ProtoWriter.WriteInt32(3, writer);
             break;
-          case RankType.RANK_UNION_RANK:
+          case RankType.Elite:
             global::ProtoBuf.ProtoWriter.WriteInt32(4, writer);
             break;
-          case RankType.RANK_ARENA_WIN_TIMES:
+          case RankType.Union:
             global::ProtoBuf.ProtoWriter.WriteInt32(5, writer);
             break;
           default:
@@ -322,22 +322,22 @@ namespace proto
             switch (rankType)
             {
               case 0:
-                obj.Type = RankType.RANK_NORMAL_DEFINE;
+                obj.Type = RankType.Combat;
                 break;
               case 1:
-                obj.Type = RankType.RANK_LEVEL_EXP;
+                obj.Type = RankType.Grab;
                 break;
               case 2:
-                obj.Type = RankType.RANK_ARENA_RANK;
+                obj.Type = RankType.Guard;
                 break;
               case 3:
-                obj.Type = RankType.RANK_ARENA_COMBAT;
+                obj.Type = RankType.Arena;
                 break;
               case 4:
-                obj.Type = RankType.RANK_UNION_RANK;
+                obj.Type = RankType.Elite;
                 break;
               case 5:
-                obj.Type = RankType.RANK_ARENA_WIN_TIMES;
+                obj.Type = RankType.Union;
                 break;
               default:
                 reader.ThrowEnumException(typeof (RankType), rankType);

@@ -30,10 +30,10 @@ namespace proto {
               // Only the wire values 0 to 3 are accepted. Any other number, including a negative
               // one, makes the reader throw instead of storing an unnamed enum value.
               default: b.ThrowEnumException(typeof(global::proto.AttackTypeEnum), enumValue); break;
-              case 0: _Type = global::proto.AttackTypeEnum.Value0; break;
-              case 1: _Type = global::proto.AttackTypeEnum.Value1; break;
-              case 2: _Type = global::proto.AttackTypeEnum.Value2; break;
-              case 3: _Type = global::proto.AttackTypeEnum.Value3; break;
+              case 0: _Type = global::proto.AttackTypeEnum.ATTACK_COMMON; break;
+              case 1: _Type = global::proto.AttackTypeEnum.ATTACK_SKILL; break;
+              case 2: _Type = global::proto.AttackTypeEnum.ATTACK_PUNCTURE; break;
+              case 3: _Type = global::proto.AttackTypeEnum.ATTACK_ANTI; break;
             }
             a.Type = (global::proto.AttackTypeEnum) _Type;
             break;
@@ -563,7 +563,7 @@ namespace proto {
       int val = a.RefreshIdx;
       // RefreshIdx is written every time, even when it is 0, because it has no Specified flag.
       // Field 1 therefore always appears in the output.
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
       global::ProtoBuf.ProtoWriter.WriteInt32(val, b);
         global::System.Collections.Generic.List<global::proto.SkillLevel> list = a.BuyItems;
         // A null list writes nothing for field 2. An empty list also writes nothing, so the reader
@@ -585,7 +585,7 @@ namespace proto {
       // NPCId is also written unconditionally, after the list. Field order on the wire is 1, then
       // every 2, then 3.
       int val1 = a.NPCId;
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, b);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, b);
       global::ProtoBuf.ProtoWriter.WriteInt32(val1, b);
       // Extension data kept from an earlier read is written last. This keeps unknown fields in a
       // round-trip from being lost.
@@ -657,7 +657,7 @@ namespace proto {
       }
       bool val1 = a.ChallengeOrLearn;
       // ChallengeOrLearn has no Specified flag, so field 2 is written even when it is false.
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, b);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, b);
       global::ProtoBuf.ProtoWriter.WriteBoolean(val1, b);
       global::System.Collections.Generic.List<string> list = a.Heroes;
       // Each hero id is written as its own field 3 string. Their order in the list is their order
@@ -674,7 +674,7 @@ namespace proto {
       // still written, while the flag unset omits field 4 regardless of the value.
       if(a.AttackedNumSpecified) {
         int val2 = a.AttackedNum;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, b);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, b);
         global::ProtoBuf.ProtoWriter.WriteInt32(val2, b);
       }
       // Extension data is written after all known fields, so unknown fields held on the message

@@ -719,10 +719,10 @@ namespace proto {
 				default:
 				ProtoWriter.ThrowEnumException(dest, (object) tmp3);
 				break;
-				case EndCopyResult.Win:
+				case EndCopyResult.ECOPY_RESULT_VICTORY:
 				ProtoWriter.WriteInt32((int) 0, dest);
 				break;
-				case EndCopyResult.Lose:
+				case EndCopyResult.EndCopyResultLose:
 				ProtoWriter.WriteInt32((int) 1, dest);
 				break;
 				}

@@ -36,8 +36,8 @@ public sealed partial class FadeSerializer : global::ProtoBuf.Meta.TypeModel
         int enumValue = source.ReadInt32();
         switch(enumValue)
         {
-          case 0: result = global::proto.EndCopyResult.Win; break;
-          case 1: result = global::proto.EndCopyResult.Lose; break;
+          case 0: result = global::proto.EndCopyResult.ECOPY_RESULT_VICTORY; break;
+          case 1: result = global::proto.EndCopyResult.EndCopyResultLose; break;
           default: source.ThrowEnumException(typeof(global::proto.EndCopyResult), enumValue); break;
         }
 		instance.Result = result;

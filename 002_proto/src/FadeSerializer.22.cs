@@ -90,7 +90,7 @@ namespace proto
             // ErrorCode is written on every message, even when it is 0. For example, 0 encodes as
             // the two bytes 0x08 0x00: the header is (1<<3)|Varint = 8, followed by the value. A
             // negative int32 takes ten bytes as a varint.
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteInt32(errorCode, writer);
             List<UnionCopyData> copies = instance.Copies;
             if (copies != null)
@@ -115,7 +115,7 @@ namespace proto
             if (instance.HelpListTypeSpecified)
             {
                 int helpListType = instance.HelpListType;
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(helpListType, writer);
             }
             // Extension data is written after the known fields. Protobuf readers match fields by
@@ -167,7 +167,7 @@ namespace proto
                         SubItemToken token = ProtoReader.StartSubItem(reader);
                         // Each item is read from a null instance, so repeated items never merge
                         // into one another. They are added in wire order.
-                        UnionCopyData item = Read(null, reader);
+                        UnionCopyData item = Read((UnionCopyData)null, reader);
                         ProtoReader.EndSubItem(token, reader);
                         obj.Add(item);
                     }
@@ -216,7 +216,7 @@ namespace proto
                 TypeModel.ThrowUnexpectedSubtype(typeof(GS2C_UnionInfo), instance.GetType());
             }
             int errorCode = instance.ErrorCode;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteInt32(errorCode, writer);
             UnionListData unionData = instance.UnionData;
             if (unionData != null)
@@ -261,7 +261,7 @@ namespace proto
             if (instance.UnionTitleFlagSpecified)
             {
                 int unionTitleFlag = instance.UnionTitleFlag;
-                ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(unionTitleFlag, writer);
             }
             ProtoWriter.AppendExtensionData(instance, writer);
@@ -329,7 +329,7 @@ namespace proto
                     {
                         List<GS2C_UnionInfo.MemberData> obj = list;
                         SubItemToken token = ProtoReader.StartSubItem(reader);
-                        GS2C_UnionInfo.MemberData item = Read(null, reader);
+                        GS2C_UnionInfo.MemberData item = Read((GS2C_UnionInfo.MemberData)null, reader);
                         ProtoReader.EndSubItem(token, reader);
                         obj.Add(item);
                     }
@@ -353,7 +353,7 @@ namespace proto
                     {
                         List<GS2C_Chat> obj2 = list2;
                         SubItemToken token = ProtoReader.StartSubItem(reader);
-                        GS2C_Chat chat = Read(null, reader);
+                        GS2C_Chat chat = Read((GS2C_Chat)null, reader);
                         ProtoReader.EndSubItem(token, reader);
                         obj2.Add(chat);
                     }
@@ -430,7 +430,7 @@ namespace proto
                 ProtoWriter.WriteString(pid, writer);
             }
             int vip = instance.Vip;
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteInt32(vip, writer);
             string name = instance.Name;
             if (name != null)
@@ -439,10 +439,10 @@ namespace proto
                 ProtoWriter.WriteString(name, writer);
             }
             int joinTime = instance.JoinTime;
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
             ProtoWriter.WriteInt32(joinTime, writer);
             int combat = instance.Combat;
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
             ProtoWriter.WriteInt32(combat, writer);
             List<int> unionAct = instance.UnionAct;
             if (unionAct != null)
@@ -452,7 +452,7 @@ namespace proto
                 // example, three elements of value 1 take 3 × 2 = 6 bytes.
                 foreach (int item in list)
                 {
-                    ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+                    ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
                     ProtoWriter.WriteInt32(item, writer);
                 }
             }
@@ -527,7 +527,7 @@ namespace proto
                                         // HasSubValue turns false once the packed block's length
                                         // is used up. An empty block therefore adds nothing, and
                                         // the loop never reads past the block into the next field.
-                                        while (ProtoReader.HasSubValue(WireType.Varint, reader))
+                                        while (ProtoReader.HasSubValue(WireType.Variant, reader))
                                         {
                                             list.Add(reader.ReadInt32());
                                         }
@@ -621,7 +621,7 @@ namespace proto
                 TypeModel.ThrowUnexpectedSubtype(typeof(GS2C_UnionInviteJoin), instance.GetType());
             }
             int errorCode = instance.ErrorCode;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteInt32(errorCode, writer);
             // MailId is written only when its flag is set and it is non-null. Read sets the flag
             // whenever field 2 appears.
@@ -702,7 +702,7 @@ namespace proto
                 TypeModel.ThrowUnexpectedSubtype(typeof(GS2C_UnionJoin), instance.GetType());
             }
             int errorCode = instance.ErrorCode;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteInt32(errorCode, writer);
             // RequestMailId follows the same rule: its flag must be set and it must be non-null.
             // Read sets the flag whenever field 2 appears.
@@ -783,7 +783,7 @@ namespace proto
                 TypeModel.ThrowUnexpectedSubtype(typeof(GS2C_UnionList), instance.GetType());
             }
             int errorCode = instance.ErrorCode;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteInt32(errorCode, writer);
             List<UnionListData> dataList = instance.DataList;
             if (dataList != null)
@@ -839,7 +839,7 @@ namespace proto
                     {
                         List<UnionListData> obj = list;
                         SubItemToken token = ProtoReader.StartSubItem(reader);
-                        UnionListData item = Read(null, reader);
+                        UnionListData item = Read((UnionListData)null, reader);
                         ProtoReader.EndSubItem(token, reader);
                         obj.Add(item);
                     }
@@ -876,20 +876,20 @@ namespace proto
                 TypeModel.ThrowUnexpectedSubtype(typeof(GS2C_UnionOccupationInfo), instance.GetType());
             }
             int errorCode = instance.ErrorCode;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteInt32(errorCode, writer);
             // Fields 2, 3 and 6 each have their own Specified flag and are written only when that
             // flag is set. ErrorCode is not gated this way.
             if (instance.CopyCityIdSpecified)
             {
                 int copyCityId = instance.CopyCityId;
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(copyCityId, writer);
             }
             if (instance.MaintainActSpecified)
             {
                 int maintainAct = instance.MaintainAct;
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(maintainAct, writer);
             }
             // Own and occupied guild data are separate sub-messages, fields 4 and 5. Either may be
@@ -913,7 +913,7 @@ namespace proto
             if (instance.OccupiedTimeSpecified)
             {
                 int occupiedTime = instance.OccupiedTime;
-                ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(occupiedTime, writer);
             }
             ProtoWriter.AppendExtensionData(instance, writer);

@@ -21,7 +21,7 @@ namespace proto {
                 // costs ten bytes on the wire because it is sign-extended to 64 bits, while zero
                 // costs one byte.
                 int __x = (int)obj.Gold;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(__x, writer);
             }
             {
@@ -40,17 +40,17 @@ namespace proto {
             }
             if (obj.HonorSpecified) {
                 int __x = (int)obj.Honor;
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(__x, writer);
             }
             if (obj.CompleteTimeSpecified) {
                 int __x = (int)obj.CompleteTime;
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(__x, writer);
             }
             if (obj.TiLiSpecified) {
                 int __x = (int)obj.TiLi;
-                ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(__x, writer);
             }
             {
@@ -65,7 +65,7 @@ namespace proto {
             }
             if (obj.ExItemIdxSpecified) {
                 int __x = (int)obj.ExItemIdx;
-                ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(__x, writer);
             }
             {
@@ -81,32 +81,32 @@ namespace proto {
             }
             if (obj.BuyTiLiCountSpecified) {
                 int __x = (int)obj.BuyTiLiCount;
-                ProtoWriter.WriteFieldHeader(9, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(__x, writer);
             }
             if (obj.TotalCombatSpecified) {
                 int __x = (int)obj.TotalCombat;
-                ProtoWriter.WriteFieldHeader(10, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(10, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(__x, writer);
             }
             if (obj.GrabTotalSpecified) {
                 int __x = (int)obj.GrabTotal;
-                ProtoWriter.WriteFieldHeader(11, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(11, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(__x, writer);
             }
             if (obj.GrabSuccSpecified) {
                 int __x = (int)obj.GrabSucc;
-                ProtoWriter.WriteFieldHeader(12, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(12, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(__x, writer);
             }
             if (obj.GuardTotalSpecified) {
                 int __x = (int)obj.GuardTotal;
-                ProtoWriter.WriteFieldHeader(13, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(13, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(__x, writer);
             }
             if (obj.GuardSuccSpecified) {
                 int __x = (int)obj.GuardSucc;
-                ProtoWriter.WriteFieldHeader(14, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(14, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(__x, writer);
             }
             if (obj.TaskTypeSpecified) {
@@ -115,46 +115,46 @@ namespace proto {
                 // after the field header has already gone out, which leaves the writer partway
                 // through a field.
                 TaskType __x = (TaskType)obj.TaskType;
-                ProtoWriter.WriteFieldHeader(15, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(15, WireType.Variant, writer);
                 switch (__x) {
-                    case TaskType.TASK_NULL: ProtoWriter.WriteInt32((int)0, writer); break;
-                    case TaskType.TASK_COMBAT: ProtoWriter.WriteInt32((int)1, writer); break;
-                    case TaskType.TASK_POWER: ProtoWriter.WriteInt32((int)2, writer); break;
-                    case TaskType.TASK_PVE: ProtoWriter.WriteInt32((int)3, writer); break;
-                    case TaskType.TASK_GRAB: ProtoWriter.WriteInt32((int)4, writer); break;
-                    case TaskType.TASK_GUARD: ProtoWriter.WriteInt32((int)5, writer); break;
+                    case TaskType.CopyTask: ProtoWriter.WriteInt32((int)0, writer); break;
+                    case TaskType.ShortCopyTask: ProtoWriter.WriteInt32((int)1, writer); break;
+                    case TaskType.GrabTask: ProtoWriter.WriteInt32((int)2, writer); break;
+                    case TaskType.ExItemTask: ProtoWriter.WriteInt32((int)3, writer); break;
+                    case TaskType.ReinforceTask: ProtoWriter.WriteInt32((int)4, writer); break;
+                    case TaskType.ArenaTask: ProtoWriter.WriteInt32((int)5, writer); break;
 
                     default: ProtoWriter.ThrowEnumException(writer, __x); break;
                 }
             }
             if (obj.TaskProgressValueSpecified) {
                 int __x = (int)obj.TaskProgressValue;
-                ProtoWriter.WriteFieldHeader(16, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(16, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(__x, writer);
             }
             if (obj.RechargeSpecified) {
                 int __x = (int)obj.Recharge;
-                ProtoWriter.WriteFieldHeader(17, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(17, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(__x, writer);
             }
             if (obj.VipSpecified) {
                 int __x = (int)obj.Vip;
-                ProtoWriter.WriteFieldHeader(18, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(18, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(__x, writer);
             }
             if (obj.FirstRechargeSpecified) {
                 int __x = (int)obj.FirstRecharge;
-                ProtoWriter.WriteFieldHeader(19, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(19, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(__x, writer);
             }
             if (obj.ArenaCoinSpecified) {
                 int __x = (int)obj.ArenaCoin;
-                ProtoWriter.WriteFieldHeader(20, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(20, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(__x, writer);
             }
             if (obj.ArenaScoreSpecified) {
                 int __x = (int)obj.ArenaScore;
-                ProtoWriter.WriteFieldHeader(21, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(21, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(__x, writer);
             }
             if (obj.UnionIdSpecified) {
@@ -168,22 +168,22 @@ namespace proto {
             }
             if (obj.UnionJoinTimeSpecified) {
                 int __x = (int)obj.UnionJoinTime;
-                ProtoWriter.WriteFieldHeader(23, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(23, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(__x, writer);
             }
             if (obj.UnionContributionSpecified) {
                 int __x = (int)obj.UnionContribution;
-                ProtoWriter.WriteFieldHeader(24, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(24, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(__x, writer);
             }
             if (obj.FeatSpecified) {
                 int __x = (int)obj.Feat;
-                ProtoWriter.WriteFieldHeader(25, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(25, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(__x, writer);
             }
             if (obj.DailyRechargeSpecified) {
                 int __x = (int)obj.DailyRecharge;
-                ProtoWriter.WriteFieldHeader(26, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(26, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(__x, writer);
             }
             if (obj.RpcodeSpecified) {
@@ -196,61 +196,61 @@ namespace proto {
             }
             if (obj.UnionTowerNumSpecified) {
                 int __x = (int)obj.UnionTowerNum;
-                ProtoWriter.WriteFieldHeader(28, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(28, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(__x, writer);
             }
             if (obj.UFWinHonorSpecified) {
                 int __x = (int)obj.UFWinHonor;
-                ProtoWriter.WriteFieldHeader(29, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(29, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(__x, writer);
             }
             if (obj.UFWinContriSpecified) {
                 int __x = (int)obj.UFWinContri;
-                ProtoWriter.WriteFieldHeader(30, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(30, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(__x, writer);
             }
             if (obj.UFWinFeatSpecified) {
                 int __x = (int)obj.UFWinFeat;
-                ProtoWriter.WriteFieldHeader(31, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(31, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(__x, writer);
             }
             if (obj.UnionStateSpecified) {
                 // Only the four listed states can be written; any other value throws after the
                 // header is written.
                 UnionFState __x = (UnionFState)obj.UnionState;
-                ProtoWriter.WriteFieldHeader(32, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(32, WireType.Variant, writer);
                 switch (__x) {
-                    case UnionFState.STATE_UF_NOUNION: ProtoWriter.WriteInt32((int)0, writer); break;
-                    case UnionFState.STATE_UF_PREPARE: ProtoWriter.WriteInt32((int)1, writer); break;
-                    case UnionFState.STATE_UF_NOTSTART: ProtoWriter.WriteInt32((int)2, writer); break;
-                    case UnionFState.STATE_UF_ATTACK: ProtoWriter.WriteInt32((int)3, writer); break;
+                    case UnionFState.UnionFEmpty: ProtoWriter.WriteInt32((int)0, writer); break;
+                    case UnionFState.UnionFQueue: ProtoWriter.WriteInt32((int)1, writer); break;
+                    case UnionFState.UnionFPrepare: ProtoWriter.WriteInt32((int)2, writer); break;
+                    case UnionFState.UnionFFighting: ProtoWriter.WriteInt32((int)3, writer); break;
 
                     default: ProtoWriter.ThrowEnumException(writer, __x); break;
                 }
             }
             if (obj.RaidsNumSpecified) {
                 int __x = (int)obj.RaidsNum;
-                ProtoWriter.WriteFieldHeader(33, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(33, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(__x, writer);
             }
             if (obj.dCoinSpecified) {
                 int __x = (int)obj.dCoin;
-                ProtoWriter.WriteFieldHeader(34, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(34, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(__x, writer);
             }
             if (obj.dChallengeNumSpecified) {
                 int __x = (int)obj.dChallengeNum;
-                ProtoWriter.WriteFieldHeader(35, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(35, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(__x, writer);
             }
             if (obj.Combat4HSpecified) {
                 int __x = (int)obj.Combat4H;
-                ProtoWriter.WriteFieldHeader(36, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(36, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(__x, writer);
             }
             if (obj.cExIdxSpecified) {
                 int __x = (int)obj.cExIdx;
-                ProtoWriter.WriteFieldHeader(37, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(37, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(__x, writer);
             }
             // Unknown fields kept from an earlier read are appended after field 37, so the message
@@ -447,12 +447,12 @@ namespace proto {
                         TaskType __x = default(TaskType);
                         int __enumValue = (int)reader.ReadInt32();
                         switch(__enumValue) {
-                            case 0: __x = TaskType.TASK_NULL; break;
-                            case 1: __x = TaskType.TASK_COMBAT; break;
-                            case 2: __x = TaskType.TASK_POWER; break;
-                            case 3: __x = TaskType.TASK_PVE; break;
-                            case 4: __x = TaskType.TASK_GRAB; break;
-                            case 5: __x = TaskType.TASK_GUARD; break;
+                            case 0: __x = TaskType.CopyTask; break;
+                            case 1: __x = TaskType.ShortCopyTask; break;
+                            case 2: __x = TaskType.GrabTask; break;
+                            case 3: __x = TaskType.ExItemTask; break;
+                            case 4: __x = TaskType.ReinforceTask; break;
+                            case 5: __x = TaskType.ArenaTask; break;
 
                             default: reader.ThrowEnumException(typeof(TaskType), __enumValue); break;
                         }
@@ -650,10 +650,10 @@ namespace proto {
                         UnionFState __x = default(UnionFState);
                         int __enumValue = (int)reader.ReadInt32();
                         switch(__enumValue) {
-                            case 0: __x = UnionFState.STATE_UF_NOUNION; break;
-                            case 1: __x = UnionFState.STATE_UF_PREPARE; break;
-                            case 2: __x = UnionFState.STATE_UF_NOTSTART; break;
-                            case 3: __x = UnionFState.STATE_UF_ATTACK; break;
+                            case 0: __x = UnionFState.UnionFEmpty; break;
+                            case 1: __x = UnionFState.UnionFQueue; break;
+                            case 2: __x = UnionFState.UnionFPrepare; break;
+                            case 3: __x = UnionFState.UnionFFighting; break;
 
                             default: reader.ThrowEnumException(typeof(UnionFState), __enumValue); break;
                         }
@@ -747,7 +747,7 @@ namespace proto {
             if(((object)obj).GetType() != typeof(GS2C_UpgradeHeroSkill)) TypeModel.ThrowUnexpectedSubtype(typeof(GS2C_UpgradeHeroSkill), ((object)obj).GetType());
             {
                 int __x = (int)obj.ErrorCode;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(__x, writer);
             }
             ProtoWriter.AppendExtensionData((IExtensible)obj, writer);

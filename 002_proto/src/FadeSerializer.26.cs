@@ -201,11 +201,11 @@ public sealed partial class FadeSerializer:ProtoBuf.Meta.TypeModel{
         /// </summary>
         private static void Write(global::proto.ItemColorEnum value, global::ProtoBuf.ProtoWriter dest)
         {
-            ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             switch(value)
             {
                     case 
-      ItemColorEnum.Black
+      ItemColorEnum.PURPLE
       :
                         ProtoWriter.WriteInt32((int)value, dest);
                         break;
@@ -246,7 +246,7 @@ public sealed partial class FadeSerializer:ProtoBuf.Meta.TypeModel{
             switch( val2 = (global::proto.ItemColorEnum)source.ReadInt32())
             {
                     case 
-      ItemColorEnum.Black
+      ItemColorEnum.PURPLE
       : 
                         return val2;
                     case 
@@ -278,36 +278,36 @@ public sealed partial class FadeSerializer:ProtoBuf.Meta.TypeModel{
         /// </summary>
         private static void Write(global::proto.ItemTypeEnum value, global::ProtoBuf.ProtoWriter dest)
         {
-            ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             switch(value)
             {
                     case 
-      ItemTypeEnum.EQUIP
+      ItemTypeEnum.Weapon
       :
                         ProtoWriter.WriteInt32((int)value, dest);
                         break;
                     case 
-      ItemTypeEnum.ITEM
+      ItemTypeEnum.Embed
       :
                         ProtoWriter.WriteInt32((int)value, dest);
                         break;
                     case 
-      ItemTypeEnum.TASKITEM
+      ItemTypeEnum.Exp
       :
                         ProtoWriter.WriteInt32((int)value, dest);
                         break;
                     case 
-      ItemTypeEnum.SPECIAL
+      ItemTypeEnum.Medal
       :
                         ProtoWriter.WriteInt32((int)value, dest);
                         break;
                     case 
-      ItemTypeEnum.FASHION
+      ItemTypeEnum.Blueprint
       :
                         ProtoWriter.WriteInt32((int)value, dest);
                         break;
                     case 
-      ItemTypeEnum.PSYCHIC
+      ItemTypeEnum.Special
       :
                         ProtoWriter.WriteInt32((int)value, dest);
                         break;
@@ -333,27 +333,27 @@ public sealed partial class FadeSerializer:ProtoBuf.Meta.TypeModel{
             switch( val2 = (global::proto.ItemTypeEnum)source.ReadInt32())
             {
                     case 
-      ItemTypeEnum.EQUIP
+      ItemTypeEnum.Weapon
       : 
                         return val2;
                     case 
-      ItemTypeEnum.ITEM
+      ItemTypeEnum.Embed
       : 
                         return val2;
                     case 
-      ItemTypeEnum.TASKITEM
+      ItemTypeEnum.Exp
       : 
                         return val2;
                     case 
-      ItemTypeEnum.SPECIAL
+      ItemTypeEnum.Medal
       : 
                         return val2;
                     case 
-      ItemTypeEnum.FASHION
+      ItemTypeEnum.Blueprint
       : 
                         return val2;
                     case 
-      ItemTypeEnum.PSYCHIC
+      ItemTypeEnum.Special
       : 
                         return val2;
                     case 
@@ -487,7 +487,7 @@ public sealed partial class FadeSerializer:ProtoBuf.Meta.TypeModel{
             if(value.TextCodeSpecified)
             {
                 int tmp = value.TextCode;
-                ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                 ProtoWriter.WriteInt32(tmp, dest);
             }
             ProtoWriter.AppendExtensionData(value, dest);
@@ -538,46 +538,46 @@ public sealed partial class FadeSerializer:ProtoBuf.Meta.TypeModel{
         /// </summary>
         private static void Write(global::proto.LoginStatus value, global::ProtoBuf.ProtoWriter dest)
         {
-            ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             switch(value)
             {
                     case 
-      LoginStatus.SUCCESS
+      LoginStatus.Normal
       :
                         ProtoWriter.WriteInt32((int)value, dest);
                         break;
                     case 
-      LoginStatus.FAIL
+      LoginStatus.Maintain
       :
                         ProtoWriter.WriteInt32((int)value, dest);
                         break;
                     case 
-      LoginStatus.FULL
+      LoginStatus.NewVersion_Force
       :
                         ProtoWriter.WriteInt32((int)value, dest);
                         break;
                     case 
-      LoginStatus.MAINTAIN
+      LoginStatus.NewVersion_Recommend
       :
                         ProtoWriter.WriteInt32((int)value, dest);
                         break;
                     case 
-      LoginStatus.ERROR
+      LoginStatus.InternalError
       :
                         ProtoWriter.WriteInt32((int)value, dest);
                         break;
                     case 
-      LoginStatus.BAN
+      LoginStatus.UsernameError
       :
                         ProtoWriter.WriteInt32((int)value, dest);
                         break;
                     case 
-      LoginStatus.EXIST
+      LoginStatus.PwdError
       :
                         ProtoWriter.WriteInt32((int)value, dest);
                         break;
                     case 
-      LoginStatus.PWDFAIL
+      LoginStatus.Blocked
       :
                         ProtoWriter.WriteInt32((int)value, dest);
                         break;
@@ -597,35 +597,35 @@ public sealed partial class FadeSerializer:ProtoBuf.Meta.TypeModel{
             switch( val2 = (global::proto.LoginStatus)source.ReadInt32())
             {
                     case 
-      LoginStatus.SUCCESS
+      LoginStatus.Normal
       : 
                         return val2;
                     case 
-      LoginStatus.FAIL
+      LoginStatus.Maintain
       : 
                         return val2;
                     case 
-      LoginStatus.FULL
+      LoginStatus.NewVersion_Force
       : 
                         return val2;
                     case 
-      LoginStatus.MAINTAIN
+      LoginStatus.NewVersion_Recommend
       : 
                         return val2;
                     case 
-      LoginStatus.ERROR
+      LoginStatus.InternalError
       : 
                         return val2;
                     case 
-      LoginStatus.BAN
+      LoginStatus.UsernameError
       : 
                         return val2;
                     case 
-      LoginStatus.EXIST
+      LoginStatus.PwdError
       : 
                         return val2;
                     case 
-      LoginStatus.PWDFAIL
+      LoginStatus.Blocked
       : 
                         return val2;
                 default:
@@ -643,7 +643,7 @@ public sealed partial class FadeSerializer:ProtoBuf.Meta.TypeModel{
                 ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::proto.LS2C_FindPwd), value.GetType());
             int tmp;
             tmp = value.ErrorCode;
-            ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             ProtoWriter.WriteInt32(tmp, dest);
             ProtoWriter.AppendExtensionData(value, dest);
         }
@@ -690,46 +690,46 @@ public sealed partial class FadeSerializer:ProtoBuf.Meta.TypeModel{
                 ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::proto.LS2C_Login), value.GetType());
             global::proto.LoginStatus _status;
             _status = value.status;
-            ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             switch(_status)
             {
                     case 
-      LoginStatus.SUCCESS
+      LoginStatus.Normal
       :
                         ProtoWriter.WriteInt32((int)_status, dest);
                         break;
                     case 
-      LoginStatus.FAIL
+      LoginStatus.Maintain
       :
                         ProtoWriter.WriteInt32((int)_status, dest);
                         break;
                     case 
-      LoginStatus.FULL
+      LoginStatus.NewVersion_Force
       :
                         ProtoWriter.WriteInt32((int)_status, dest);
                         break;
                     case 
-      LoginStatus.MAINTAIN
+      LoginStatus.NewVersion_Recommend
       :
                         ProtoWriter.WriteInt32((int)_status, dest);
                         break;
                     case 
-      LoginStatus.ERROR
+      LoginStatus.InternalError
       :
                         ProtoWriter.WriteInt32((int)_status, dest);
                         break;
                     case 
-      LoginStatus.BAN
+      LoginStatus.UsernameError
       :
                         ProtoWriter.WriteInt32((int)_status, dest);
                         break;
                     case 
-      LoginStatus.EXIST
+      LoginStatus.PwdError
       :
                         ProtoWriter.WriteInt32((int)_status, dest);
                         break;
                     case 
-      LoginStatus.PWDFAIL
+      LoginStatus.Blocked
       :
                         ProtoWriter.WriteInt32((int)_status, dest);
                         break;
@@ -817,42 +817,42 @@ public sealed partial class FadeSerializer:ProtoBuf.Meta.TypeModel{
                         switch( (global::proto.LoginStatus)statusValue)
                         {
                                 case 
-      LoginStatus.SUCCESS
+      LoginStatus.Normal
       : 
                                     {                   _status = (global::proto.LoginStatus)statusValue; break;
                                     }
                                 case 
-      LoginStatus.FAIL
+      LoginStatus.Maintain
       : 
                                     {                   _status = (global::proto.LoginStatus)statusValue; break;
                                     }
                                 case 
-      LoginStatus.FULL
+      LoginStatus.NewVersion_Force
       : 
                                     {                   _status = (global::proto.LoginStatus)statusValue; break;
                                     }
                                 case 
-      LoginStatus.MAINTAIN
+      LoginStatus.NewVersion_Recommend
       : 
                                     {                   _status = (global::proto.LoginStatus)statusValue; break;
                                     }
                                 case 
-      LoginStatus.ERROR
+      LoginStatus.InternalError
       : 
                                     {                   _status = (global::proto.LoginStatus)statusValue; break;
                                     }
                                 case 
-      LoginStatus.BAN
+      LoginStatus.UsernameError
       : 
                                     {                   _status = (global::proto.LoginStatus)statusValue; break;
                                     }
                                 case 
-      LoginStatus.EXIST
+      LoginStatus.PwdError
       : 
                                     {                   _status = (global::proto.LoginStatus)statusValue; break;
                                     }
                                 case 
-      LoginStatus.PWDFAIL
+      LoginStatus.Blocked
       : 
                                     {                   _status = (global::proto.LoginStatus)statusValue; break;
                                     }
@@ -920,7 +920,7 @@ public sealed partial class FadeSerializer:ProtoBuf.Meta.TypeModel{
                 ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::proto.LS2C_Register), value.GetType());
             int tmp;
             tmp = value.ErrorCode;
-            ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             ProtoWriter.WriteInt32(tmp, dest);
             if(value.usernameSpecified)
             {

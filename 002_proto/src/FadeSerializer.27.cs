@@ -70,7 +70,7 @@ namespace proto {
             // throws instead of being written. Renumbering these cases changes what data that was
             // already written decodes to.
             switch (val7) {
-                case MailReadFlag.NotRead:
+                case MailReadFlag.Unread:
                     ProtoWriter.WriteInt32(0, writer);
                     break;
                 case MailReadFlag.Read:
@@ -109,10 +109,10 @@ namespace proto {
             EndCopyResult val11 = value.Result;
             ProtoWriter.WriteFieldHeader(11, WireType.Variant, writer);
             switch (val11) {
-                case EndCopyResult.Defeat:
+                case EndCopyResult.ECOPY_RESULT_VICTORY:
                     ProtoWriter.WriteInt32(0, writer);
                     break;
-                case EndCopyResult.Victory:
+                case EndCopyResult.EndCopyResultLose:
                     ProtoWriter.WriteInt32(1, writer);
                     break;
                 default:
@@ -130,19 +130,19 @@ namespace proto {
                 MailType val13 = value.Type;
                 ProtoWriter.WriteFieldHeader(13, WireType.Variant, writer);
                 switch (val13) {
-                    case MailType.Normal:
+                    case MailType.SystemMail:
                         ProtoWriter.WriteInt32(0, writer);
                         break;
-                    case MailType.Friend:
+                    case MailType.ArenaMail:
                         ProtoWriter.WriteInt32(1, writer);
                         break;
-                    case MailType.Battle:
+                    case MailType.GrabMail:
                         ProtoWriter.WriteInt32(2, writer);
                         break;
-                    case MailType.Personal:
+                    case MailType.UnionMail:
                         ProtoWriter.WriteInt32(3, writer);
                         break;
-                    case MailType.Question:
+                    case MailType.DuelMail:
                         ProtoWriter.WriteInt32(4, writer);
                         break;
                     default:
@@ -338,7 +338,7 @@ namespace proto {
                     MailReadFlag mailReadFlag;
                     switch (num2) {
                         case 0:
-                            mailReadFlag = MailReadFlag.NotRead;
+                            mailReadFlag = MailReadFlag.Unread;
                             break;
                         case 1:
                             mailReadFlag = MailReadFlag.Read;
@@ -410,10 +410,10 @@ namespace proto {
                     EndCopyResult endCopyResult;
                     switch (num2) {
                         case 0:
-                            endCopyResult = EndCopyResult.Defeat;
+                            endCopyResult = EndCopyResult.ECOPY_RESULT_VICTORY;
                             break;
                         case 1:
-                            endCopyResult = EndCopyResult.Victory;
+                            endCopyResult = EndCopyResult.EndCopyResultLose;
                             break;
                         default:
                             reader.ThrowEnumException(typeof(EndCopyResult), num2);
@@ -447,19 +447,19 @@ namespace proto {
                     MailType mailType;
                     switch (num2) {
                         case 0:
-                            mailType = MailType.Normal;
+                            mailType = MailType.SystemMail;
                             break;
                         case 1:
-                            mailType = MailType.Friend;
+                            mailType = MailType.ArenaMail;
                             break;
                         case 2:
-                            mailType = MailType.Battle;
+                            mailType = MailType.GrabMail;
                             break;
                         case 3:
-                            mailType = MailType.Personal;
+                            mailType = MailType.UnionMail;
                             break;
                         case 4:
-                            mailType = MailType.Question;
+                            mailType = MailType.DuelMail;
                             break;
                         default:
                             reader.ThrowEnumException(typeof(MailType), num2);
@@ -612,7 +612,7 @@ namespace proto {
         private static void Write(MailReadFlag value, ProtoWriter writer) {
             ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             switch (value) {
-                case MailReadFlag.NotRead:
+                case MailReadFlag.Unread:
                     ProtoWriter.WriteInt32(0, writer);
                     break;
                 case MailReadFlag.Read:
@@ -631,7 +631,7 @@ namespace proto {
             int num = reader.ReadInt32();
             switch (num) {
                 case 0:
-                    return MailReadFlag.NotRead;
+                    return MailReadFlag.Unread;
                 case 1:
                     return MailReadFlag.Read;
                 default:
@@ -647,19 +647,19 @@ namespace proto {
         private static void Write(MailType value, ProtoWriter writer) {
             ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             switch (value) {
-                case MailType.Normal:
+                case MailType.SystemMail:
                     ProtoWriter.WriteInt32(0, writer);
                     break;
-                case MailType.Friend:
+                case MailType.ArenaMail:
                     ProtoWriter.WriteInt32(1, writer);
                     break;
-                case MailType.Battle:
+                case MailType.GrabMail:
                     ProtoWriter.WriteInt32(2, writer);
                     break;
-                case MailType.Personal:
+                case MailType.UnionMail:
                     ProtoWriter.WriteInt32(3, writer);
                     break;
-                case MailType.Question:
+                case MailType.DuelMail:
                     ProtoWriter.WriteInt32(4, writer);
                     break;
                 default:
@@ -675,15 +675,15 @@ namespace proto {
             int num = reader.ReadInt32();
             switch (num) {
                 case 0:
-                    return MailType.Normal;
+                    return MailType.SystemMail;
                 case 1:
-                    return MailType.Friend;
+                    return MailType.ArenaMail;
                 case 2:
-                    return MailType.Battle;
+                    return MailType.GrabMail;
                 case 3:
-                    return MailType.Personal;
+                    return MailType.UnionMail;
                 case 4:
-                    return MailType.Question;
+                    return MailType.DuelMail;
                 default:
                     reader.ThrowEnumException(typeof(MailType), num);
                     return default(MailType);
@@ -693,13 +693,13 @@ namespace proto {
         private static void Write(MonsterBaseType value, ProtoWriter writer) {
             ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             switch (value) {
-                case MonsterBaseType.MonsterNormal:
+                case MonsterBaseType.Common:
                     ProtoWriter.WriteInt32(0, writer);
                     break;
-                case MonsterBaseType.MonsterElite:
+                case MonsterBaseType.ChaseHero:
                     ProtoWriter.WriteInt32(1, writer);
                     break;
-                case MonsterBaseType.MonsterBoss:
+                case MonsterBaseType.ChaseCastle:
                     ProtoWriter.WriteInt32(2, writer);
                     break;
                 default:
@@ -716,11 +716,11 @@ namespace proto {
             int num = reader.ReadInt32();
             switch (num) {
                 case 0:
-                    return MonsterBaseType.MonsterNormal;
+                    return MonsterBaseType.Common;
                 case 1:
-                    return MonsterBaseType.MonsterElite;
+                    return MonsterBaseType.ChaseHero;
                 case 2:
-                    return MonsterBaseType.MonsterBoss;
+                    return MonsterBaseType.ChaseCastle;
             }
             reader.ThrowEnumException(typeof(MonsterBaseType), num);
             return default(MonsterBaseType);
@@ -733,49 +733,49 @@ namespace proto {
         private static void Write(NPCType value, ProtoWriter writer) {
             ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             switch (value) {
-                case NPCType.NPC_Normal:
+                case NPCType.Merchant:
                     ProtoWriter.WriteInt32(0, writer);
                     break;
-                case NPCType.NPC_Human_Multi:
+                case NPCType.HireHero:
                     ProtoWriter.WriteInt32(1, writer);
                     break;
-                case NPCType.NPC_Pupet_Multi:
+                case NPCType.Smith:
                     ProtoWriter.WriteInt32(2, writer);
                     break;
-                case NPCType.NPC_Pupet_None:
+                case NPCType.ResetSkill:
                     ProtoWriter.WriteInt32(3, writer);
                     break;
-                case NPCType.NPC_Human_Shop:
+                case NPCType.GuardOfficer:
                     ProtoWriter.WriteInt32(4, writer);
                     break;
-                case NPCType.NPC_Human_Cheer:
+                case NPCType.ExMerchant:
                     ProtoWriter.WriteInt32(5, writer);
                     break;
-                case NPCType.NPC_Trap:
+                case NPCType.Treasure:
                     ProtoWriter.WriteInt32(6, writer);
                     break;
-                case NPCType.NPCTrap_Cure:
+                case NPCType.Gather:
                     ProtoWriter.WriteInt32(7, writer);
                     break;
-                case NPCType.NPCTrap_Random:
+                case NPCType.EliteMerchant:
                     ProtoWriter.WriteInt32(8, writer);
                     break;
-                case NPCType.NPC_Pet:
+                case NPCType.ProfiteerMerchant:
                     ProtoWriter.WriteInt32(9, writer);
                     break;
-                case NPCType.NPCTrap_StoneDisappear:
+                case NPCType.UnionMerchant:
                     ProtoWriter.WriteInt32(10, writer);
                     break;
-                case NPCType.NPCTrap_StoneContenilever:
+                case NPCType.MedalExMerchant:
                     ProtoWriter.WriteInt32(11, writer);
                     break;
-                case NPCType.NPCTrap_Streamer:
+                case NPCType.MobExchange:
                     ProtoWriter.WriteInt32(12, writer);
                     break;
-                case NPCType.NPC_Main_City:
+                case NPCType.DuelMerchant:
                     ProtoWriter.WriteInt32(13, writer);
                     break;
-                case NPCType.NPC_Merchant:
+                case NPCType.CampaignMerchant:
                     ProtoWriter.WriteInt32(14, writer);
                     break;
                 default:
@@ -791,35 +791,35 @@ namespace proto {
             int num = reader.ReadInt32();
             switch (num) {
                 case 0:
-                    return NPCType.NPC_Normal;
+                    return NPCType.Merchant;
                 case 1:
-                    return NPCType.NPC_Human_Multi;
+                    return NPCType.HireHero;
                 case 2:
-                    return NPCType.NPC_Pupet_Multi;
+                    return NPCType.Smith;
                 case 3:
-                    return NPCType.NPC_Pupet_None;
+                    return NPCType.ResetSkill;
                 case 4:
-                    return NPCType.NPC_Human_Shop;
+                    return NPCType.GuardOfficer;
                 case 5:
-                    return NPCType.NPC_Human_Cheer;
+                    return NPCType.ExMerchant;
                 case 6:
-                    return NPCType.NPC_Trap;
+                    return NPCType.Treasure;
                 case 7:
-                    return NPCType.NPCTrap_Cure;
+                    return NPCType.Gather;
                 case 8:
-                    return NPCType.NPCTrap_Random;
+                    return NPCType.EliteMerchant;
                 case 9:
-                    return NPCType.NPC_Pet;
+                    return NPCType.ProfiteerMerchant;
                 case 10:
-                    return NPCType.NPCTrap_StoneDisappear;
+                    return NPCType.UnionMerchant;
                 case 11:
-                    return NPCType.NPCTrap_StoneContenilever;
+                    return NPCType.MedalExMerchant;
                 case 12:
-                    return NPCType.NPCTrap_Streamer;
+                    return NPCType.MobExchange;
                 case 13:
-                    return NPCType.NPC_Main_City;
+                    return NPCType.DuelMerchant;
                 case 14:
-                    return NPCType.NPC_Merchant;
+                    return NPCType.CampaignMerchant;
             }
             reader.ThrowEnumException(typeof(NPCType), num);
             return default(NPCType);
@@ -831,13 +831,13 @@ namespace proto {
         private static void Write(PlayerCamp value, ProtoWriter writer) {
             ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             switch (value) {
-                case PlayerCamp.Defence:
+                case PlayerCamp.NoSelected:
                     ProtoWriter.WriteInt32(0, writer);
                     break;
-                case PlayerCamp.Offense:
+                case PlayerCamp.West:
                     ProtoWriter.WriteInt32(1, writer);
                     break;
-                case PlayerCamp.Team:
+                case PlayerCamp.East:
                     ProtoWriter.WriteInt32(2, writer);
                     break;
                 default:
@@ -853,11 +853,11 @@ namespace proto {
             int num = reader.ReadInt32();
             switch (num) {
                 case 0:
-                    return PlayerCamp.Defence;
+                    return PlayerCamp.NoSelected;
                 case 1:
-                    return PlayerCamp.Offense;
+                    return PlayerCamp.West;
                 case 2:
-                    return PlayerCamp.Team;
+                    return PlayerCamp.East;
             }
             reader.ThrowEnumException(typeof(PlayerCamp), num);
             return default(PlayerCamp);

@@ -9,7 +9,7 @@ namespace proto
 	/// field. Field numbers and wire types here are the wire contract, so a number must never be
 	/// reused or changed once data exists.
 	/// </summary>
-	public sealed class FadeSerializer : TypeModel
+	public sealed partial class FadeSerializer : TypeModel
 	{
 		/// <summary>
 		/// Fields go out in ascending field-number order. Protobuf readers accept any order, but
@@ -32,11 +32,11 @@ namespace proto
 			// Wire values are fixed numbers (CAMP_NONE=0, CAMP_RED=1, CAMP_BLUE=2), not the enum's
 			// underlying values. Reordering the C# enum does not change the stream, but a new
 			// member throws until a branch is added here.
-			if (camp != PlayerCamp.CAMP_NONE)
+			if (camp != PlayerCamp.NoSelected)
 			{
-				if (camp != PlayerCamp.CAMP_RED)
+				if (camp != PlayerCamp.West)
 				{
-					if (camp != PlayerCamp.CAMP_BLUE)
+					if (camp != PlayerCamp.East)
 					{
 						global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, camp);
 					}
@@ -1091,13 +1091,13 @@ namespace proto
 				UnionFState unionFState = unionState;
 				// The wire mapping is UFS_NO=0, UF_PARTICIPATE=1, UF_RESTING=2, UF_FINISHED=3. It
 				// is independent of the C# enum's declared values.
-				if (unionFState != UnionFState.UFS_NO)
+				if (unionFState != UnionFState.UnionFEmpty)
 				{
-					if (unionFState != UnionFState.UF_PARTICIPATE)
+					if (unionFState != UnionFState.UnionFQueue)
 					{
-						if (unionFState != UnionFState.UF_RESTING)
+						if (unionFState != UnionFState.UnionFPrepare)
 						{
-							if (unionFState != UnionFState.UF_FINISHED)
+							if (unionFState != UnionFState.UnionFFighting)
 							{
 								global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, unionFState);
 							}

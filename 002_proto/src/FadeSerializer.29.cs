@@ -42,13 +42,13 @@ namespace proto
 					switch (value)
 					{
 					case 0:
-						camp = proto.PlayerCamp.PlayerCamp_None;
+						camp = proto.PlayerCamp.NoSelected;
 						break;
 					case 1:
-						camp = proto.PlayerCamp.PlayerCamp_First;
+						camp = proto.PlayerCamp.West;
 						break;
 					case 2:
-						camp = proto.PlayerCamp.PlayerCamp_Second;
+						camp = proto.PlayerCamp.East;
 						break;
 					default:
 						source.ThrowEnumException(typeof(proto.PlayerCamp), value);
@@ -2153,16 +2153,16 @@ namespace proto
 					switch (value)
 					{
 					case 0:
-						state = proto.UnionFState.UFS_Idle;
+						state = proto.UnionFState.UnionFEmpty;
 						break;
 					case 1:
-						state = proto.UnionFState.UFS_Attacking;
+						state = proto.UnionFState.UnionFQueue;
 						break;
 					case 2:
-						state = proto.UnionFState.UFS_InAir;
+						state = proto.UnionFState.UnionFPrepare;
 						break;
 					case 3:
-						state = proto.UnionFState.UFS_Accomplished;
+						state = proto.UnionFState.UnionFFighting;
 						break;
 					default:
 						source.ThrowEnumException(typeof(proto.UnionFState), value);

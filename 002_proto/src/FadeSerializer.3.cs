@@ -97,10 +97,10 @@ tmpList.Add(tmp2);} while (source.TryReadFieldHeader(tmpByte));
         // values does not change the bytes. A value outside the listed members throws instead of
         // sending a number the reader's switch would reject.
         switch(tmp5) {
-case proto.EndCopyResult._ECR_SUCCESS:
+case proto.EndCopyResult.ECOPY_RESULT_VICTORY:
 global::ProtoBuf.ProtoWriter.WriteInt32((int)0, dest);
 break;
-case proto.EndCopyResult._ECR_FAIL:
+case proto.EndCopyResult.EndCopyResultLose:
 global::ProtoBuf.ProtoWriter.WriteInt32((int)1, dest);
 break;
 
@@ -149,10 +149,10 @@ ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
                 int iOK = source.ReadInt32();
                 global::proto.EndCopyResult tmpEnum; switch(iOK) { 
 case (int)0:
-tmpEnum = proto.EndCopyResult._ECR_SUCCESS;
+tmpEnum = proto.EndCopyResult.ECOPY_RESULT_VICTORY;
 break;
 case (int)1:
-tmpEnum = proto.EndCopyResult._ECR_FAIL;
+tmpEnum = proto.EndCopyResult.EndCopyResultLose;
 break;
 
 default:
@@ -598,13 +598,13 @@ ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         // Channel is always written. For example, _CE_WHISPER goes out as 0x08 0x02.
         switch(tmp20) {
-case proto.ChatChannel._CE_WORLD:
+case proto.ChatChannel.World:
 global::ProtoBuf.ProtoWriter.WriteInt32((int)0, dest);
 break;
-case proto.ChatChannel._CE_CAMPAIGN:
+case proto.ChatChannel.Union:
 global::ProtoBuf.ProtoWriter.WriteInt32((int)1, dest);
 break;
-case proto.ChatChannel._CE_WHISPER:
+case proto.ChatChannel.Private:
 global::ProtoBuf.ProtoWriter.WriteInt32((int)2, dest);
 break;
 
@@ -621,16 +621,16 @@ if (obj.LangSpecified)
         {global::proto.ChatLanguage tmp22 = obj.Lang;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
         switch(tmp22) {
-case proto.ChatLanguage._CL_DEFAULT:
+case proto.ChatLanguage.Chinese:
 global::ProtoBuf.ProtoWriter.WriteInt32((int)0, dest);
 break;
-case proto.ChatLanguage._CL_CH:
+case proto.ChatLanguage.English:
 global::ProtoBuf.ProtoWriter.WriteInt32((int)1, dest);
 break;
-case proto.ChatLanguage._CL_EN:
+case proto.ChatLanguage.Japanese:
 global::ProtoBuf.ProtoWriter.WriteInt32((int)2, dest);
 break;
-case proto.ChatLanguage._CL_KO:
+case proto.ChatLanguage.Korean:
 global::ProtoBuf.ProtoWriter.WriteInt32((int)3, dest);
 break;
 
@@ -656,13 +656,13 @@ ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
                 int iOK = source.ReadInt32();
                 global::proto.ChatChannel tmpEnum; switch(iOK) { 
 case (int)0:
-tmpEnum = proto.ChatChannel._CE_WORLD;
+tmpEnum = proto.ChatChannel.World;
 break;
 case (int)1:
-tmpEnum = proto.ChatChannel._CE_CAMPAIGN;
+tmpEnum = proto.ChatChannel.Union;
 break;
 case (int)2:
-tmpEnum = proto.ChatChannel._CE_WHISPER;
+tmpEnum = proto.ChatChannel.Private;
 break;
 
 default:
@@ -689,16 +689,16 @@ obj.Channel = tmpEnum;
                 iOK = source.ReadInt32();
                 global::proto.ChatLanguage tmpEnum00; switch(iOK) { 
 case (int)0:
-tmpEnum00 = proto.ChatLanguage._CL_DEFAULT;
+tmpEnum00 = proto.ChatLanguage.Chinese;
 break;
 case (int)1:
-tmpEnum00 = proto.ChatLanguage._CL_CH;
+tmpEnum00 = proto.ChatLanguage.English;
 break;
 case (int)2:
-tmpEnum00 = proto.ChatLanguage._CL_EN;
+tmpEnum00 = proto.ChatLanguage.Japanese;
 break;
 case (int)3:
-tmpEnum00 = proto.ChatLanguage._CL_KO;
+tmpEnum00 = proto.ChatLanguage.Korean;
 break;
 
 default:

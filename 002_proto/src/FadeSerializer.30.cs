@@ -76,23 +76,23 @@ namespace proto
             {
                 default:
                     global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, (object)value); break;
-                case global::proto.RankType.Score_2:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::proto.RankType.Score_2, writer);
+                case global::proto.RankType.Combat:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::proto.RankType.Combat, writer);
                     break;
-                case global::proto.RankType.Score:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::proto.RankType.Score, writer);
+                case global::proto.RankType.Grab:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::proto.RankType.Grab, writer);
                     break;
-                case global::proto.RankType.EloScore:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::proto.RankType.EloScore, writer);
+                case global::proto.RankType.Guard:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::proto.RankType.Guard, writer);
                     break;
-                case global::proto.RankType.EloScore_2:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::proto.RankType.EloScore_2, writer);
+                case global::proto.RankType.Arena:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::proto.RankType.Arena, writer);
                     break;
-                case global::proto.RankType.Guild:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::proto.RankType.Guild, writer);
+                case global::proto.RankType.Elite:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::proto.RankType.Elite, writer);
                     break;
-                case global::proto.RankType.SerialWins:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::proto.RankType.SerialWins, writer);
+                case global::proto.RankType.Union:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::proto.RankType.Union, writer);
                     break;
             }
         }
@@ -107,12 +107,12 @@ namespace proto
                 // An incoming number outside the named members throws instead of mapping to a
                 // default, so unknown ranking kinds never reach the caller.
                 default: reader.ThrowEnumException(typeof(global::proto.RankType), wireValue); break;
-                case (int)global::proto.RankType.Score_2: result = global::proto.RankType.Score_2; break;
-                case (int)global::proto.RankType.Score: result = global::proto.RankType.Score; break;
-                case (int)global::proto.RankType.EloScore: result = global::proto.RankType.EloScore; break;
-                case (int)global::proto.RankType.EloScore_2: result = global::proto.RankType.EloScore_2; break;
-                case (int)global::proto.RankType.Guild: result = global::proto.RankType.Guild; break;
-                case (int)global::proto.RankType.SerialWins: result = global::proto.RankType.SerialWins; break;
+                case (int)global::proto.RankType.Combat: result = global::proto.RankType.Combat; break;
+                case (int)global::proto.RankType.Grab: result = global::proto.RankType.Grab; break;
+                case (int)global::proto.RankType.Guard: result = global::proto.RankType.Guard; break;
+                case (int)global::proto.RankType.Arena: result = global::proto.RankType.Arena; break;
+                case (int)global::proto.RankType.Elite: result = global::proto.RankType.Elite; break;
+                case (int)global::proto.RankType.Union: result = global::proto.RankType.Union; break;
             }
             return result;
         }
@@ -123,11 +123,11 @@ namespace proto
             {
                 default:
                     global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, (object)value); break;
-                case global::proto.SkillHitTypeEnum.Normal:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::proto.SkillHitTypeEnum.Normal, writer);
+                case global::proto.SkillHitTypeEnum.Terrain:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::proto.SkillHitTypeEnum.Terrain, writer);
                     break;
-                case global::proto.SkillHitTypeEnum.Augment:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::proto.SkillHitTypeEnum.Augment, writer);
+                case global::proto.SkillHitTypeEnum.Entity:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::proto.SkillHitTypeEnum.Entity, writer);
                     break;
             }
         }
@@ -139,8 +139,8 @@ namespace proto
             {
                 // Any number other than Normal or Augment throws.
                 default: reader.ThrowEnumException(typeof(global::proto.SkillHitTypeEnum), wireValue); break;
-                case (int)global::proto.SkillHitTypeEnum.Normal: result = global::proto.SkillHitTypeEnum.Normal; break;
-                case (int)global::proto.SkillHitTypeEnum.Augment: result = global::proto.SkillHitTypeEnum.Augment; break;
+                case (int)global::proto.SkillHitTypeEnum.Terrain: result = global::proto.SkillHitTypeEnum.Terrain; break;
+                case (int)global::proto.SkillHitTypeEnum.Entity: result = global::proto.SkillHitTypeEnum.Entity; break;
             }
             return result;
         }
@@ -197,29 +197,29 @@ namespace proto
                 case global::proto.SkillTypeEnum.Active:
                     global::ProtoBuf.ProtoWriter.WriteInt32((int)global::proto.SkillTypeEnum.Active, writer);
                     break;
-                case global::proto.SkillTypeEnum.Halo:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::proto.SkillTypeEnum.Halo, writer);
+                case global::proto.SkillTypeEnum.Passive:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::proto.SkillTypeEnum.Passive, writer);
                     break;
-                case global::proto.SkillTypeEnum.CounterAttack:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::proto.SkillTypeEnum.CounterAttack, writer);
+                case global::proto.SkillTypeEnum.Continuous:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::proto.SkillTypeEnum.Continuous, writer);
                     break;
-                case global::proto.SkillTypeEnum.Revenge:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::proto.SkillTypeEnum.Revenge, writer);
+                case global::proto.SkillTypeEnum.Attacking:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::proto.SkillTypeEnum.Attacking, writer);
                     break;
-                case global::proto.SkillTypeEnum.FieldWork:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::proto.SkillTypeEnum.FieldWork, writer);
+                case global::proto.SkillTypeEnum.BeAttacking:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::proto.SkillTypeEnum.BeAttacking, writer);
                     break;
-                case global::proto.SkillTypeEnum.Trigger:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::proto.SkillTypeEnum.Trigger, writer);
+                case global::proto.SkillTypeEnum.ActiveSkilling:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::proto.SkillTypeEnum.ActiveSkilling, writer);
                     break;
-                case global::proto.SkillTypeEnum.BallSkill:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::proto.SkillTypeEnum.BallSkill, writer);
+                case global::proto.SkillTypeEnum.LowHP:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::proto.SkillTypeEnum.LowHP, writer);
                     break;
-                case global::proto.SkillTypeEnum.TianFuSkill:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::proto.SkillTypeEnum.TianFuSkill, writer);
+                case global::proto.SkillTypeEnum.AwakeSkill:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::proto.SkillTypeEnum.AwakeSkill, writer);
                     break;
-                case global::proto.SkillTypeEnum.PassiveSkill:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::proto.SkillTypeEnum.PassiveSkill, writer);
+                case global::proto.SkillTypeEnum.CritAttacking:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::proto.SkillTypeEnum.CritAttacking, writer);
                     break;
             }
         }
@@ -233,14 +233,14 @@ namespace proto
                 // read until it is added here.
                 default: reader.ThrowEnumException(typeof(global::proto.SkillTypeEnum), wireValue); break;
                 case (int)global::proto.SkillTypeEnum.Active: result = global::proto.SkillTypeEnum.Active; break;
-                case (int)global::proto.SkillTypeEnum.Halo: result = global::proto.SkillTypeEnum.Halo; break;
-                case (int)global::proto.SkillTypeEnum.CounterAttack: result = global::proto.SkillTypeEnum.CounterAttack; break;
-                case (int)global::proto.SkillTypeEnum.Revenge: result = global::proto.SkillTypeEnum.Revenge; break;
-                case (int)global::proto.SkillTypeEnum.FieldWork: result = global::proto.SkillTypeEnum.FieldWork; break;
-                case (int)global::proto.SkillTypeEnum.Trigger: result = global::proto.SkillTypeEnum.Trigger; break;
-                case (int)global::proto.SkillTypeEnum.BallSkill: result = global::proto.SkillTypeEnum.BallSkill; break;
-                case (int)global::proto.SkillTypeEnum.TianFuSkill: result = global::proto.SkillTypeEnum.TianFuSkill; break;
-                case (int)global::proto.SkillTypeEnum.PassiveSkill: result = global::proto.SkillTypeEnum.PassiveSkill; break;
+                case (int)global::proto.SkillTypeEnum.Passive: result = global::proto.SkillTypeEnum.Passive; break;
+                case (int)global::proto.SkillTypeEnum.Continuous: result = global::proto.SkillTypeEnum.Continuous; break;
+                case (int)global::proto.SkillTypeEnum.Attacking: result = global::proto.SkillTypeEnum.Attacking; break;
+                case (int)global::proto.SkillTypeEnum.BeAttacking: result = global::proto.SkillTypeEnum.BeAttacking; break;
+                case (int)global::proto.SkillTypeEnum.ActiveSkilling: result = global::proto.SkillTypeEnum.ActiveSkilling; break;
+                case (int)global::proto.SkillTypeEnum.LowHP: result = global::proto.SkillTypeEnum.LowHP; break;
+                case (int)global::proto.SkillTypeEnum.AwakeSkill: result = global::proto.SkillTypeEnum.AwakeSkill; break;
+                case (int)global::proto.SkillTypeEnum.CritAttacking: result = global::proto.SkillTypeEnum.CritAttacking; break;
             }
             return result;
         }
@@ -261,23 +261,23 @@ namespace proto
             {
                 default:
                     global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, (object)value.Type); break;
-                case global::proto.TaskType.PassStory:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::proto.TaskType.PassStory, writer);
+                case global::proto.TaskType.CopyTask:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::proto.TaskType.CopyTask, writer);
                     break;
-                case global::proto.TaskType.Upgrade:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::proto.TaskType.Upgrade, writer);
+                case global::proto.TaskType.ShortCopyTask:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::proto.TaskType.ShortCopyTask, writer);
                     break;
-                case global::proto.TaskType.TrainHero:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::proto.TaskType.TrainHero, writer);
+                case global::proto.TaskType.GrabTask:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::proto.TaskType.GrabTask, writer);
                     break;
-                case global::proto.TaskType.ActiveSkill:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::proto.TaskType.ActiveSkill, writer);
+                case global::proto.TaskType.ExItemTask:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::proto.TaskType.ExItemTask, writer);
                     break;
-                case global::proto.TaskType.UnLockCrystal:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::proto.TaskType.UnLockCrystal, writer);
+                case global::proto.TaskType.ReinforceTask:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::proto.TaskType.ReinforceTask, writer);
                     break;
-                case global::proto.TaskType.FiveTimesPass:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::proto.TaskType.FiveTimesPass, writer);
+                case global::proto.TaskType.ArenaTask:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::proto.TaskType.ArenaTask, writer);
                     break;
             }
             // A null Reward and an empty list both write nothing for field 4, so a reader sees
@@ -326,12 +326,12 @@ namespace proto
                         // An unknown task kind is not kept as extension data, unlike an unknown
                         // field number. It throws and stops the read.
                         default: reader.ThrowEnumException(typeof(global::proto.TaskType), wireValue); break;
-                        case (int)global::proto.TaskType.PassStory: taskType = global::proto.TaskType.PassStory; break;
-                        case (int)global::proto.TaskType.Upgrade: taskType = global::proto.TaskType.Upgrade; break;
-                        case (int)global::proto.TaskType.TrainHero: taskType = global::proto.TaskType.TrainHero; break;
-                        case (int)global::proto.TaskType.ActiveSkill: taskType = global::proto.TaskType.ActiveSkill; break;
-                        case (int)global::proto.TaskType.UnLockCrystal: taskType = global::proto.TaskType.UnLockCrystal; break;
-                        case (int)global::proto.TaskType.FiveTimesPass: taskType = global::proto.TaskType.FiveTimesPass; break;
+                        case (int)global::proto.TaskType.CopyTask: taskType = global::proto.TaskType.CopyTask; break;
+                        case (int)global::proto.TaskType.ShortCopyTask: taskType = global::proto.TaskType.ShortCopyTask; break;
+                        case (int)global::proto.TaskType.GrabTask: taskType = global::proto.TaskType.GrabTask; break;
+                        case (int)global::proto.TaskType.ExItemTask: taskType = global::proto.TaskType.ExItemTask; break;
+                        case (int)global::proto.TaskType.ReinforceTask: taskType = global::proto.TaskType.ReinforceTask; break;
+                        case (int)global::proto.TaskType.ArenaTask: taskType = global::proto.TaskType.ArenaTask; break;
                     }
                     value.Type = taskType;
                 }
@@ -376,23 +376,23 @@ namespace proto
             {
                 default:
                     global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, (object)value); break;
-                case global::proto.TaskType.PassStory:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::proto.TaskType.PassStory, writer);
+                case global::proto.TaskType.CopyTask:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::proto.TaskType.CopyTask, writer);
                     break;
-                case global::proto.TaskType.Upgrade:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::proto.TaskType.Upgrade, writer);
+                case global::proto.TaskType.ShortCopyTask:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::proto.TaskType.ShortCopyTask, writer);
                     break;
-                case global::proto.TaskType.TrainHero:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::proto.TaskType.TrainHero, writer);
+                case global::proto.TaskType.GrabTask:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::proto.TaskType.GrabTask, writer);
                     break;
-                case global::proto.TaskType.ActiveSkill:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::proto.TaskType.ActiveSkill, writer);
+                case global::proto.TaskType.ExItemTask:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::proto.TaskType.ExItemTask, writer);
                     break;
-                case global::proto.TaskType.UnLockCrystal:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::proto.TaskType.UnLockCrystal, writer);
+                case global::proto.TaskType.ReinforceTask:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::proto.TaskType.ReinforceTask, writer);
                     break;
-                case global::proto.TaskType.FiveTimesPass:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::proto.TaskType.FiveTimesPass, writer);
+                case global::proto.TaskType.ArenaTask:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::proto.TaskType.ArenaTask, writer);
                     break;
             }
         }
@@ -403,12 +403,12 @@ namespace proto
             switch (wireValue)
             {
                 default: reader.ThrowEnumException(typeof(global::proto.TaskType), wireValue); break;
-                case (int)global::proto.TaskType.PassStory: result = global::proto.TaskType.PassStory; break;
-                case (int)global::proto.TaskType.Upgrade: result = global::proto.TaskType.Upgrade; break;
-                case (int)global::proto.TaskType.TrainHero: result = global::proto.TaskType.TrainHero; break;
-                case (int)global::proto.TaskType.ActiveSkill: result = global::proto.TaskType.ActiveSkill; break;
-                case (int)global::proto.TaskType.UnLockCrystal: result = global::proto.TaskType.UnLockCrystal; break;
-                case (int)global::proto.TaskType.FiveTimesPass: result = global::proto.TaskType.FiveTimesPass; break;
+                case (int)global::proto.TaskType.CopyTask: result = global::proto.TaskType.CopyTask; break;
+                case (int)global::proto.TaskType.ShortCopyTask: result = global::proto.TaskType.ShortCopyTask; break;
+                case (int)global::proto.TaskType.GrabTask: result = global::proto.TaskType.GrabTask; break;
+                case (int)global::proto.TaskType.ExItemTask: result = global::proto.TaskType.ExItemTask; break;
+                case (int)global::proto.TaskType.ReinforceTask: result = global::proto.TaskType.ReinforceTask; break;
+                case (int)global::proto.TaskType.ArenaTask: result = global::proto.TaskType.ArenaTask; break;
             }
             return result;
         }

@@ -522,10 +522,10 @@ namespace proto {
       var result = instance.Result;
       ProtoWriter.WriteFieldHeader(10, WireType.Variant, writer);
       switch (result) {
-        case EndCopyResult.Win:
+        case EndCopyResult.ECOPY_RESULT_VICTORY:
           ProtoWriter.WriteInt32(0, writer);
             break;
-        case EndCopyResult.Lose:
+        case EndCopyResult.EndCopyResultLose:
           ProtoWriter.WriteInt32(1, writer);
             break;
         default:
@@ -661,10 +661,10 @@ namespace proto {
             // definite assignment.
             switch (val3) {
               case 0:
-                 result = EndCopyResult.Win;
+                 result = EndCopyResult.ECOPY_RESULT_VICTORY;
                  break;
               case 1:
-                 result = EndCopyResult.Lose;
+                 result = EndCopyResult.EndCopyResultLose;
                  break;
               default:
                  reader.ThrowEnumException(typeof(EndCopyResult), val3);  result = default(EndCopyResult);
@@ -724,16 +724,16 @@ namespace proto {
       // member.
       ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
       switch (instance) {
-        case UnionFState.UNionFStateNone:
+        case UnionFState.UnionFEmpty:
           ProtoWriter.WriteInt32(0, writer);
           return;
-        case UnionFState.UNionFStateCreated:
+        case UnionFState.UnionFQueue:
           ProtoWriter.WriteInt32(1, writer);
           return;
-        case UnionFState.UNionFStateAttacked:
+        case UnionFState.UnionFPrepare:
           ProtoWriter.WriteInt32(2, writer);
           return;
-        case UnionFState.UNionFStateUpgraded:
+        case UnionFState.UnionFFighting:
           ProtoWriter.WriteInt32(3, writer);
           return;
         default:
@@ -750,16 +750,16 @@ namespace proto {
       UnionFState result;
       switch (val) {
         case 0:
-           result = UnionFState.UNionFStateNone;
+           result = UnionFState.UnionFEmpty;
            break;
         case 1:
-           result = UnionFState.UNionFStateCreated;
+           result = UnionFState.UnionFQueue;
            break;
         case 2:
-           result = UnionFState.UNionFStateAttacked;
+           result = UnionFState.UnionFPrepare;
            break;
         case 3:
-           result = UnionFState.UNionFStateUpgraded;
+           result = UnionFState.UnionFFighting;
            break;
         default:
            reader.ThrowEnumException(typeof(UnionFState), val);  result = default(UnionFState);

@@ -168,16 +168,16 @@ namespace proto {
         // numbers must match the read mapping in case 14.
         switch (val)
         {
-          case global::proto.UnionFState.FIGHT_INIT:
+          case global::proto.UnionFState.UnionFEmpty:
             global::ProtoBuf.ProtoWriter.WriteInt32((int) 0, dest);
             break;
-          case global::proto.UnionFState.FIGHT_PLAYING:
+          case global::proto.UnionFState.UnionFQueue:
             global::ProtoBuf.ProtoWriter.WriteInt32((int) 1, dest);
             break;
-          case global::proto.UnionFState.FIGHT_CLOSE:
+          case global::proto.UnionFState.UnionFPrepare:
             global::ProtoBuf.ProtoWriter.WriteInt32((int) 2, dest);
             break;
-          case global::proto.UnionFState.FIGHT_END:
+          case global::proto.UnionFState.UnionFFighting:
             global::ProtoBuf.ProtoWriter.WriteInt32((int) 3, dest);
             break;
           default:
@@ -414,17 +414,17 @@ namespace proto {
             int enumvalue = source.ReadInt32();
             switch (enumvalue)
             {
-              case (int) global::proto.UnionFState.FIGHT_INIT:
-                obj.State = global::proto.UnionFState.FIGHT_INIT;
+              case (int) global::proto.UnionFState.UnionFEmpty:
+                obj.State = global::proto.UnionFState.UnionFEmpty;
                 break;
-              case (int) global::proto.UnionFState.FIGHT_PLAYING:
-                obj.State = global::proto.UnionFState.FIGHT_PLAYING;
+              case (int) global::proto.UnionFState.UnionFQueue:
+                obj.State = global::proto.UnionFState.UnionFQueue;
                 break;
-              case (int) global::proto.UnionFState.FIGHT_CLOSE:
-                obj.State = global::proto.UnionFState.FIGHT_CLOSE;
+              case (int) global::proto.UnionFState.UnionFPrepare:
+                obj.State = global::proto.UnionFState.UnionFPrepare;
                 break;
-              case (int) global::proto.UnionFState.FIGHT_END:
-                obj.State = global::proto.UnionFState.FIGHT_END;
+              case (int) global::proto.UnionFState.UnionFFighting:
+                obj.State = global::proto.UnionFState.UnionFFighting;
                 break;
               default:
                 source.ThrowEnumException(typeof(global::proto.UnionFState), enumvalue);
@@ -617,16 +617,16 @@ namespace proto {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
         switch (val)
         {
-          case global::proto.UnionFState.FIGHT_INIT:
+          case global::proto.UnionFState.UnionFEmpty:
             global::ProtoBuf.ProtoWriter.WriteInt32((int) 0, dest);
             break;
-          case global::proto.UnionFState.FIGHT_PLAYING:
+          case global::proto.UnionFState.UnionFQueue:
             global::ProtoBuf.ProtoWriter.WriteInt32((int) 1, dest);
             break;
-          case global::proto.UnionFState.FIGHT_CLOSE:
+          case global::proto.UnionFState.UnionFPrepare:
             global::ProtoBuf.ProtoWriter.WriteInt32((int) 2, dest);
             break;
-          case global::proto.UnionFState.FIGHT_END:
+          case global::proto.UnionFState.UnionFFighting:
             global::ProtoBuf.ProtoWriter.WriteInt32((int) 3, dest);
             break;
           default:

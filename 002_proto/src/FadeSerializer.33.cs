@@ -26,10 +26,10 @@ namespace proto {
                     case 4:
                         if(instance == null) { global::proto.UnionOccupationData x = new global::proto.UnionOccupationData(); global::ProtoBuf.ProtoReader.NoteObject(x, source); instance = x; }
                         switch (num1 = source.ReadInt32()) {
-                            case 0: printEnum = global::proto.UnionFState.Null; break;
-                            case 1: printEnum = global::proto.UnionFState.Occupied; break;
-                            case 2: printEnum = global::proto.UnionFState.Occupying; break;
-                            case 3: printEnum = global::proto.UnionFState.CancelOccupying; break;
+                            case 0: printEnum = global::proto.UnionFState.UnionFEmpty; break;
+                            case 1: printEnum = global::proto.UnionFState.UnionFQueue; break;
+                            case 2: printEnum = global::proto.UnionFState.UnionFPrepare; break;
+                            case 3: printEnum = global::proto.UnionFState.UnionFFighting; break;
                             // Any value outside 0–3 throws. The default assignment only satisfies
                             // definite assignment and is never stored.
                             default: source.ThrowEnumException(typeof(global::proto.UnionFState), num1); printEnum = default(global::proto.UnionFState); break;
@@ -66,7 +66,7 @@ namespace proto {
             // Every field is written on every call, zeros included. The field numbers and wire
             // types must stay in step with the WizardAttr Read below, or values land in the wrong
             // members.
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(instance.LogicID, dest);
             // Fixed32 gives each float a 1-byte header plus 4 data bytes. The ten floats (fields
             // 2–11) therefore always take 50 bytes; only LogicID varies in length.

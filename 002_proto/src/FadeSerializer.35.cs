@@ -18,7 +18,7 @@ namespace proto
         /// the type, so each number here must stay paired with the same type wherever the model
         /// turns a type into its key.
         /// </summary>
-        protected internal override object Deserialize(int key, object value, ProtoReader source)
+        protected override object Deserialize(int key, object value, ProtoReader source)
         {
             // Keys run densely from 0 to 222 in alphabetical order of type name, with nested types
             // placed after their containing type. Inserting a type in the middle shifts every

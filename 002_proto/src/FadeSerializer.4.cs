@@ -73,12 +73,12 @@ namespace proto
             // wire. A value of 0 costs two bytes: header 8 (field 1 << 3 | wire type 0) and value
             // 0.
             c = obj.CopyId;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             // A negative Int32 is sign-extended to 64 bits as a varint and takes ten bytes after
             // the header. For example, -1 is encoded as ten bytes.
             global::ProtoBuf.ProtoWriter.WriteInt32(c, dest);
             c = obj.ReviveIdx;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(c, dest);
             // Unknown fields kept during a read are written back after the known ones. A
             // decode-encode round trip keeps them, but not necessarily in their original position.
@@ -116,7 +116,7 @@ namespace proto
             // DailyIdx has no presence flag, so a zero index is sent explicitly rather than
             // omitted.
             c = obj.DailyIdx;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(c, dest);
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
         }
@@ -190,7 +190,7 @@ namespace proto
             int c;
             // ResetCDNum is always written, so the receiver sees field 1 even when it is 0.
             c = obj.ResetCDNum;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(c, dest);
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
         }
@@ -295,16 +295,16 @@ namespace proto
             // Result is always written, including when it holds the enum's default value.
             EndCopyResult vEndCopyResult;
             vEndCopyResult = obj.Result;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
             // Wire numbers are mapped explicitly (ECO_WIN to 0, ECO_FAIL to 1), so the encoding
             // does not depend on the enum's underlying values. Any other value throws after the
             // field header has already been written to dest.
             switch (vEndCopyResult)
             {
-                case EndCopyResult.ECO_WIN:
+                case EndCopyResult.ECOPY_RESULT_VICTORY:
                     global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
                     break;
-                case EndCopyResult.ECO_FAIL:
+                case EndCopyResult.EndCopyResultLose:
                     global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                     break;
                 default:
@@ -332,40 +332,40 @@ namespace proto
                 global::System.Collections.Generic.List<int> _items = intList;
                 foreach (int item in _items)
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
                     global::ProtoBuf.ProtoWriter.WriteInt32(item, dest);
                 }
             }
             // StartTime and SpendTime are plain Int32 varints and are written unconditionally.
             var num32 = obj.StartTime;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(num32, dest);
             num32 = obj.SpendTime;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(num32, dest);
             if ((intList = obj.PickItems) is not null)
             {
                 global::System.Collections.Generic.List<int> _items = intList;
                 foreach (int item in _items)
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, dest);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
                     global::ProtoBuf.ProtoWriter.WriteInt32(item, dest);
                 }
             }
             num32 = obj.LostTowerNum;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(num32, dest);
             num32 = obj.HeroDeadNum;
             // Field 9 is not part of this message's numbering. On read it falls to the default
             // case and is kept as extension data. The header for field 10 is 80 (10 << 3 | 0).
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(num32, dest);
             // PassedWaves is optional. With the flag set, even 0 is written; with the flag clear,
             // the field is omitted entirely.
             if (obj.PassedWavesSpecified)
             {
                 num32 = obj.PassedWaves;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(num32, dest);
             }
             float num2;
@@ -400,8 +400,8 @@ namespace proto
                         // undefined enum value.
                         switch (ivalue)
                         {
-                            case 0: vEndCopyResult = EndCopyResult.ECO_WIN; break;
-                            case 1: vEndCopyResult = EndCopyResult.ECO_FAIL; break;
+                            case 0: vEndCopyResult = EndCopyResult.ECOPY_RESULT_VICTORY; break;
+                            case 1: vEndCopyResult = EndCopyResult.EndCopyResultLose; break;
                             default: source.ThrowEnumException(typeof(EndCopyResult), ivalue); break;
                         }
                         obj.Result = vEndCopyResult;
@@ -440,7 +440,7 @@ namespace proto
                             var _token_items4 = global::ProtoBuf.ProtoReader.StartSubItem(source);
                             // HasSubValue turns false once the packed block's length is used up,
                             // so a zero-length block adds no entries.
-                            while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, source))
+                            while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source))
                             {
                                 _items4.Add(source.ReadInt32());
                             }
@@ -474,7 +474,7 @@ namespace proto
                         else
                         {
                             var _token_items7 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-                            while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, source))
+                            while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source))
                             {
                                 _items7.Add(source.ReadInt32());
                             }
@@ -524,13 +524,13 @@ namespace proto
             }
             EndCopyResult vEndCopyResult;
             vEndCopyResult = obj.Result;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
             switch (vEndCopyResult)
             {
-                case EndCopyResult.ECO_WIN:
+                case EndCopyResult.ECOPY_RESULT_VICTORY:
                     global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
                     break;
-                case EndCopyResult.ECO_FAIL:
+                case EndCopyResult.EndCopyResultLose:
                     global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                     break;
                 default:
@@ -538,12 +538,12 @@ namespace proto
                     break;
             }
             var num32 = obj.FormationIdx;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(num32, dest);
             // Written unconditionally like FormationIdx, so 0 still produces header 32 (4 << 3 |
             // 0) followed by value 0.
             num32 = obj.dBeenAttNum;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(num32, dest);
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
         }
@@ -567,8 +567,8 @@ namespace proto
                         int ivalue = source.ReadInt32();
                         switch (ivalue)
                         {
-                            case 0: vEndCopyResult = EndCopyResult.ECO_WIN; break;
-                            case 1: vEndCopyResult = EndCopyResult.ECO_FAIL; break;
+                            case 0: vEndCopyResult = EndCopyResult.ECOPY_RESULT_VICTORY; break;
+                            case 1: vEndCopyResult = EndCopyResult.EndCopyResultLose; break;
                             default: source.ThrowEnumException(typeof(EndCopyResult), ivalue); break;
                         }
                         obj.Result = vEndCopyResult;
@@ -597,7 +597,7 @@ namespace proto
             if (obj!.GetType() != typeof(proto.C2GS_EnterCopy)) ThrowUnexpectedSubtype(typeof(proto.C2GS_EnterCopy), obj.GetType());
             int c;
             c = obj.CopyID;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(c, dest);
             global::System.Collections.Generic.List<string> list;
             if ((list = obj.Heroes) is not null)
@@ -614,7 +614,7 @@ namespace proto
             if (obj.RatioSpecified)
             {
                 c = obj.Ratio;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(c, dest);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);

@@ -457,22 +457,22 @@ namespace proto
             // then 0x00.
             switch (type)
             {
-                case TaskType.Main:
+                case TaskType.CopyTask:
                     global::ProtoBuf.ProtoWriter.WriteInt32(0, writer);
                     break;
-                case TaskType.Daily:
+                case TaskType.ShortCopyTask:
                     global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                     break;
-                case TaskType.Advanture:
+                case TaskType.GrabTask:
                     global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                     break;
-                case TaskType.Weekly:
+                case TaskType.ExItemTask:
                     global::ProtoBuf.ProtoWriter.WriteInt32(3, writer);
                     break;
-                case TaskType.NewDaily:
+                case TaskType.ReinforceTask:
                     global::ProtoBuf.ProtoWriter.WriteInt32(4, writer);
                     break;
-                case TaskType.AceSeries:
+                case TaskType.ArenaTask:
                     global::ProtoBuf.ProtoWriter.WriteInt32(5, writer);
                     break;
                 default:
@@ -500,22 +500,22 @@ namespace proto
                                 TaskType tmp; switch (value)
                                 {
                                     case 0:
-                                        tmp = TaskType.Main;
+                                        tmp = TaskType.CopyTask;
                                         break;
                                     case 1:
-                                        tmp = TaskType.Daily;
+                                        tmp = TaskType.ShortCopyTask;
                                         break;
                                     case 2:
-                                        tmp = TaskType.Advanture;
+                                        tmp = TaskType.GrabTask;
                                         break;
                                     case 3:
-                                        tmp = TaskType.Weekly;
+                                        tmp = TaskType.ExItemTask;
                                         break;
                                     case 4:
-                                        tmp = TaskType.NewDaily;
+                                        tmp = TaskType.ReinforceTask;
                                         break;
                                     case 5:
-                                        tmp = TaskType.AceSeries;
+                                        tmp = TaskType.ArenaTask;
                                         break;
                                     default:
                                         reader.ThrowEnumException(typeof(TaskType), value);
@@ -683,10 +683,10 @@ namespace proto
             // always written, so Win still produces header 0x18 followed by 0x00.
             switch (result)
             {
-                case EndCopyResult.Win:
+                case EndCopyResult.ECOPY_RESULT_VICTORY:
                     global::ProtoBuf.ProtoWriter.WriteInt32(0, writer);
                     break;
-                case EndCopyResult.Lose:
+                case EndCopyResult.EndCopyResultLose:
                     global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                     break;
                 default:
@@ -743,10 +743,10 @@ namespace proto
                                 EndCopyResult tmp; switch (value)
                                 {
                                     case 0:
-                                        tmp = EndCopyResult.Win;
+                                        tmp = EndCopyResult.ECOPY_RESULT_VICTORY;
                                         break;
                                     case 1:
-                                        tmp = EndCopyResult.Lose;
+                                        tmp = EndCopyResult.EndCopyResultLose;
                                         break;
                                     default:
                                         reader.ThrowEnumException(typeof(EndCopyResult), value);

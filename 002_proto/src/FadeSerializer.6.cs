@@ -1038,22 +1038,22 @@ namespace proto
             // 1 under field 1.
             switch (x0)
             {
-                case RankType.Power:
+                case RankType.Combat:
                     ProtoBuf.ProtoWriter.WriteInt32(0, (dest));
                     break;
-                case RankType.Pvp:
+                case RankType.Grab:
                     ProtoBuf.ProtoWriter.WriteInt32(1, (dest));
                     break;
-                case RankType.Gen:
+                case RankType.Guard:
                     ProtoBuf.ProtoWriter.WriteInt32(2, (dest));
                     break;
-                case RankType.Guild:
+                case RankType.Arena:
                     ProtoBuf.ProtoWriter.WriteInt32(3, (dest));
                     break;
-                case RankType.Kill:
+                case RankType.Elite:
                     ProtoBuf.ProtoWriter.WriteInt32(4, (dest));
                     break;
-                case RankType.Pk:
+                case RankType.Union:
                     ProtoBuf.ProtoWriter.WriteInt32(5, (dest));
                     break;
                 // A value that matches no listed member, such as a cast integer, throws instead of

@@ -20,7 +20,7 @@ public sealed partial class FadeSerializer : ProtoBuf.Meta.TypeModel
 
         // Local value used when field 1 is decoded. It starts at the wire value 0, but it is only
         // copied to obj when field 1 is present.
-        proto.RankType Type = global::proto.RankType.ERT_ATTACK;
+        proto.RankType Type = global::proto.RankType.Combat;
 
         int fieldNumber;
 
@@ -46,17 +46,17 @@ public sealed partial class FadeSerializer : ProtoBuf.Meta.TypeModel
 
                 { 
 
-                    case 0: Type = global::proto.RankType.ERT_ATTACK; break;
+                    case 0: Type = global::proto.RankType.Combat; break;
 
-                    case 1: Type = global::proto.RankType.ERT_POWER; break;
+                    case 1: Type = global::proto.RankType.Grab; break;
 
-                    case 2: Type = global::proto.RankType.ERT_LORDLEVEL; break;
+                    case 2: Type = global::proto.RankType.Guard; break;
 
-                    case 3: Type = global::proto.RankType.ERT_HERORATING; break;
+                    case 3: Type = global::proto.RankType.Arena; break;
 
-                    case 4: Type = global::proto.RankType.ERT_LEVEL; break;
+                    case 4: Type = global::proto.RankType.Elite; break;
 
-                    case 5: Type = global::proto.RankType.ERT_BUILDING; break;
+                    case 5: Type = global::proto.RankType.Union; break;
 
                     // Any value outside 0..5 throws instead of being kept as an unnamed enum
                     // value. For example, a peer sending 6 fails the whole read.
@@ -1040,11 +1040,11 @@ public sealed partial class FadeSerializer : ProtoBuf.Meta.TypeModel
 
         {
 
-            case global::proto.PlayerCamp.ZY_BLACK: ProtoBuf.ProtoWriter.WriteInt32((int)0, dest); break;
+            case global::proto.PlayerCamp.NoSelected: ProtoBuf.ProtoWriter.WriteInt32((int)0, dest); break;
 
-            case global::proto.PlayerCamp.ZY_WHITE: ProtoBuf.ProtoWriter.WriteInt32((int)1, dest); break;
+            case global::proto.PlayerCamp.West: ProtoBuf.ProtoWriter.WriteInt32((int)1, dest); break;
 
-            case global::proto.PlayerCamp.ZY_NEUTRAL: ProtoBuf.ProtoWriter.WriteInt32((int)2, dest); break;
+            case global::proto.PlayerCamp.East: ProtoBuf.ProtoWriter.WriteInt32((int)2, dest); break;
 
             default: ProtoBuf.ProtoWriter.ThrowEnumException(dest, val); break;
 
@@ -1074,7 +1074,7 @@ public sealed partial class FadeSerializer : ProtoBuf.Meta.TypeModel
 
         // Local value used when field 1 is decoded. obj.Camp keeps its prior value if field 1
         // never arrives.
-        proto.PlayerCamp Camp = global::proto.PlayerCamp.ZY_BLACK;
+        proto.PlayerCamp Camp = global::proto.PlayerCamp.NoSelected;
 
         int fieldNumber;
 
@@ -1096,11 +1096,11 @@ public sealed partial class FadeSerializer : ProtoBuf.Meta.TypeModel
 
                 { 
 
-                    case 0: Camp = global::proto.PlayerCamp.ZY_BLACK; break;
+                    case 0: Camp = global::proto.PlayerCamp.NoSelected; break;
 
-                    case 1: Camp = global::proto.PlayerCamp.ZY_WHITE; break;
+                    case 1: Camp = global::proto.PlayerCamp.West; break;
 
-                    case 2: Camp = global::proto.PlayerCamp.ZY_NEUTRAL; break;
+                    case 2: Camp = global::proto.PlayerCamp.East; break;
 
                     default: source.ThrowEnumException(typeof(global::proto.PlayerCamp), campValue); break;
 

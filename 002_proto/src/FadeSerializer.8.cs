@@ -356,8 +356,8 @@ if(((object)obj).GetType() != typeof(global::proto.C2GS_UnionFChallengeDone)) Pr
 // writing an undefined number. New enum members need a case here and in Read.
 switch((EndCopyResult)obj.Result)
 {
-case global::proto.EndCopyResult.COPY_LOST: ProtoBuf.ProtoWriter.WriteInt32((int)0, writer); break;
-case global::proto.EndCopyResult.COPY_WIN: ProtoBuf.ProtoWriter.WriteInt32((int)1, writer); break;
+case global::proto.EndCopyResult.ECOPY_RESULT_VICTORY: ProtoBuf.ProtoWriter.WriteInt32((int)0, writer); break;
+case global::proto.EndCopyResult.EndCopyResultLose: ProtoBuf.ProtoWriter.WriteInt32((int)1, writer); break;
 default: ProtoBuf.ProtoWriter.ThrowEnumException(writer, (global::proto.EndCopyResult)obj.Result); break;
 }
             // Heroes are sent as repeated field 3 entries after the result. Null and empty lists
@@ -393,8 +393,8 @@ default: ProtoBuf.ProtoWriter.ThrowEnumException(writer, (global::proto.EndCopyR
 // whole message.
 switch(value)
 {
-case (int)0: obj.Result = global::proto.EndCopyResult.COPY_LOST; break;
-case (int)1: obj.Result = global::proto.EndCopyResult.COPY_WIN; break;
+case (int)0: obj.Result = global::proto.EndCopyResult.ECOPY_RESULT_VICTORY; break;
+case (int)1: obj.Result = global::proto.EndCopyResult.EndCopyResultLose; break;
 default: reader.ThrowEnumException(typeof(global::proto.EndCopyResult), value); break;
 }
                     }

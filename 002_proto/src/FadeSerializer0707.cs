@@ -99,19 +99,19 @@ namespace proto
             var ErrorCode = instance.ErrorCode;
             // ErrorCode 0 costs two bytes: header 0x08 (field 1 << 3 | wire type 0) and value
             // 0x00. A negative value is written as a ten-byte varint.
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(ErrorCode, dest);
             if (instance.CommonOrTreasureSpecified)
             {
                 var CommonOrTreasure = instance.CommonOrTreasure;
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                 ProtoWriter.WriteBoolean(CommonOrTreasure, dest);
             }
 
             if (instance.RefreshIdxSpecified)
             {
                 var RefreshIdx = instance.RefreshIdx;
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(RefreshIdx, dest);
             }
 
@@ -135,7 +135,7 @@ namespace proto
             if (instance.NPCIdSpecified)
             {
                 var NPCId = instance.NPCId;
-                ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(NPCId, dest);
             }
 
@@ -210,10 +210,10 @@ namespace proto
         {
             if ((object)((object)instance).GetType() != (object)typeof(GS2C_RegenTiLi)) TypeModel.ThrowUnexpectedSubtype(typeof(GS2C_RegenTiLi), ((object)instance).GetType());
             var ErrorCode = instance.ErrorCode;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(ErrorCode, dest);
             var BuyTiLi = instance.BuyTiLi;
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteBoolean(BuyTiLi, dest);
             ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)instance, dest);
         }
@@ -255,19 +255,19 @@ namespace proto
         {
             if ((object)((object)instance).GetType() != (object)typeof(GS2C_ReinforceItem)) TypeModel.ThrowUnexpectedSubtype(typeof(GS2C_ReinforceItem), ((object)instance).GetType());
             int Out = instance.ErrorCode;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(Out, dest);
             if (instance.FormerLevelSpecified)
             {
                 int Out2 = instance.FormerLevel;
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(Out2, dest);
             }
 
             if (instance.CurrLevelSpecified)
             {
                 int Out4 = instance.CurrLevel;
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(Out4, dest);
             }
 
@@ -348,7 +348,7 @@ namespace proto
         {
             if ((object)((object)instance).GetType() != (object)typeof(GS2C_RequestMailPage)) TypeModel.ThrowUnexpectedSubtype(typeof(GS2C_RequestMailPage), ((object)instance).GetType());
             int Out = instance.ErrorCode;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(Out, dest);
             scg::List<Mail> Mails = instance.Mails;
             if (Mails != null)
@@ -414,12 +414,12 @@ namespace proto
         {
             if ((object)((object)instance).GetType() != (object)typeof(GS2C_ResetCopyFightNum)) TypeModel.ThrowUnexpectedSubtype(typeof(GS2C_ResetCopyFightNum), ((object)instance).GetType());
             int Out = instance.ErrorCode;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(Out, dest);
             if (instance.RaidResetSpecified)
             {
                 bool Out2 = instance.RaidReset;
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                 ProtoWriter.WriteBoolean(Out2, dest);
             }
 
@@ -460,7 +460,7 @@ namespace proto
         {
             if ((object)((object)instance).GetType() != (object)typeof(GS2C_ResetSkillPoint)) TypeModel.ThrowUnexpectedSubtype(typeof(GS2C_ResetSkillPoint), ((object)instance).GetType());
             int Out = instance.ErrorCode;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(Out, dest);
             // Field 2 is written only when the flag is set and the string is non-null. A flagged
             // null string writes nothing, so after a round trip the flag is false.
@@ -517,7 +517,7 @@ namespace proto
         {
             if ((object)((object)instance).GetType() != (object)typeof(GS2C_StartDuel)) TypeModel.ThrowUnexpectedSubtype(typeof(GS2C_StartDuel), ((object)instance).GetType());
             int ErrorCode = instance.ErrorCode;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(ErrorCode, dest);
 
             scg::List<Hero> Heroes = instance.Heroes;
@@ -551,7 +551,7 @@ namespace proto
             if (instance.dDebufSpecified)
             {
                 int dDebuf = instance.dDebuf;
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(dDebuf, dest);
             }
 
@@ -578,14 +578,14 @@ namespace proto
             if (instance.FormationIdxSpecified)
             {
                 int FormationIdx = instance.FormationIdx;
-                ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(FormationIdx, dest);
             }
 
             if (instance.dBeenAttNumSpecified)
             {
                 int dBeenAttNum = instance.dBeenAttNum;
-                ProtoWriter.WriteFieldHeader(8, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(dBeenAttNum, dest);
             }
 

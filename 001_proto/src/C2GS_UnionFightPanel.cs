@@ -1,0 +1,10 @@
+namespace proto {
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"C2GS_UnionFightPanel")]
+  public class C2GS_UnionFightPanel : global::ProtoBuf.IExtensible {
+    public C2GS_UnionFightPanel() {}
+
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+}
