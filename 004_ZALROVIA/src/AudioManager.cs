@@ -11,6 +11,9 @@ public class AudioManager : MonoBehaviour
 		GoldRecharge,		// 金钱充值
 		EatPill,			// 吃药点击
 		GatherHonor,		// 领取了荣誉币
+		Result,				// copy result count-up done
+		CopyStar,			// copy grade shown
+		ResultA, ResultB, ResultC, ResultD,	// copy grade A to D
 	}
 
 	public AudioClip[]				MainLevelMusic; 

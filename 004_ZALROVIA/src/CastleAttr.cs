@@ -2,6 +2,10 @@ using UnityEngine;
 using System;
 using pdata;
 using proto;
+using CopyCompleteAttr = pdata.CopyCompleteAttr;
+using PlayerEntry = pdata.PlayerEntry;
+using SkillLevel = pdata.SkillLevel;
+using UnionOccupationData = pdata.UnionOccupationData;
 
 /// <summary>
 /// Scene castle node on the world map; it owns the name and guard headers, the completion flag, the
@@ -154,7 +158,7 @@ public class CastleAttr : GameEntity
 	{
 		// Only the CCTelegrap style marks the castle enterable and places a flag. An existing flag
 		// is reused and only repositioned.
-		if(_attr.CompleteStyle == CopyComplete.CCTelegrap)
+		if(_attr.CompleteStyle == CopyComplete.result_success)
 		{
             m_enableEnter = true;
 

@@ -4,6 +4,10 @@ using System.Text;
 using UnityEngine;
 using proto;
 using pdata;
+using CharAttr = pdata.CharAttr;
+using Hero = pdata.Hero;
+using HeroAttr = pdata.HeroAttr;
+using SkillLevel = pdata.SkillLevel;
 
 /// <summary>
 /// Panel that shows one hero or monster: a 3D model rendered under CharSnapCamera, a coloured name,
@@ -131,7 +135,7 @@ public class ChaInfo : MonoBehaviour {
         bool flag = false;
         foreach (SkillLevel skillLevel in _hero.Skill) {
             SkillConfig config4 = ConfigBase.GetConfig<SkillConfig>(skillLevel.SkillID);
-            if (config4.SkillType == SkillTypeEnum.TYPE_JUMP) {
+            if (config4.SkillType == SkillTypeEnum.Active) {
                 flag = true;
                 break;
             }
@@ -201,9 +205,9 @@ public class ChaInfo : MonoBehaviour {
         string agilityPrefix = string.Empty;
         string wisdomPrefix = string.Empty;
         string heroTypeColorPrefix = HeroConfig.GetHeroTypeColorPrefix(_config.Type);
-        if (_config.Type == HeroType.TYPE_POWER) {
+        if (_config.Type == HeroType.Bandit) {
             powerPrefix = heroTypeColorPrefix;
-        } else if (_config.Type == HeroType.TYPE_AGILITY) {
+        } else if (_config.Type == HeroType.Optional) {
             agilityPrefix = heroTypeColorPrefix;
         } else {
             wisdomPrefix = heroTypeColorPrefix;
@@ -252,15 +256,15 @@ public class ChaInfo : MonoBehaviour {
         _sb.Append(LocalText.GetString(1100));
         // Opens a colour tag chosen by attack type; the "[-]" after the type name closes it.
         switch (_baseAttr.AttackType) {
-        case AttackTypeEnum.ATTACK_SINGLE:
+        case AttackTypeEnum.ATTACK_COMMON:
             _sb.Append(UILabel.ParseColorTypeTagString(UILabel.UIColorType.NewColor8H));
             break;
 
-        case AttackTypeEnum.ATTACK_DOUBLE:
+        case AttackTypeEnum.ATTACK_SKILL:
             _sb.Append(UILabel.ParseColorTypeTagString(UILabel.UIColorType.NewColor9H));
             break;
 
-        case AttackTypeEnum.ATTACK_QUEUE:
+        case AttackTypeEnum.ATTACK_PUNCTURE:
             _sb.Append(UILabel.ParseColorTypeTagString(UILabel.UIColorType.NewColor3H));
             break;
 

@@ -30,7 +30,7 @@ public class ChatMessage : MonoBehaviour {
     /// their VIP colour and a &lt;guild&gt; suffix. The time, shown only when _date &gt; 0, ends
     /// with a newline; without it the message follows on the same line.
     /// </summary>
-    public void Init(ChatChannel _channel, string _name, string _message, string _pid, int _date, int _vip, string _unionName) {
+    public void Init(ChatChannel _channel, string _name, string _message, string _pid, int _date, int _vip, string _unionName = null) {
         this.Channel = _channel;
         this.Name = _name;
         this.Message = _message;

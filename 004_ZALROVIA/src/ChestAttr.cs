@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using FogSystem;
 
 /// <summary>
 /// Chest entity whose highlight effect, animation and name label follow the player's remaining free

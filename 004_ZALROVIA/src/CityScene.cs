@@ -2,6 +2,8 @@ using UnityEngine;
 using System.Collections.Generic;
 using pdata;
 using proto;
+using CopyCompleteAttr = pdata.CopyCompleteAttr;
+using PlayerEntry = pdata.PlayerEntry;
 
 public class CityScene : CopyScene
 {
@@ -140,19 +142,19 @@ public class CityScene : CopyScene
 					NPCList[i].PlayWelcomeAct();
 
 					NPCConfig t_config = ConfigBase.GetConfig<NPCConfig>(NPCList[i].NPCId);
-					if(t_config.Type == NPCType.NTGather)
+					if(t_config.Type == NPCType.Gather)
 					{
 						// Gathering opens its window from locally set data and returns before the
 						// network request below.
 						GS2C_NPCClick _clickMsg = new GS2C_NPCClick();
-						_clickMsg.NPCClickType = NPCType.NTGather;
+						_clickMsg.NPCClickType = NPCType.Gather;
 						_clickMsg.NPCId = t_config._id;
 						GameDataManager.Instance.SetServerData(_clickMsg);
 
 						Singleton<Globals>.Instance.MGUIManager.CreateWindow<GUIGather>();
 						return;
 					}
-					else if (t_config.Type == NPCType.NTTavern)
+					else if (t_config.Type == NPCType.ProfiteerMerchant)
 					{
 						PlayerEntry entry = GameDataManager.Instance.GetClientData<PlayerEntry>();
 						if (entry.Vip < 7)
@@ -161,7 +163,7 @@ public class CityScene : CopyScene
 							return;
 						}
 					}
-                    else if (t_config.Type == NPCType.NTCupAward)
+                    else if (t_config.Type == NPCType.MobExchange)
                     {
                         PlayerEntry entry = GameDataManager.Instance.GetClientData<PlayerEntry>();
 						if (entry.TotalCombat < entry.MobilityExMinTotalCombat)
@@ -171,7 +173,7 @@ public class CityScene : CopyScene
 							return;
 						}
                     }
-					else if(t_config.Type == NPCType.NTCampariExchange)
+					else if(t_config.Type == NPCType.CampaignMerchant)
 					{
 						PlayerEntry entry = GameDataManager.Instance.GetClientData<PlayerEntry>();
 						if (entry.cExIdx < 0 || entry.CampaignExItems.Count <= 0)
@@ -217,7 +219,7 @@ public class CityScene : CopyScene
 		m_copyConditionTriggered = true;
 
 		GS2C_GuardGrab t_attr = GameDataManager.Instance.GetServerData<GS2C_GuardGrab>();
-		Singleton<NetSender>.Instance.Request_C2GS_GuardGrabEnd(t_attr.PlayerId, Singleton<Globals>.Instance.CurrCityCastleId, EndCopyResult.ECRFail, GetHeroList());
+		Singleton<NetSender>.Instance.Request_C2GS_GuardGrabEnd(t_attr.PlayerId, Singleton<Globals>.Instance.CurrCityCastleId, EndCopyResult.EndCopyResultLose, GetHeroList());
 
 		PauseCopyScene();
 	}
@@ -231,7 +233,7 @@ public class CityScene : CopyScene
 		m_copyConditionTriggered = true;
 
 		GS2C_GuardGrab t_attr = GameDataManager.Instance.GetServerData<GS2C_GuardGrab>();
-		Singleton<NetSender>.Instance.Request_C2GS_GuardGrabEnd(t_attr.PlayerId, Singleton<Globals>.Instance.CurrCityCastleId, EndCopyResult.ECRWin, GetHeroList());
+		Singleton<NetSender>.Instance.Request_C2GS_GuardGrabEnd(t_attr.PlayerId, Singleton<Globals>.Instance.CurrCityCastleId, EndCopyResult.ECOPY_RESULT_VICTORY, GetHeroList());
 
 		PauseCopyScene();
 	}
@@ -340,7 +342,7 @@ public class CityScene : CopyScene
 			});
 			gui.SetTimeupDele(delegate()
 			{
-				if(GetChallengeTimeupResult() == EndCopyResult.ECRWin)
+				if(GetChallengeTimeupResult() == EndCopyResult.ECOPY_RESULT_VICTORY)
 				{
 					TriggerWinCondition();
 				}

@@ -53,7 +53,7 @@ public class CommSkill333 : AwakeSkill
                 {
                     var gs = cha.GetSkill(i);
                     // Applies to active skills and to any skill currently cooling down.
-                    if (gs.SkillAttr.SkillType == proto.SkillTypeEnum.SKillTypeActive
+                    if (gs.SkillAttr.SkillType == proto.SkillTypeEnum.Active
                         || gs.IsCDTime())
                     {
                         gs.DecreaseCD(m_decCD);

@@ -127,6 +127,9 @@ public class CopyConfig : ConfigBase
     public int music;
     [ConfigAttribute(0)]
     public int estimate = 0;
+    // Hero level the copy suggests; the reward window shows lower levels in red.
+    [ConfigAttribute(0)]
+    public int lvSuggest = 0;
     [ConfigAttribute(null)]
     public Note note = null;
     [ConfigAttribute("")]

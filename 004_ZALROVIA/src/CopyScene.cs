@@ -414,9 +414,9 @@ public abstract class CopyScene : AbsScene
         enemyObj.EnemyAttr = attr;
         //不是剧情或小关的战斗就强制为物理敌人
         if (!AbsScene.IsInFightScene() || GUIFightHero.CurrCopyConfig.IsShortCopy()) {
-            enemyObj.AttackBaseType = proto.MonsterBaseType.PHYSICS;
+            enemyObj.AttackBaseType = proto.MonsterBaseType.Common;
         } else if (config == null) {
-            enemyObj.AttackBaseType = proto.MonsterBaseType.MAGIC;
+            enemyObj.AttackBaseType = proto.MonsterBaseType.Common;
         } else {
             enemyObj.AttackBaseType = config.BaseType;
         }
@@ -839,9 +839,9 @@ public abstract class CopyScene : AbsScene
 		// HERO_RIGHT. For example, heroes at 0.6 and 0.4 average 0.5, against enemies at 0.5,
 		// giving HERO_RIGHT.
 		if (GuardEnemyDeadNum > HeroDeadNum) {
-			return proto.EndCopyResult.HERO_RIGHT;
+			return proto.EndCopyResult.ECOPY_RESULT_VICTORY;
 		} else if (GuardEnemyDeadNum < HeroDeadNum) {
-			return proto.EndCopyResult.HERO_LEFT;
+			return proto.EndCopyResult.EndCopyResultLose;
 		} else {
 			int enemyCount = 0;
 			float percent = 0;
@@ -862,9 +862,9 @@ public abstract class CopyScene : AbsScene
 			percent /= enemyCount;
 			heroPercent /= heroCount;
 			if (heroPercent >= percent) {
-				return proto.EndCopyResult.HERO_RIGHT;
+				return proto.EndCopyResult.ECOPY_RESULT_VICTORY;
 			} else {
-				return proto.EndCopyResult.HERO_LEFT;
+				return proto.EndCopyResult.EndCopyResultLose;
 			}
 		}
 	}

@@ -2,7 +2,6 @@ using System;
 using pdata;
 using UnityEngine;
 using proto;
-using Logic;
 
 public class DuelListItem : UIListItem
 {

@@ -5,6 +5,7 @@ using Random = UnityEngine.Random;
 using pdata;
 using proto;
 using UnityEngine;
+using Hero = pdata.Hero;
 
 public class FakePKLevel : ArenaScene
 {

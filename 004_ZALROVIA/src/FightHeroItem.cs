@@ -3,6 +3,9 @@ using UnityEngine;
 using System.Collections.Generic;
 using pdata;
 using proto;
+using Hero = pdata.Hero;
+using ItemAttr = pdata.ItemAttr;
+using SkillLevel = pdata.SkillLevel;
 
 /// <summary>
 /// Lineup slot: a hero header, skill icons, a fly-shoes marker, add and close buttons, and a guard
@@ -174,7 +177,7 @@ public class FightHeroItem : UIListItem {
             for (int i = 0; i < _skillList.Count; i++) {
                 SkillLevel skillLevel = _skillList[i];
                 SkillConfig config = ConfigBase.GetConfig<SkillConfig>(skillLevel.SkillID);
-                if (config.SkillType == SkillTypeEnum.TYPE_PASSIVE) {
+                if (config.SkillType == SkillTypeEnum.Passive) {
                     config.PreparePassiveSkill(skillLevel.Level, this.m_passiveSkillAttr, null);
                 }
             }

@@ -1009,7 +1009,7 @@ public class FightScene : CopyScene
                 item.PickItem(this, hero, true);
             }
 
-            Singleton<NetSender>.Instance.RequestEndCopy(proto.EndCopyResult.ECR_SUCC, this, m_guiCopy.SpendTime);
+            Singleton<NetSender>.Instance.RequestEndCopy(proto.EndCopyResult.ECOPY_RESULT_VICTORY, this, m_guiCopy.SpendTime);
         });
     }
 
@@ -1066,18 +1066,18 @@ public class FightScene : CopyScene
                     // In a magic copy, declining the revive after wave 1 still reports success.
                     if (CopyConfig.IsMagicCopy(m_fightProto.CopyID) && m_guiCopy.CurrEnemyWave > 1)
                     {
-                        Singleton<NetSender>.Instance.RequestEndCopy(proto.EndCopyResult.ECR_SUCC, this, m_guiCopy.SpendTime);
+                        Singleton<NetSender>.Instance.RequestEndCopy(proto.EndCopyResult.ECOPY_RESULT_VICTORY, this, m_guiCopy.SpendTime);
                     }
                     else
                     {
-                        Singleton<NetSender>.Instance.RequestEndCopy(proto.EndCopyResult.ECR_FAIL, this, m_guiCopy.SpendTime);
+                        Singleton<NetSender>.Instance.RequestEndCopy(proto.EndCopyResult.EndCopyResultLose, this, m_guiCopy.SpendTime);
                     }
                     m_guiCopy.ReviveMenuObj.gameObject.SetActive(false);
                 });
             }
             else
             {
-                Singleton<NetSender>.Instance.RequestEndCopy(proto.EndCopyResult.ECR_FAIL, this, m_guiCopy.SpendTime);
+                Singleton<NetSender>.Instance.RequestEndCopy(proto.EndCopyResult.EndCopyResultLose, this, m_guiCopy.SpendTime);
             }
         });
     }

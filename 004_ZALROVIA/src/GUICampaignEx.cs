@@ -4,6 +4,9 @@ using UnityEngine;
 using pdata;
 using proto;
 using System;
+using CampaignExData = pdata.CampaignExData;
+using PlayerEntry = pdata.PlayerEntry;
+using SkillLevel = pdata.SkillLevel;
 
 //活动兑换
 public class GUICampaignEx : GUINPCForm

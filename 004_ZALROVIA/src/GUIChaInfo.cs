@@ -5,6 +5,7 @@ using UnityEngine;
 using pdata;
 using proto;
 using ProtoBuf;
+using Hero = pdata.Hero;
 
 /// <summary>
 /// Detail popup that grows in from a small scale and fades in. It pauses the fight scene, if one

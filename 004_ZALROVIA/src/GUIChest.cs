@@ -5,6 +5,10 @@ using System.Text;
 using UnityEngine;
 using proto;
 using pdata;
+using ItemAttr = pdata.ItemAttr;
+using PlayerEntry = pdata.PlayerEntry;
+using PriceData = pdata.PriceData;
+using SkillLevel = pdata.SkillLevel;
 
 /// <summary>
 /// One chest button, either honor or gold depending on HonorOrGoldChest. Free openings are used

@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Collections.Generic;
 using proto;
 using pdata;
+using PlayerEntry = pdata.PlayerEntry;
 
 /// <summary>
 /// Screen for posting heroes to guard the current city and for searching and attacking other

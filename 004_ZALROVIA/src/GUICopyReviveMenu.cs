@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using pdata;
-using Logic;
 
 public class GUICopyReviveMenu : MonoBehaviour
 {

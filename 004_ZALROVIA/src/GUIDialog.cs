@@ -201,7 +201,7 @@ public class GUIDialog : GUIWindow
         });
     }
 
-    public static void PopupYesNoDialog(int _localCode, iTween.EventDelegate _confirmEvent, iTween.EventDelegate _cancelEvent = null)
+    public static void PopupYesNoDialog<T>(T _localCode, iTween.EventDelegate _confirmEvent, iTween.EventDelegate _cancelEvent = null) where T : struct, System.IConvertible
     {
         PopupYesNoDialog(LocalText.GetString(_localCode), _confirmEvent, _cancelEvent);
     }

@@ -1,7 +1,7 @@
 using UnityEngine;
 using proto;
 using pdata;
-using utils;
+using PlayerEntry = pdata.PlayerEntry;
 
 /// <summary>
 /// Duel lobby window. Shows the paged list of entered players, the player's own status line and one

@@ -1,8 +1,8 @@
 using UnityEngine;
 using pdata;
-using utils;
 using System.Collections.Generic;
 using proto;
+using PlayerEntry = pdata.PlayerEntry;
 
 /// <summary>
 /// Hero selection screen for the duel with three teams of four. In PrepareHeroes the teams are

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using pdata;
 using proto;
 using UnityEngine;
-using Logic;
 
 public class DuelContextMenu : PopupMenu
 {

@@ -3,6 +3,9 @@ using pdata;
 using proto;
 using System.Collections.Generic;
 using System.Text;
+using ExItemsData = pdata.ExItemsData;
+using PlayerEntry = pdata.PlayerEntry;
+using SkillLevel = pdata.SkillLevel;
 public class GUIExMerchant : GUINPCForm
 {
     public ScrollTextArea NoteText;

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using pdata;
-using Logic;
 using proto;
 
 /// <summary>
@@ -156,8 +155,8 @@ public abstract class GUIFight : GUIWindow
 								// 只初始化主动技能和持续技能栏
 								switch (skill.SkillAttr.SkillType)
 								{
-								case SkillTypeEnum.SkillType_Active:
-								case SkillTypeEnum.SkillType_PeriodActive:
+								case SkillTypeEnum.Active:
+								case SkillTypeEnum.Continuous:
 									PrepareGameSkill(item, skill);
 									prepareContinuouslySkill = true;
 									break;
@@ -191,7 +190,7 @@ public abstract class GUIFight : GUIWindow
 	private void PrepareGameSkill(FightHeroItem _item, GameSkill _skill)
 	{
 		SkillIcon skillIcon = null;
-		if (_skill.SkillAttr.SkillType == SkillTypeEnum.SkillType_Active)
+		if (_skill.SkillAttr.SkillType == SkillTypeEnum.Active)
 		{
 			skillIcon		= (ActiveSkillIcon)Object.Instantiate(ActiveSkillIconPrefab);
 			UIEventListener.Get(skillIcon.gameObject).onClick = SkillIconClickEvent;
@@ -282,10 +281,10 @@ public abstract class GUIFight : GUIWindow
 				ActiveSkillIcon activeSkillIcon = (ActiveSkillIcon)h;
 				switch (activeSkillIcon.SkillAttr.SkillAttr.SkillType)
 				{
-					case SkillTypeEnum.SkillType_Active:
+					case SkillTypeEnum.Active:
 						SetActiveSkill(activeSkillIcon, true);
 						break;
-					case SkillTypeEnum.SkillType_PeriodActive:
+					case SkillTypeEnum.Continuous:
 						break;
 				}
 				break;
@@ -546,7 +545,7 @@ public abstract class GUIFight : GUIWindow
 				{
 					ActiveSkillIcon skillIcon = (ActiveSkillIcon)h;
 					
-					if (skillIcon.SkillAttr.SkillAttr.SkillType == SkillTypeEnum.SkillType_Active &&
+					if (skillIcon.SkillAttr.SkillAttr.SkillType == SkillTypeEnum.Active &&
 						skillIcon.Enabled &&
 						skillIcon.SkillAttr.SkillOwner.ChaOwner.CurrActiveSkill == null &&
 						skillIcon.SkillAttr.SkillOwner.ChaOwner.State == GameEntity.ChaState.Attack)

@@ -304,7 +304,7 @@ public class GUIGrabResult : GUIResult
 		}));
 
 		// Rewards appear only on a win, and never for union fight (2) or the local match (3).
-		if(GetResult() == proto.EndCopyResult.Result_Sucess && GrabType != 2 && GrabType != 3)
+		if(GetResult() == proto.EndCopyResult.ECOPY_RESULT_VICTORY && GrabType != 2 && GrabType != 3)
 		{
             pdata.PlayerEntry t_entry = GameDataManager.Instance.GetClientData<pdata.PlayerEntry>();
 			GrabHonor.gameObject.SetActive(true);

@@ -3,6 +3,8 @@ using System.Collections;
 using System.Collections.Generic;
 using pdata;
 using proto;
+using Hero = pdata.Hero;
+using PlayerEntry = pdata.PlayerEntry;
 
 /// <summary>
 /// Inn window: lists heroes for hire beside the player's own roster, which slides in and out, and

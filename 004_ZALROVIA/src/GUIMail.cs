@@ -10,7 +10,6 @@ using proto;
 
 
 
-using fastJSON;
 
 
 
@@ -19,6 +18,9 @@ using System;
 
 
 using System.Text;
+using Hero = pdata.Hero;
+using Mail = pdata.Mail;
+using PlayerEntry = pdata.PlayerEntry;
 
 
 
@@ -146,7 +148,7 @@ public class GUIMail : GUIWindowForm
 
                 str.Append("\n");
 
-                str.Append(LocalText.GetString((uint)(_mail.GrabFailed ? eTextCommon.EB_SELF_BEGRAB_TITLE : eTextCommon.EB_ENEMY_RESULT_TITLE), _mail.Result == EndCopyResult.LOSE ? LocalText.GetString(eTextCommon.EB_RESULT_SUCCESS) : LocalText.GetString(eTextCommon.EB_RESULT_FAIL)));
+                str.Append(LocalText.GetString((uint)(_mail.GrabFailed ? eTextCommon.EB_SELF_BEGRAB_TITLE : eTextCommon.EB_ENEMY_RESULT_TITLE), _mail.Result == EndCopyResult.EndCopyResultLose ? LocalText.GetString(eTextCommon.EB_RESULT_SUCCESS) : LocalText.GetString(eTextCommon.EB_RESULT_FAIL)));
 
                 Message.Text.text = str.ToString();
 
@@ -156,7 +158,7 @@ public class GUIMail : GUIWindowForm
                 // text starts below the icons.
                 str.Append("\n\n\n\n\n\n\n");
 
-                str.Append(LocalText.GetString((uint)(_mail.GrabFailed ? eTextCommon.EB_ENEMY_RESULT_TITLE : eTextCommon.EB_SELF_BEGRAB_TITLE), _mail.Result == EndCopyResult.LOSE ? LocalText.GetString(eTextCommon.EB_RESULT_FAIL) : LocalText.GetString(eTextCommon.EB_RESULT_SUCCESS)));
+                str.Append(LocalText.GetString((uint)(_mail.GrabFailed ? eTextCommon.EB_ENEMY_RESULT_TITLE : eTextCommon.EB_SELF_BEGRAB_TITLE), _mail.Result == EndCopyResult.EndCopyResultLose ? LocalText.GetString(eTextCommon.EB_RESULT_FAIL) : LocalText.GetString(eTextCommon.EB_RESULT_SUCCESS)));
 
                 Message.Text.text = str.ToString();
 
@@ -215,7 +217,7 @@ public class GUIMail : GUIWindowForm
 
 
             // The first matching case sets the operation button; if none match, it is hidden.
-            if (_mail.Type == MailType.DEVELP)
+            if (_mail.Type == MailType.SystemMail)
 
             {
 
@@ -231,7 +233,7 @@ public class GUIMail : GUIWindowForm
 
             }
 
-            else if (_mail.Type == MailType.UNION && !string.IsNullOrEmpty(_mail.UnionJoinId))
+            else if (_mail.Type == MailType.UnionMail && !string.IsNullOrEmpty(_mail.UnionJoinId))
 
             {
 
@@ -243,7 +245,7 @@ public class GUIMail : GUIWindowForm
 
             }
 
-            else if (_mail.Type == MailType.UNION && !string.IsNullOrEmpty(_mail.UnionInviteId))
+            else if (_mail.Type == MailType.UnionMail && !string.IsNullOrEmpty(_mail.UnionInviteId))
 
             {
 
@@ -490,7 +492,7 @@ public class GUIMail : GUIWindowForm
 
         {
 
-            if (item.Flag == MailReadFlag.UNREAD)
+            if (item.Flag == MailReadFlag.Unread)
 
             {
 
@@ -628,11 +630,11 @@ public class GUIMail : GUIWindowForm
 
         // The flag changes locally first so the list item redraws at once. The read request is
         // sent only the first time a mail is viewed.
-        if (item.MailData.Flag == MailReadFlag.UNREAD)
+        if (item.MailData.Flag == MailReadFlag.Unread)
 
         {
 
-            item.MailData.Flag = MailReadFlag.READED;
+            item.MailData.Flag = MailReadFlag.Read;
 
             item.RefreshData();
 
@@ -754,7 +756,7 @@ public class GUIMail : GUIWindowForm
 
                 }
 
-                else if (t_mail.MailData.Type == MailType.DEVELP)
+                else if (t_mail.MailData.Type == MailType.SystemMail)
 
                 {
 
@@ -770,7 +772,7 @@ public class GUIMail : GUIWindowForm
 
                 }
 
-                else if (t_mail.MailData.Type == MailType.UNION && !string.IsNullOrEmpty(t_mail.MailData.UnionJoinPid))
+                else if (t_mail.MailData.Type == MailType.UnionMail && !string.IsNullOrEmpty(t_mail.MailData.UnionJoinPid))
 
                 {
 
@@ -786,7 +788,7 @@ public class GUIMail : GUIWindowForm
 
                 }
 
-                else if (t_mail.MailData.Type == MailType.UNION && !string.IsNullOrEmpty(t_mail.MailData.UnionInviteId))
+                else if (t_mail.MailData.Type == MailType.UnionMail && !string.IsNullOrEmpty(t_mail.MailData.UnionInviteId))
 
                 {
 
@@ -830,7 +832,7 @@ public class GUIMail : GUIWindowForm
                     data.defenseHeroes = t_mail.MailData.GrabFailed ? t_mail.MailData.GrabEnemies : t_mail.MailData.GuardHeroes;
 
                     // The debuff is passed only for union copy mail.
-                    if (t_mail.MailData.Type == MailType.UNION_COPY)
+                    if (t_mail.MailData.Type == MailType.DuelMail)
 
                         data.dDebuf = t_mail.MailData.dDebuf;
 

@@ -1,7 +1,17 @@
 using System.Collections;
 using UnityEngine;
+using ZALROVIA.GUI;
 using proto;
 using pdata;
+using DailyRecv = pdata.DailyRecv;
+using Hero = pdata.Hero;
+using ItemAttr = pdata.ItemAttr;
+using Mail = pdata.Mail;
+using PlayerEntry = pdata.PlayerEntry;
+using SkillLevel = pdata.SkillLevel;
+using Task = pdata.Task;
+using TiLiData = pdata.TiLiData;
+using TiLiDataPrice = pdata.TiLiDataPrice;
 
 public class GUIMain : GUIWindow
 {
@@ -194,7 +204,7 @@ public class GUIMain : GUIWindow
     {
         // The checks are independent, so one config can move both panels. HideGUIMerchant restores
         // them.
-        if (_config.Type == NPCType.NPCT_Merchant)
+        if (_config.Type == NPCType.EliteMerchant)
         {
             Vector3 t_tiliPos = m_TiLiAndArenaPos;
             t_tiliPos.y = 42;
@@ -206,13 +216,13 @@ public class GUIMain : GUIWindow
             t_hfPos.y = 42f;
             iTween.MoveTo(this.HonorAndFeat.gameObject, t_hfPos, 0.5f);
         }
-        if (_config.Type == NPCType.NPCT_ArenaCoin)
+        if (_config.Type == NPCType.UnionMerchant)
         {
             Vector3 t_hfPos = m_honorAndFeatPos;
             t_hfPos.y = -45f;
             iTween.MoveTo(this.HonorAndFeat.gameObject, t_hfPos, 0.5f);
         }
-        if (_config.Type == NPCType.NPCT_ArenaTimes)
+        if (_config.Type == NPCType.DuelMerchant)
         {
             Vector3 t_tlPos = m_TiLiAndArenaPos;
             t_tlPos.y = -45f;
@@ -341,7 +351,7 @@ public class GUIMain : GUIWindow
             foreach (SkillLevel skillLevel in hero.Skill)
             {
                 SkillConfig skillConfig = ConfigBase.GetConfig<SkillConfig>(skillLevel.SkillID);
-                if (skillConfig.SkillType != SkillTypeEnum.SkillType_Special &&
+                if (skillConfig.SkillType != SkillTypeEnum.AwakeSkill &&
                     skillLevel.Level >= skillConfig.MaxLevel)
                 {
                     ++t_maxLevelCount;
@@ -386,7 +396,7 @@ public class GUIMain : GUIWindow
         int t_unreadMail = 0;
         foreach (Mail t_mail in t_player.Mails)
         {
-            if (t_mail.Flag == MailReadFlag.MRF_Unread)
+            if (t_mail.Flag == MailReadFlag.Unread)
             {
                 ++t_unreadMail;
             }
@@ -513,7 +523,7 @@ public class GUIMain : GUIWindow
                     return;
                 }
 
-                ChatLanguage t_lang = ChatLanguage.CL_English;
+                ChatLanguage t_lang = ChatLanguage.English;
                 for (int i = 0; i < Languages.Length; ++i)
                 {
                     if (Languages[i].Selected)
@@ -525,7 +535,7 @@ public class GUIMain : GUIWindow
                         break;
                     }
                 }
-                Singleton<NetSender>.Instance.Request_C2GS_Chat(ChatChannel.CC_World, ChatInputText.text, t_lang);
+                Singleton<NetSender>.Instance.Request_C2GS_Chat(ChatChannel.World, ChatInputText.text, t_lang);
                 // The input is cleared as soon as the request is sent, without waiting for a
                 // server reply.
                 ChatInputText.text = string.Empty;
@@ -659,7 +669,7 @@ public class GUIMain : GUIWindow
             {
                 GUIMerchant m = Singleton<Globals>.Instance.MGUIManager.GetGUIWindow<GUIMerchant>();
                 // The honor tip text depends on whether an arena-coin merchant window is open.
-                if (m != null && m.MerchantConfig.Type == NPCType.NPCT_ArenaCoin)
+                if (m != null && m.MerchantConfig.Type == NPCType.UnionMerchant)
                 {
                     Singleton<Globals>.Instance.MGUIManager.ShowTips(
                     LocalText.GetString(6066), HonorIcon);
@@ -673,7 +683,7 @@ public class GUIMain : GUIWindow
             else if (_obj == TiLiIcon.gameObject)
             {
                 GUIMerchant m = Singleton<Globals>.Instance.MGUIManager.GetGUIWindow<GUIMerchant>();
-                if (m != null && m.MerchantConfig.Type == NPCType.NPCT_ArenaTimes)
+                if (m != null && m.MerchantConfig.Type == NPCType.DuelMerchant)
                 {
                     Singleton<Globals>.Instance.MGUIManager.ShowTips(
                     LocalText.GetString(6430), TiLiIcon);
@@ -899,9 +909,9 @@ public class GUIMain : GUIWindow
     {
         ChatMessage t_chatMsg = (ChatMessage)Instantiate(ChatMessagePrefab);
         // System messages carry no player id, date, VIP level or union name.
-        t_chatMsg.Init(ChatChannel.CC_System, LocalText.GetString(1000), _message, null, 0, 0, null);
+        t_chatMsg.Init(ChatChannel.System, LocalText.GetString(1000), _message, null, 0, 0, null);
         SystemChatChannelArea.AddChatMsg(t_chatMsg);
-        AddeUnreadSign(ChatChannel.CC_System);
+        AddeUnreadSign(ChatChannel.System);
     }
 
     private void AddeUnreadSign(ChatChannel _channel)

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Text;
 using proto;
 using UnityEngine;
+using ZALROVIA.GUI;
 
 public class GUIManager : MonoBehaviour
 {
@@ -387,7 +388,7 @@ public class GUIManager : MonoBehaviour
         centerText.SetText(_text, _colorType, _delayTime);
     }
 
-    public void PopupTextPrompt(int _local, UILabel.UIColorType _colorType = UILabel.UIColorType.NothingColor, float _delayTime = 3)
+    public void PopupTextPrompt<T>(T _local, UILabel.UIColorType _colorType = UILabel.UIColorType.NothingColor, float _delayTime = 3) where T : struct, System.IConvertible
     {
         PopupTextPrompt(LocalText.GetString(_local), _colorType, _delayTime);
     }
@@ -511,12 +512,12 @@ public class GUIManager : MonoBehaviour
         }
     }
 
-    public static void SetText(MonoBehaviour _uiObj, int _localCode)
+    public static void SetText<T>(MonoBehaviour _uiObj, T _localCode) where T : struct, System.IConvertible
     {
         SetText(_uiObj, LocalText.GetString(_localCode));
     }
 
-    public static void SetText(MonoBehaviour _uiObj, int _localCode, params object[] _args)
+    public static void SetText<T>(MonoBehaviour _uiObj, T _localCode, params object[] _args) where T : struct, System.IConvertible
     {
         SetText(_uiObj, string.Format(LocalText.GetString(_localCode), _args));
     }
@@ -667,13 +668,13 @@ public class GUIManager : MonoBehaviour
         CopyType _mode = Singleton<GameDataManager>.Instance.GetCopyType(_copyId);
         switch (_mode)
         {
-            case CopyType.CT_NORMAL:
+            case CopyType.copy_plot:
                 return "Map_Battle1";
-            case CopyType.CT_HELL:
+            case CopyType.copy_daily:
                 return "Map_Battle2";
-            case CopyType.CT_DEAD:
+            case CopyType.copy_verify:
                 return "Map_Battle3";
-            case CopyType.CT_UNION:
+            case CopyType.copy_union:
                 return "Map_Battle4";
         }
 

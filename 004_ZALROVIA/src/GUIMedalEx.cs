@@ -2,6 +2,9 @@ using System.Collections.Generic;
 using pdata;
 using proto;
 using UnityEngine;
+using ItemAttr = pdata.ItemAttr;
+using PlayerEntry = pdata.PlayerEntry;
+using SkillLevel = pdata.SkillLevel;
 
 /// <summary>
 /// Vendor form: the player queues owned medals or fragments and trades each full group of
@@ -98,7 +101,7 @@ public class GUIMedalEx : GUINPCForm
             ItemConfig itemConfig = ConfigBase.GetConfig <ItemConfig> (item.LogicID);
 
             // && binds tighter than ||, so each side pairs the NPC kind with its own item filter.
-            if (IsMedalOrFragments () && itemConfig.Type == ItemTypeEnum.ITEMTYPE_MEDAL || 
+            if (IsMedalOrFragments () && itemConfig.Type == ItemTypeEnum.Medal || 
             !IsMedalOrFragments () && itemConfig._id >= 5201 && itemConfig._id < 5300)
             {
                 int num = item.OverlayNum;

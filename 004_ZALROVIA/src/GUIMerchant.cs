@@ -3,6 +3,9 @@ using System;
 using System.Collections.Generic;
 using proto;
 using pdata;
+using PlayerEntry = pdata.PlayerEntry;
+using PriceData = pdata.PriceData;
+using TreasureItem = pdata.TreasureItem;
 
 public class GUIMerchant : GUINPCForm
 {
@@ -75,7 +78,7 @@ public class GUIMerchant : GUINPCForm
     SellItemInfo.SetText(string.Empty, true);
     SellList.ClearList(true);
 
-    if (m_NPCConfig.Type == NPCType.NPC_SHOP)
+    if (m_NPCConfig.Type == NPCType.Merchant)
     {
       var t_serverData = Singleton<GameDataManager>.Instance.GetServerData<GS2C_NPCClick> ();
       foreach (var t_sellItem in t_serverData.NPCSells)
@@ -94,11 +97,11 @@ public class GUIMerchant : GUINPCForm
       // NPC type throws.
       var t_entry = Singleton<GameDataManager>.Instance.GetClientData<PlayerEntry>();
       List<TreasureItem> t_shopItemList;
-      if (m_NPCConfig.Type == NPCType.NPC_TreasuerShop) t_shopItemList = t_entry.TrItems;
-      else if (m_NPCConfig.Type == NPCType.NPC_DemHunt) t_shopItemList = t_entry.EliteItems;
-      else if (m_NPCConfig.Type == NPCType.NPC_CczlShop) t_shopItemList = t_entry.ProfiteerItems;
-      else if (m_NPCConfig.Type == NPCType.NPC_Alliance) t_shopItemList = t_entry.UnionItems;
-      else if (m_NPCConfig.Type == NPCType.NPC_DShop) t_shopItemList = t_entry.dItems;
+      if (m_NPCConfig.Type == NPCType.Treasure) t_shopItemList = t_entry.TrItems;
+      else if (m_NPCConfig.Type == NPCType.EliteMerchant) t_shopItemList = t_entry.EliteItems;
+      else if (m_NPCConfig.Type == NPCType.ProfiteerMerchant) t_shopItemList = t_entry.ProfiteerItems;
+      else if (m_NPCConfig.Type == NPCType.UnionMerchant) t_shopItemList = t_entry.UnionItems;
+      else if (m_NPCConfig.Type == NPCType.DuelMerchant) t_shopItemList = t_entry.dItems;
       else throw new Exception ("Error NPC type");
       
       for (int i = 0; i < t_shopItemList.Count; i++)
@@ -186,7 +189,7 @@ public class GUIMerchant : GUINPCForm
     for (int i = 0; i < SellList.Count; i++)
     {
       var t_item = (PackageItemSlot)SellList.GetItem(i);
-      if (m_NPCConfig.Type == NPCType.NPC_SHOP)
+      if (m_NPCConfig.Type == NPCType.Merchant)
       {
         if (t_item.ItemData.LogicID == _protoObj.LogicId)
         {
@@ -217,7 +220,7 @@ public class GUIMerchant : GUINPCForm
       {
         var t_item = (PackageItemSlot)SellList.GetItem(i);
         bool t_flag = false;
-        if (m_NPCConfig.Type == NPCType.NPC_SHOP)
+        if (m_NPCConfig.Type == NPCType.Merchant)
         {
           if (t_item.ItemData.LogicID == _protoObj.LogicId)
           {
@@ -262,7 +265,7 @@ public class GUIMerchant : GUINPCForm
   private bool TestBuyPrice(PackageItemSlot _item, int _num)
   {
     var t_entry = Singleton<GameDataManager>.Instance.GetClientData<PlayerEntry>();
-    if (m_NPCConfig.Type == NPCType.NPC_DemHunt)
+    if (m_NPCConfig.Type == NPCType.EliteMerchant)
     {
       if (t_entry.ArenaCoin < _num * _item.GoldPrice)
       {
@@ -270,7 +273,7 @@ public class GUIMerchant : GUINPCForm
         return false;
       }
     }
-    else if (m_NPCConfig.Type == NPCType.NPC_Alliance)
+    else if (m_NPCConfig.Type == NPCType.UnionMerchant)
     {
       if (t_entry.UnionContribution < _num * _item.GoldPrice)
       {
@@ -278,7 +281,7 @@ public class GUIMerchant : GUINPCForm
         return false;
       }
     }
-    else if (m_NPCConfig.Type == NPCType.NPC_DShop)
+    else if (m_NPCConfig.Type == NPCType.DuelMerchant)
     {
       if (t_entry.dCoin < _num * _item.GoldPrice)
       {
@@ -317,7 +320,7 @@ public class GUIMerchant : GUINPCForm
   private void SendBuyItemMessage(PackageItemSlot _item, int _num)
   {
     string id;
-    if (m_NPCConfig.Type == NPCType.NPC_SHOP)
+    if (m_NPCConfig.Type == NPCType.Merchant)
     {
       id = _item.ItemData.LogicID.ToString();
     }
@@ -408,7 +411,7 @@ public class GUIMerchant : GUINPCForm
   void RefreshBtnEvent()
   {
     // True only for NPC_SHOP. The same flag goes to the refresh request to mark a common shop.
-    bool t_commonOrTreasure = m_NPCConfig.Type == NPCType.NPC_SHOP;
+    bool t_commonOrTreasure = m_NPCConfig.Type == NPCType.Merchant;
     var t_entry = Singleton<GameDataManager>.Instance.GetClientData<PlayerEntry>();
     PriceData t_priceData = null;
     string t_refreshNum;
@@ -429,27 +432,27 @@ public class GUIMerchant : GUINPCForm
         return;
       }
     }
-    else if (m_NPCConfig.Type == NPCType.NPC_TreasuerShop)
+    else if (m_NPCConfig.Type == NPCType.Treasure)
     {
       t_priceData = GetRefreshPrice(t_entry.TrRefreshIdx,
         t_entry.TrRefreshPrice, out t_refreshNum, out t_maxNum);
     }
-    else if (m_NPCConfig.Type == NPCType.NPC_DemHunt)
+    else if (m_NPCConfig.Type == NPCType.EliteMerchant)
     {
       t_priceData = GetRefreshPrice(t_entry.EliteRefreshIdx,
         t_entry.EliteRefreshPrice, out t_refreshNum, out t_maxNum);
     }
-    else if (m_NPCConfig.Type == NPCType.NPC_Alliance)
+    else if (m_NPCConfig.Type == NPCType.UnionMerchant)
     {
       t_priceData = GetRefreshPrice(t_entry.UnionRefreshIdx,
         t_entry.UnionRefreshPrice, out t_refreshNum, out t_maxNum);
     }
-    else if (m_NPCConfig.Type == NPCType.NPC_DShop)
+    else if (m_NPCConfig.Type == NPCType.DuelMerchant)
     {
       t_priceData = GetRefreshPrice(t_entry.dRefreshIdx,
         t_entry.dRefreshPrice, out t_refreshNum, out t_maxNum);
     }
-    else if (m_NPCConfig.Type == NPCType.NPC_CczlShop)
+    else if (m_NPCConfig.Type == NPCType.ProfiteerMerchant)
     {
       t_priceData = GetRefreshPrice(t_entry.ProRefreshIdx,
         t_entry.ProfiteerRefreshPrice, out t_refreshNum, out t_maxNum);

@@ -2,6 +2,7 @@ using System;
 using UnityEngine;
 using proto;
 using pdata;
+using PlayerEntry = pdata.PlayerEntry;
 
 /// <summary>
 /// 军团占领
@@ -138,7 +139,7 @@ public class GUIOccupation : GUIWindowForm
         var t_pInfo = Singleton<GameDataManager>.Instance.GetClientData<PlayerEntry>();
         // Only blocked when a holder exists, so claiming an empty city is allowed whatever the own
         // guild's state is.
-        if (t_info.OwnUnionData.State != UnionFState.UnionState_Empty && t_info.OccupiedUnionData != null)  //团战中 && 非占领
+        if (t_info.OwnUnionData.State != UnionFState.UnionFEmpty && t_info.OccupiedUnionData != null)  //团战中 && 非占领
         {
             Singleton<Globals>.Instance.MGUIManager.PopupTextPrompt(6177, UILabel.UIColorType.NothingColor, 3f);
             return;
@@ -166,7 +167,7 @@ public class GUIOccupation : GUIWindowForm
         }
 
         //不能对一个正在保护的军团宣战
-        if (t_info.OccupiedUnionData != null && t_info.OccupiedUnionData.State != UnionFState.UnionState_Empty && t_info.OccupiedUnionData.State != UnionFState.UnionState_Hold)
+        if (t_info.OccupiedUnionData != null && t_info.OccupiedUnionData.State != UnionFState.UnionFEmpty && t_info.OccupiedUnionData.State != UnionFState.UnionFQueue)
         {
             // Only a holder in the Empty or Hold state can be challenged; any other state counts
             // as protected.

@@ -176,7 +176,7 @@ public class GUIPackageHero : GUIHero
                 reinforcePanelHash["position"] = m_heroListFormerPos;
                 iTween.MoveTo(HeroList.gameObject, reinforcePanelHash, null, null);
 
-                Package.SetEnablePromptFlash(false, ItemTypeEnum.ItemTypeEnum_None);
+                Package.SetEnablePromptFlash(false, ItemTypeEnum.All);
                 ReinforceBtn.gameObject.SetActive(false);
             }
 
@@ -275,7 +275,7 @@ public class GUIPackageHero : GUIHero
                     high = true;
                     break;
                 }
-                if (itemConfig.Color >= ItemColorEnum.ItemColorEnum_Blue && itemConfig.Type == ItemTypeEnum.ItemTypeEnum_Equipment)
+                if (itemConfig.Color >= ItemColorEnum.Blue && itemConfig.Type == ItemTypeEnum.Weapon)
                 {
                     high = true;
                     break;
@@ -340,7 +340,7 @@ public class GUIPackageHero : GUIHero
             pdata.ItemAttr mainItemData = ReinforceItem.ItemData;
             ItemConfig itemConfig = ConfigBase.GetConfig<ItemConfig>(mainItemData.LogicID);
 
-            isSoul = itemConfig.Type == ItemTypeEnum.ItemTypeEnum_Soul;
+            isSoul = itemConfig.Type == ItemTypeEnum.Embed;
 
             // At the cap, only the max-level text is shown. Otherwise it shows the exp needed to
             // max and the skill buff at the next level and current stage.
@@ -458,8 +458,8 @@ public class GUIPackageHero : GUIHero
         {
             // One bit per ItemTypeEnum value. With no main item, both equipment and souls are
             // valid first picks.
-            int t_flashMask = 1 << (int)ItemTypeEnum.ItemTypeEnum_Equipment;
-            t_flashMask |= 1 << (int)ItemTypeEnum.ItemTypeEnum_Soul;
+            int t_flashMask = 1 << (int)ItemTypeEnum.Weapon;
+            t_flashMask |= 1 << (int)ItemTypeEnum.Embed;
             Package.SetEnablePromptFlashMask(true, t_flashMask, m_reinforceSelectedExceptList);
         }
         else
@@ -500,16 +500,16 @@ public class GUIPackageHero : GUIHero
             {
                 pdata.ItemAttr itemData = (pdata.ItemAttr)Package.PackageList.SelectedItem.Data;
                 ItemConfig itemConfig = ConfigBase.GetConfig<ItemConfig>(itemData.LogicID);
-                if (itemConfig.Type == ItemTypeEnum.ItemTypeEnum_Soul)
+                if (itemConfig.Type == ItemTypeEnum.Embed)
                 {
                     showReinforceBtn = true;
                 }
-                if (itemConfig.ExpItem == false && itemConfig.Type == ItemTypeEnum.ItemTypeEnum_Equipment)
+                if (itemConfig.ExpItem == false && itemConfig.Type == ItemTypeEnum.Weapon)
                 {
                     showReinforceBtn = true;
                 }
 
-                if (itemConfig.Type == ItemTypeEnum.ItemTypeEnum_BODYSUIT && itemData.OverlayNum > 1)
+                if (itemConfig.Type == ItemTypeEnum.Exp && itemData.OverlayNum > 1)
                 {
                     showReinforceBtn = true;
                 }
@@ -549,15 +549,15 @@ public class GUIPackageHero : GUIHero
         {
             switch (_config.Type)
             {
-                case ItemTypeEnum.ItemTypeEnum_Equipment:
+                case ItemTypeEnum.Weapon:
                     if (_config.ExpItem == false)
                     {
                         visible = true;
                         GUIManager.SetText(OperationBtn, 2201);
                     }
                     break;
-                case ItemTypeEnum.ItemTypeEnum_BODYSUIT:
-                case ItemTypeEnum.ItemTypeEnum_Medal:
+                case ItemTypeEnum.Exp:
+                case ItemTypeEnum.Medal:
                     if (_config._id != 6100)    //体力药水不作为经验
                     {
                         visible = true;
@@ -565,7 +565,7 @@ public class GUIPackageHero : GUIHero
                     }
 
                     break;
-                case ItemTypeEnum.ItemTypeEnum_ComposeItem:
+                case ItemTypeEnum.Blueprint:
                     visible = true;
                     GUIManager.SetText(OperationBtn, 2249);
                     break;
@@ -585,14 +585,14 @@ public class GUIPackageHero : GUIHero
             ReinforceBtn.gameObject.SetActive(true);
             int text = 2211;
             ItemConfig config = ConfigBase.GetConfig<ItemConfig>(_item.LogicID);
-            if (config.Type == ItemTypeEnum.ItemTypeEnum_Equipment && !config.ExpItem)
+            if (config.Type == ItemTypeEnum.Weapon && !config.ExpItem)
             {
                 if (_item.Level >= config.GetMaxReinforceLevel() && _item.Stage < 5)
                 {
                     text = 2265;
                 }
             }
-            else if (config.Type == ItemTypeEnum.ItemTypeEnum_BODYSUIT && _item.OverlayNum > 1)
+            else if (config.Type == ItemTypeEnum.Exp && _item.OverlayNum > 1)
             {
                 text = 2289;
             }
@@ -736,7 +736,7 @@ public class GUIPackageHero : GUIHero
                 pdata.ItemAttr t_item = (pdata.ItemAttr)Package.PackageList.SelectedItem.Data;
                 ItemConfig t_itemConfig = ConfigBase.GetConfig<ItemConfig>(t_item.LogicID);
               
-                if (t_itemConfig.Type == ItemTypeEnum.ItemTypeEnum_BODYSUIT)
+                if (t_itemConfig.Type == ItemTypeEnum.Exp)
                 {
                     if (t_hero.IsMaxLevel() == true)
                     {
@@ -746,15 +746,15 @@ public class GUIPackageHero : GUIHero
 
                     Singleton<NetSender>.Instance.Request_C2GS_Equipment(true, t_hero.HeroData.Id, t_item.Id, 1);
                 }
-                else if (t_itemConfig.Type == ItemTypeEnum.ItemTypeEnum_Medal)
+                else if (t_itemConfig.Type == ItemTypeEnum.Medal)
                 {
                     UseMedalItem(t_item, t_itemConfig);
                 }
-                else if (t_itemConfig.Type == ItemTypeEnum.ItemTypeEnum_Equipment)
+                else if (t_itemConfig.Type == ItemTypeEnum.Weapon)
                 {
                     EquipItem(t_hero, t_item, t_itemConfig);
                 }
-                else if (t_itemConfig.Type == ItemTypeEnum.ItemTypeEnum_ComposeItem)
+                else if (t_itemConfig.Type == ItemTypeEnum.Blueprint)
                 {
                     ComposeItem(t_item, t_itemConfig);
                 }
@@ -785,13 +785,13 @@ public class GUIPackageHero : GUIHero
                 ItemConfig t_itemConfig = ConfigBase.GetConfig<ItemConfig>(t_itemData.LogicID);
 
                 //如果是装备满级突破
-                if ((t_itemConfig.Type == ItemTypeEnum.ItemTypeEnum_Equipment || t_itemConfig.Type == ItemTypeEnum.ItemTypeEnum_Soul))
+                if ((t_itemConfig.Type == ItemTypeEnum.Weapon || t_itemConfig.Type == ItemTypeEnum.Embed))
                 {
-                    if (t_itemConfig.Type == ItemTypeEnum.ItemTypeEnum_Equipment && t_itemData.Level >= t_itemConfig.GetMaxReinforceLevel())
+                    if (t_itemConfig.Type == ItemTypeEnum.Weapon && t_itemData.Level >= t_itemConfig.GetMaxReinforceLevel())
                     {
                         // White and green equipment cannot break through, and stage 5 is the
                         // limit.
-                        if (t_itemConfig.Color == ItemColorEnum.ItemColorEnum_White || t_itemConfig.Color == ItemColorEnum.ItemColorEnum_Green)
+                        if (t_itemConfig.Color == ItemColorEnum.White || t_itemConfig.Color == ItemColorEnum.Green)
                         {
                             Globals.Instance.MGUIManager.PopupTextPrompt(2267, UILabel.UIColorType.NothingColor);
                             return;
@@ -839,7 +839,7 @@ public class GUIPackageHero : GUIHero
                     }
                 }
                 //如果是卷轴
-                else if (t_itemConfig.Type == ItemTypeEnum.ItemTypeEnum_BODYSUIT)
+                else if (t_itemConfig.Type == ItemTypeEnum.Exp)
                 {
                     HeroListItem t_hero = (HeroListItem)HeroList.SelectedItem;
                     if (t_hero == null || Package.PackageList.SelectedItem == null)
@@ -1138,7 +1138,7 @@ public class GUIPackageHero : GUIHero
                 tempSkillConfig = ConfigBase.GetConfig<SkillConfig>(tempSl.SkillID);
                 // Only awake skills whose level differs from the hero's stored one need the medal
                 // check; one failure cancels the whole request.
-                if (tempSkillConfig.SkillType == SkillTypeEnum.SkillTypeEnum_Awake)
+                if (tempSkillConfig.SkillType == SkillTypeEnum.AwakeSkill)
                 {
                     pdata.SkillLevel originSl = SkillPanel.GetUpdateSkillData().SelectedHero.Skill.
                         Find((pdata.SkillLevel s) => { return s.SkillID == tempSl.SkillID; });
@@ -1162,7 +1162,7 @@ public class GUIPackageHero : GUIHero
     public void EndUseItem(proto.GS2C_Equipment _protoObj)
     {
         ItemConfig t_itemConfig = ConfigBase.GetConfig<ItemConfig>(_protoObj.ItemLogicId);
-        if (t_itemConfig.Type == ItemTypeEnum.ItemTypeEnum_BODYSUIT)
+        if (t_itemConfig.Type == ItemTypeEnum.Exp)
         {
             // The hero is found by id. If it is no longer in the list, no animation plays.
             HeroListItem t_hero = null;
@@ -1250,7 +1250,7 @@ public class GUIPackageHero : GUIHero
                     Globals.Instance.MAudioManager.PlayUISound(AudioManager.UISoundEnum.EatPill);
                 });
         }
-        else if (t_itemConfig.Type == ItemTypeEnum.ItemTypeEnum_Equipment)
+        else if (t_itemConfig.Type == ItemTypeEnum.Weapon)
         {
             if (_protoObj.EquipOrUnload == true)
             {

@@ -38,7 +38,7 @@ public class ArenaContextMenu : PopupMenu
 
 		Name.color = UILabel.GetVipColor(_data.Vip);
 		Name.text = _data.Name;
-		if (_type == proto.RankType.ARENA_TEAM||_type == proto.RankType.ARENA_UNION)
+		if (_type == proto.RankType.Arena||_type == proto.RankType.Elite)
 		{
 			// Shows "--" when the rival has no UnionId.
 			UnionName.text = LocalText.GetString(2064, string.IsNullOrEmpty(_data.UnionId) ? "--" : _data.UnionName);
@@ -51,11 +51,11 @@ public class ArenaContextMenu : PopupMenu
 			{
 				UnionNote.gameObject.SetActive(true);
 			}
-			if (_type == proto.RankType.ARENA_TEAM)
+			if (_type == proto.RankType.Arena)
 			{
 				GUIManager.SetText(ChallengeBtn, 2024);
 			}
-			else if (_type == proto.RankType.ARENA_UNION)
+			else if (_type == proto.RankType.Elite)
 			{
 				GUIManager.SetText(ChallengeBtn, 2026);
 			}
@@ -92,7 +92,7 @@ public class ArenaListItem : RankListItem
 	{
 		base.SetRankValue(_index, _value, _type, _entry);
 
-		if (_type == proto.RankType.ARENA_TEAM)
+		if (_type == proto.RankType.Arena)
 		{
 			// "*" marks rivals already attacked today.
 			if (_entry.ArenaData.Attacked.Contains(_value.Pid))
@@ -131,7 +131,7 @@ public class ArenaListItem : RankListItem
 			}
 			Value4.text = _value.Value4.ToString();
 		}
-		else if (_type == proto.RankType.ARENA_UNION)
+		else if (_type == proto.RankType.Elite)
 		{
 			// Value 1 shows "A". Any other value shows "B".
 			Value.text = _value.Value == 1 ? "A" : "B";
@@ -223,7 +223,7 @@ public class GUIRank : GUIWindowForm
 						if (m_requestedPage[i] != null)
 							RefreshRank(m_requestedPage[i]);
 						else
-							Singleton<NetSender>.Instance.Request_C2GS_Rank(proto.RankType.ARENA_TEAM);
+							Singleton<NetSender>.Instance.Request_C2GS_Rank(proto.RankType.Arena);
 					}
 					else
 					{
@@ -236,14 +236,14 @@ public class GUIRank : GUIWindowForm
 					if (m_requestedPage[i] != null)
 						RefreshRank(m_requestedPage[i]);
 					else
-						Singleton<NetSender>.Instance.Request_C2GS_Rank(proto.RankType.ARENA_UNION);
+						Singleton<NetSender>.Instance.Request_C2GS_Rank(proto.RankType.Elite);
 					break;
 				default:
 					NoArenaText.gameObject.SetActive(false);
 					if (m_requestedPage[i] != null)
 						RefreshRank(m_requestedPage[i]);
 					else
-						Singleton<NetSender>.Instance.Request_C2GS_Rank(i==2?proto.RankType.COMBAT:proto.RankType.UNION);
+						Singleton<NetSender>.Instance.Request_C2GS_Rank(i==2?proto.RankType.Combat:proto.RankType.Union);
 					break;
 				}
 			}
@@ -293,10 +293,10 @@ public class GUIRank : GUIWindowForm
 		for (int i = 0; i < m_requestedPage.Length; i++)
 		{
 			if (
-				(_pageType == proto.RankType.ARENA_TEAM && i == 0)
-			|| (_pageType == proto.RankType.ARENA_UNION && i == 1)
-			|| (_pageType == proto.RankType.COMBAT && i == 2)
-			|| (_pageType == proto.RankType.UNION && i == 3)
+				(_pageType == proto.RankType.Arena && i == 0)
+			|| (_pageType == proto.RankType.Elite && i == 1)
+			|| (_pageType == proto.RankType.Combat && i == 2)
+			|| (_pageType == proto.RankType.Union && i == 3)
 			)
 			{
 				RefreshRank(m_requestedPage[i]);
@@ -311,10 +311,10 @@ public class GUIRank : GUIWindowForm
 		for (int i = 0; i < Tiles.Length; i++)
 		{
 			if (
-				(_rank.Type == proto.RankType.ARENA_TEAM && i == 0)
-			|| (_rank.Type == proto.RankType.ARENA_UNION && i == 1)
-			|| (_rank.Type == proto.RankType.COMBAT && i == 2)
-			|| (_rank.Type == proto.RankType.UNION && i == 3)
+				(_rank.Type == proto.RankType.Arena && i == 0)
+			|| (_rank.Type == proto.RankType.Elite && i == 1)
+			|| (_rank.Type == proto.RankType.Combat && i == 2)
+			|| (_rank.Type == proto.RankType.Union && i == 3)
 			)
 			{
 				Tiles[i].SetActive(true);
@@ -336,9 +336,9 @@ public class GUIRank : GUIWindowForm
 			RankListItem item = null;
 			// Combat rows use the base item, guild rows the guild item, and both arena types the
 			// arena item.
-			if (_rank.Type == proto.RankType.COMBAT)
+			if (_rank.Type == proto.RankType.Combat)
 				item = (RankListItem)Instantiate(RankListItemPrefab);
-			else if(_rank.Type == proto.RankType.UNION)
+			else if(_rank.Type == proto.RankType.Union)
 				item = (RankListItem)Instantiate(UnionRankItemPrefab);
 			else
 				item = (ArenaListItem)Instantiate(ArenaListItemPrefab);
@@ -353,20 +353,20 @@ public class GUIRank : GUIWindowForm
 		MainList.ArrageItems(false, true);
 		MainList.FlashListItem(scrollPos);
 		// Prompts when the player is absent from a non-empty list. The team arena page is exempt.
-		if (scrollPos == -1 && _rank.Type != proto.RankType.ARENA_TEAM && MainList.Count > 0)
+		if (scrollPos == -1 && _rank.Type != proto.RankType.Arena && MainList.Count > 0)
 		{
 			Singleton<Globals>.Instance.MGUIManager.PopupTextPrompt(2011, UILabel.UIColorType.NothingColor, 3.0f);
 		}
 		int page = 0;
-		if (_rank.Type == proto.RankType.ARENA_TEAM)
+		if (_rank.Type == proto.RankType.Arena)
 		{
 			page = 0;
 		}
-		else if (_rank.Type == proto.RankType.ARENA_UNION)
+		else if (_rank.Type == proto.RankType.Elite)
 		{
 			page = 1;
 		}
-		else if (_rank.Type == proto.RankType.COMBAT)
+		else if (_rank.Type == proto.RankType.Combat)
 		{
 			page = 2;
 		}
@@ -380,7 +380,7 @@ public class GUIRank : GUIWindowForm
 		m_requestedPage[page] = _rank;
 		PageBtns[page].Selected = true;
 
-		if (_rank.Type == proto.RankType.COMBAT)
+		if (_rank.Type == proto.RankType.Combat)
 		{
 			CombatInfoPanel.SetActive(true);
 			ArenaLineupBtn.gameObject.SetActive(false);
@@ -398,7 +398,7 @@ public class GUIRank : GUIWindowForm
 		{
 			RankListItem item = (RankListItem)_item;
 			// Combat rows open no menu.
-			if (item.Type == proto.RankType.ARENA_TEAM || item.Type == proto.RankType.ARENA_UNION || item.Type == proto.RankType.UNION)
+			if (item.Type == proto.RankType.Arena || item.Type == proto.RankType.Elite || item.Type == proto.RankType.Union)
 			{
 				PopupMenu.ShowMenu(item.RankValue, item.Type);
 			}

@@ -1,6 +1,9 @@
 using UnityEngine;
 using proto;
 using pdata;
+using Hero = pdata.Hero;
+using PlayerEntry = pdata.PlayerEntry;
+using SkillLevel = pdata.SkillLevel;
 
 /// <summary>
 /// Trainer window: refunds a hero's spent skill points, or renames a hero, for a price from the NPC
@@ -70,7 +73,7 @@ public class GUIResetSkill : GUIHero
                 foreach(SkillLevel t_skillLvl in t_hero.Skill)
                 {
                     SkillConfig t_skillConfig = ConfigBase.GetConfig<SkillConfig>(t_skillLvl.SkillID);
-                    if(t_skillConfig.SkillType == SkillTypeEnum.KingOfSkill)
+                    if(t_skillConfig.SkillType == SkillTypeEnum.AwakeSkill)
                     {
                         for(int i = 0; i < t_skillLvl.Level; ++i)
                         {

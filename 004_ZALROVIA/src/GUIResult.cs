@@ -68,7 +68,7 @@ public abstract class GUIResult : GUIWindow
 		ResultLabel.gameObject.SetActive(true);
 		ResultLabel.transform.localScale = Vector3.zero;
         // Any value other than Result_Sucess shows the failed banner.
-        ResultLabel.spriteName = GetResult() == proto.EndCopyResult.Result_Sucess ? "Mission_Win" : "Mission_Failed";
+        ResultLabel.spriteName = GetResult() == proto.EndCopyResult.ECOPY_RESULT_VICTORY ? "Mission_Win" : "Mission_Failed";
 		yield return StartCoroutine(UpdateTimer(0.6f, delegate(float _delta){
 			float t_x = iTween.easeOutBounce(0, m_resultLabelScale.x, _delta);
 			float t_y = iTween.easeOutBounce(0, m_resultLabelScale.y, _delta);

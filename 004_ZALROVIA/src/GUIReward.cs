@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Text;
 using proto;
 using pdata;
+using ItemAttr = pdata.ItemAttr;
 
 /// <summary>
 /// Reward screen shown after a stage ends. The count-ups read GS2C_EndCopy from GameDataManager, so
@@ -30,6 +31,10 @@ public class GUIReward : GUIResult
 	public UILabel[] FightHeroIncExp;
 	public PackageItemSlot PickedItemsPrefab;
 	public UIScrollList PickedItemsList;
+
+	// Seconds of each count-up, and the scale the ratio text starts from.
+	public float TimeToCount = 2.0f;
+	public float ScoreRatio = 2.0f;
 
 	private Vector3 m_scoreImageScale;
 	private Vector3 m_ratioTextScale;
@@ -60,7 +65,7 @@ public class GUIReward : GUIResult
 		// When there is no end-of-copy data, the movie is skipped and InitStart runs at once.
 		if (EndCopy != null)	// is fight from main caste
 		{
-			if (EndCopy.Result == EndCopyResult.ECR_SUCCESS && EndCopy.FirstEndCopy && 
+			if (EndCopy.Result == EndCopyResult.ECOPY_RESULT_VICTORY && EndCopy.FirstEndCopy && 
 				GameDataManager.Instance.IsFinalCopy(EndCopy.CopyId))
 			{
 				FinishCopyType = GameDataManager.Instance.GetFinishAllCopiesType();
@@ -69,7 +74,7 @@ public class GUIReward : GUIResult
 
 		// The UI camera is off while the movie plays, so no input reaches the dialog. It is
 		// switched back on before InitStart begins the sequence.
-		if (FinishCopyType == CopyType.CopyType_Normal)
+		if (FinishCopyType == CopyType.copy_plot)
 		{
 			//Disable all UI
 			UICamera.enabled = false;
@@ -190,16 +195,16 @@ public class GUIReward : GUIResult
 
 		//Set text end value
 		GUICopy CopyGUI = Singleton<Globals>.Instance.MGUIManager.GetGUIWindow<GUICopy>();
-		EndGold = CopyGUI.GetChestGold();
+		EndGold = EndCopy.Gold;
 		EndHonor = EndCopy.Honor;
 
 		// Missed = dropped minus picked, per SkillID. Example: 5 dropped and 3 picked leaves 2
-		// missed; 5 picked drops the entry. DropSkills levels are reduced in place, so a second
-		// run would subtract again.
+		// missed; 5 picked drops the entry. The reply lists only the items gained (ComeoutItems), so
+		// it serves as both lists; its levels are reduced in place, so a second run would subtract again.
 		List<pdata.SkillLevel> skillList = new List<pdata.SkillLevel>();
-		List<pdata.SkillLevel> pickList = new List<pdata.SkillLevel>(EndCopy.PickItems);
+		List<pdata.SkillLevel> pickList = GameDataManager.ConvertServerObjList<pdata.SkillLevel>(EndCopy.ComeoutItems);
 		{
-			foreach (proto.SkillLevel skill in EndCopy.DropSkills)
+			foreach (proto.SkillLevel skill in EndCopy.ComeoutItems)
 			{
 				pdata.SkillLevel skillPick = pickList.Find(p => p.SkillID == skill.SkillID);
 				if (skillPick != null)
@@ -261,7 +266,7 @@ public class GUIReward : GUIResult
 					}
 					yield return new WaitForEndOfFrame();
 				}
-				AudioSystem.InstancePlaySound(AudioSystem.AudioSystemKey.SKEY_UIRESULT);
+				Singleton<Globals>.Instance.MAudioManager.PlayUISound(AudioManager.UISoundEnum.Result);
 				break;
 			}
 
@@ -288,17 +293,16 @@ public class GUIReward : GUIResult
 		// Values become floats for Lerp. FloorToInt means the exact end value shows only on the
 		// last frame.
 		float EndSpendTime = EndCopy.SpendTime;
-		float EndCastleHp = EndCopy.CastleHP;
-		float EndLostTower = EndCopy.LostTower;
-		float EndHeroDead = EndCopy.HeroDead;
-		float EndScore = EndCopy.Score;
+		float EndCastleHp = EndCopy.CastleHPPercent;
+		float EndLostTower = EndCopy.LostTowerNum;
+		float EndHeroDead = EndCopy.HeroDeadNum;
+		float EndScore = EndCopy.FinalScore;
 
 		pdata.PlayerEntry Player = GameDataManager.Instance.GetClientData<pdata.PlayerEntry>();
-		CopyMap Map = GameLogicInterface.Instance.GameMap.GetCopyMap();
-		CopyConfig CurrentCopyConfig = ConfigBase.GetConfig<CopyConfig>(Map.MCopyId);
+		CopyConfig CurrentCopyConfig = ConfigBase.GetConfig<CopyConfig>(EndCopy.CopyId);
 
 		//Hero Sprit
-		List<pdata.Hero> Heroes = GameDataManager.Instance.GetListClientData<pdata.Hero>();
+		List<pdata.Hero> Heroes = Player.Heroes.FindAll(h => Player.FightHeroes.Contains(h.Id));
 		// Heroes[i] drives FightHeroIncExp[i] and FightHeroItems[i]. Both arrays must be at least
 		// Heroes.Count long.
 		for (int i = 0; i < Heroes.Count; i++)
@@ -319,15 +323,15 @@ public class GUIReward : GUIResult
 			pdata.Hero HeroInfo = Heroes[i];
 
 			FightHeroItem HeroItem = FightHeroItems[i];
-			HeroItem.HeaderSlot.Level.text = "Lv." + HeroInfo.Level;
+			HeroItem.HeaderSlot.Level.text = "Lv." + HeroInfo.Attrs.Level;
 			// Green when the hero meets the stage's suggested level, red when below it.
-			if (HeroInfo.Level >= CurrentCopyConfig.lvSuggest)
+			if (HeroInfo.Attrs.Level >= CurrentCopyConfig.lvSuggest)
 			{
-				HeroItem.HeaderSlot.LevelHero.color = Color.green;
+				HeroItem.HeaderSlot.Level.color = Color.green;
 			}
 			else
 			{
-				HeroItem.HeaderSlot.LevelHero.color = Color.red;
+				HeroItem.HeaderSlot.Level.color = Color.red;
 			}
 
 			//Add UI valid
@@ -368,7 +372,7 @@ public class GUIReward : GUIResult
 		if (EndCopy.Level != Player.Level)
 		{
 			yield return new WaitForSeconds(1.0f);
-			GUIManager.Instance.PopupPlayerLevelup((uint)EndCopy.LevelupExp, EndCopy.Level);
+			Singleton<Globals>.Instance.MGUIManager.PopupPlayerLevelup((uint)EndCopy.LevelupExp, EndCopy.Level);
 		}
 
 		//Seconds, Percent, Count...
@@ -384,13 +388,10 @@ public class GUIReward : GUIResult
 			CastleHP.text = Mathf.FloorToInt(FloatValue).ToString("F0") + "%";
 
 			FloatValue = (float)Mathf.Lerp(0, EndLostTower, _delta);
-			int Total = 0;
-			// Total is recounted every frame from all tower creator lists. The label reads
-			// lost/total, e.g. "2/14".
-			foreach (List<CreateLogic.TowerCreater> TowerList in GameLogicInterface.Instance.GameMap.TowerCreaters.Values)
-			{
-				Total += TowerList.Count;
-			}
+			// Total is recounted every frame: the fight scene's towers standing plus those lost (none
+			// outside a fight scene). The label reads lost/total, e.g. "2/14".
+			FightScene Scene = AbsScene.GetInstance<FightScene>();
+			int Total = Scene == null ? 0 : Scene.GetHeroTowerList().Count + Scene.LostTowerNum;
 			LostTower.text = Mathf.FloorToInt(FloatValue).ToString() + '/' + Total;
 
 			FloatValue = (float)Mathf.Lerp(0, EndHeroDead, _delta);
@@ -408,7 +409,7 @@ public class GUIReward : GUIResult
 		}
 
 		//Ratio Text
-		AudioSystem.InstancePlaySound(AudioSystem.AudioSystemKey.SKEY_UIBUTTON_CLICK);
+		Singleton<Globals>.Instance.MAudioManager.PlayUISound(AudioManager.UISoundEnum.ButtonClick);
 		// The ratio text eases from ScoreRatio times its cached scale down or up to its cached
 		// scale.
 		float BeginScale = ScoreRatio;
@@ -426,7 +427,7 @@ public class GUIReward : GUIResult
 		}
 
 		//Score image
-		AudioSystem.InstancePlaySound(AudioSystem.AudioSystemKey.SKEY_UICOPYSTAR);
+		Singleton<Globals>.Instance.MAudioManager.PlayUISound(AudioManager.UISoundEnum.CopyStar);
 		BeginScale = 0.0f;
 		_delta = 0.0f;
 		while (true)
@@ -441,32 +442,32 @@ public class GUIReward : GUIResult
 			yield return new WaitForEndOfFrame();
 		}
 
-		HeroParticle.AddHeroParicle("Prefab_Character_VFX/Particle/vfx_result_xing_01[BigPoint]",
+		Instantiate(Resources.Load("Prefab_Character_VFX/Particle/vfx_result_xing_01[BigPoint]"),
 			ScoreImage.transform.position, Quaternion.identity);
 
 		//Set item
 		AddPickedListItemImpl(pickList, true);
 		AddPickedListItemImpl(skillList, false);
-		PickedItemsList.ArrangeItems();
+		PickedItemsList.ArrageItems(true);
 
 		//Score sprite
-		if (EndCopy.Score < 16800)
+		if (EndCopy.FinalScore < 16800)
 		{
-			if (EndCopy.Score >= 15000)
+			if (EndCopy.FinalScore >= 15000)
 			{
-				AudioSystem.InstancePlaySound(AudioSystem.AudioSystemKey.SKEY_UIRESULT_A);
+				Singleton<Globals>.Instance.MAudioManager.PlayUISound(AudioManager.UISoundEnum.ResultA);
 			}
-			else if (EndCopy.Score >= 13200)
+			else if (EndCopy.FinalScore >= 13200)
 			{
-				AudioSystem.InstancePlaySound(AudioSystem.AudioSystemKey.SKEY_UIRESULT_B);
+				Singleton<Globals>.Instance.MAudioManager.PlayUISound(AudioManager.UISoundEnum.ResultB);
 			}
-			else if (EndCopy.Score >= 12400)
+			else if (EndCopy.FinalScore >= 12400)
 			{
-				AudioSystem.InstancePlaySound(AudioSystem.AudioSystemKey.SKEY_UIRESULT_C);
+				Singleton<Globals>.Instance.MAudioManager.PlayUISound(AudioManager.UISoundEnum.ResultC);
 			}
 			else
 			{
-				AudioSystem.InstancePlaySound(AudioSystem.AudioSystemKey.SKEY_UIRESULT_D);
+				Singleton<Globals>.Instance.MAudioManager.PlayUISound(AudioManager.UISoundEnum.ResultD);
 			}
 		}
 
@@ -482,17 +483,17 @@ public class GUIReward : GUIResult
 			// Keep the scroll view in step while the list is still tweening its items.
 			if (PickedItemsList.IsTweening)
 			{
-				PickedItemsList.UpdateScrollView();
+				PickedItemsList.ResetScrollPos();
 			}
 
 			if (EarnGold.gameObject.activeSelf)
 			{
-				FloatValue = (float)Mathf.Lerp(BeginValue_Gold, BeginValue_Gold + EndCopy.ExChests, _delta);
+				FloatValue = (float)Mathf.Lerp(BeginValue_Gold, BeginValue_Gold + EndCopy.ExtraGold, _delta);
 				EarnGold.text = "+" + Mathf.FloorToInt(FloatValue).ToString();
 			}
 			if (EarnHonor.gameObject.activeSelf)
 			{
-				FloatValue = (float)Mathf.Lerp(BeginValue_Honor, BeginValue_Honor + EndCopy.ExHonor, _delta);
+				FloatValue = (float)Mathf.Lerp(BeginValue_Honor, BeginValue_Honor + EndCopy.ExtraHonor, _delta);
 				EarnHonor.text = "+" + Mathf.FloorToInt(FloatValue).ToString();
 			}
 
@@ -554,7 +555,7 @@ public class GUIReward : GUIResult
 			}
 
 			GS2C_EndCopy EndCopy = GameDataManager.Instance.GetServerData<GS2C_EndCopy>();
-			if (EndCopy != null && EndCopy.Result == EndCopyResult.ECR_SUCCESS)
+			if (EndCopy != null && EndCopy.Result == EndCopyResult.ECOPY_RESULT_VICTORY)
 			{
 				if (EndCopy.FirstEndCopy)
 				{
@@ -590,23 +591,24 @@ public class GUIReward : GUIResult
 					 }
 				}
 				// Outside the first-clear check, so these tutorials start on every successful
-				// clear of copies 0 to 4.
+				// clear of copies 0 to 4: the main-screen lessons of TeachUnit.TeachUnitIdxName in order
+				// (UpdateSkill, EnterCity, Upstep, Upstep1, Grab).
 				switch (EndCopy.CopyId)
 				{
 					case 0:
-						GUINewbie.StartTeach((int)GUINewbie.TutorialType.TT_ATTACK);
+						GUINewbie.StartTeach(2);
 						break;
 					case 1:
-						GUINewbie.StartTeach((int)GUINewbie.TutorialType.TT_EQUIP);
+						GUINewbie.StartTeach(6);
 						break;
 					case 2:
-						GUINewbie.StartTeach((int)GUINewbie.TutorialType.TT_CALL_FRIEND);
+						GUINewbie.StartTeach(8);
 						break;
 					case 3:
-						GUINewbie.StartTeach((int)GUINewbie.TutorialType.TT_ACTIVE_SKILL);
+						GUINewbie.StartTeach(9);
 						break;
 					case 4:
-						GUINewbie.StartTeach((int)GUINewbie.TutorialType.TT_HERO_SKILL);
+						GUINewbie.StartTeach(11);
 						break;
 					default:
 						break;

@@ -88,7 +88,7 @@ public class GUISceneMovie : GUIWindow
     /// finish all copy 播放结尾动画
     /// </summary>
     /// <param name="_playDoneDele"></param>
-    public static void StartFinishAllCopyMovie(iTween.EventDelegate _playDoneDele)
+    public static void StartFinishAllCopyMovie(iTween.EventDelegate _playDoneDele = null)
     {
         Globals.Instance.MGUIManager.CreateWindow<GUISceneMovie>(delegate(GUISceneMovie _movie)
         {

@@ -21,7 +21,7 @@ public class UnionChat : MonoBehaviour
         {
             if (!string.IsNullOrEmpty(PubChatInput.text))
             {
-                Singleton<NetSender>.Instance.Request_C2GS_Chat(proto.ChatChannel.UNIONCHAT, PubChatInput.text, proto.ChatLanguage.LANGUAGE_NULL);
+                Singleton<NetSender>.Instance.Request_C2GS_Chat(proto.ChatChannel.Union, PubChatInput.text, proto.ChatLanguage.Chinese);
                 PubChatInput.text = string.Empty;
             }
         }

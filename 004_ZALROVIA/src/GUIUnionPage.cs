@@ -30,7 +30,7 @@ public class GUIUnionFHero : GUIArena
             // During the fight phase the lineup is editable, so the base handler runs; in other
             // phases a selected hero only shows info, using the lineup's stored copy of that hero
             // when one exists.
-            if (uListData.State == proto.UnionFState.UFS_FIGHT)
+            if (uListData.State == proto.UnionFState.UnionFPrepare)
             {
                 base.FightHeroItemListEvt(_item);
             }
@@ -110,7 +110,7 @@ public class GUIUnionFHero : GUIArena
         if (FightHeroes.Count >= 4)
         {
             var uListData = GameDataManager.Instance.GetClientData<pdata.UnionListData>();
-            if (uListData.State == proto.UnionFState.UFS_FIGHT)
+            if (uListData.State == proto.UnionFState.UnionFPrepare)
             {
                 foreach (var h in FightHeroes)
                 {
@@ -146,7 +146,7 @@ public class GUIUnionFHero : GUIArena
         string ruleText = LocalText.GetString(6153);
         // Outside the fight phase an extra rule line is put in front, since the lineup cannot be
         // changed then.
-        if (listData.State != proto.UnionFState.UFS_FIGHT)
+        if (listData.State != proto.UnionFState.UnionFPrepare)
         {
             ruleText = LocalText.GetString(6152) + ruleText;
         }
@@ -187,7 +187,7 @@ public class GUIUnionFHero : GUIArena
     {
         var data = GameDataManager.Instance.GetClientData<pdata.UnionListData>();
         //不在设置阵容状态下
-        if (m_lineupOrChallenge && data.State != proto.UnionFState.UFS_FIGHT)
+        if (m_lineupOrChallenge && data.State != proto.UnionFState.UnionFPrepare)
         {
             return true;
         }
@@ -274,17 +274,17 @@ public class GUIUnionFight : GUIWindowForm
         // all points hidden and the page unchanged.
         switch (uListData.State)
         {
-            case proto.UnionFState.UFS_POINTON:
+            case proto.UnionFState.UnionFQueue:
                 PagePoints[0].gameObject.SetActive(true);
                 RadioPages[0].Selected = true;
                 RadioPageBtnClick(RadioPages[0]);
                 break;
-            case proto.UnionFState.UFS_FIGHT:
+            case proto.UnionFState.UnionFPrepare:
                 PagePoints[1].gameObject.SetActive(true);
                 RadioPages[1].Selected = true;
                 RadioPageBtnClick(RadioPages[1]);
                 break;
-            case proto.UnionFState.UFS_EVA:
+            case proto.UnionFState.UnionFFighting:
                 PagePoints[2].gameObject.SetActive(true);
                 RadioPages[2].Selected = true;
                 RadioPageBtnClick(RadioPages[2]);

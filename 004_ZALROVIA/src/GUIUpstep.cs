@@ -4,6 +4,8 @@ using UnityEngine;
 using System.Text;
 using proto;
 using pdata;
+using Hero = pdata.Hero;
+using PlayerEntry = pdata.PlayerEntry;
 
 public class GUIUpstep : GUIWindow
 {

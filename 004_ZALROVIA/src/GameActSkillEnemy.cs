@@ -30,7 +30,7 @@ public class GameActSkillEnemy : GameSkillEnemy
             for (int i = 0; i < m_skillList.Count; ++i)
             {
                 GameSkill skill = m_skillList[i];
-                if (skill.SkillAttr.SkillType == proto.SkillTypeEnum.SkillTypeActive &&
+                if (skill.SkillAttr.SkillType == proto.SkillTypeEnum.Active &&
                     !skill.IsCDTime())
                 {
                     // If the first ready active skill is already releasing, nothing is started and

@@ -75,11 +75,11 @@ public class GameBuff {
 		// which UpdateBuff never expires by time.
 		if(EffectBuff.Time == null) {
 			// 如果没有直接施放效果，也没有持续时间的话，检查是不是封闭技能范围的Buff
-			if(EffectBuff.Range != null || EffectSkill.SkillAttr.SkillType == SkillTypeEnum.RANGE) {
+			if(EffectBuff.Range != null || EffectSkill.SkillAttr.SkillType == SkillTypeEnum.Continuous) {
 				// 添加到技能中预备延时销毁Buff
 				EffectSkill.AddPreDestroyBuf(this);
-			} else if(EffectSkill.SkillAttr.SkillType != SkillTypeEnum.MOVIE
-			          && EffectSkill.SkillAttr.SkillType != SkillTypeEnum.POWER) {
+			} else if(EffectSkill.SkillAttr.SkillType != SkillTypeEnum.AwakeSkill
+			          && EffectSkill.SkillAttr.SkillType != SkillTypeEnum.Passive) {
 				Dispose();
 			}
 			
@@ -155,7 +155,7 @@ public class GameBuff {
             bool crited = false;
             // 吸收的伤害 按照技能属性重新计算伤害 ------------------------------------------------------------
             // 版本v1.1.0 所有技能暴击增强影响到伤害吸收
-            if (EffectSkill.SkillAttr.SkillType == SkillTypeEnum.SKILL_ABSORB_DAMAGE) {
+            if (EffectSkill.SkillAttr.SkillType == SkillTypeEnum.CritAttacking) {
                 // For absorb skills the value comes from the damage recorded on the skill. If the
                 // owner is the recorded crit target, _hp stays 0.
                 if (EffectSkill.CritBeenAttacker != BuffOwner.ChaAttr.ChaOwner) {
@@ -250,13 +250,13 @@ public class GameBuff {
                 fPercent = EffectSkill.SkillOwner.EnhanceLostAPHitHP(EffectSkill, fPercent, true);
                 float _hp = lostAP * fPercent;
                 bool crited = false;
-                _hp = CalcHP(_hp, ref crited, !(EffectBuff.Type == AttackTypeEnum.FIRE));
+                _hp = CalcHP(_hp, ref crited, !(EffectBuff.Type == AttackTypeEnum.ATTACK_ANTI));
                 Hurt(_hp, crited);
             }
 		}
 		
 		// Any ATTACK skill strips the shield, whatever shield HP is left.
-		if(EffectSkill.SkillAttr.SkillType == SkillTypeEnum.ATTACK && BuffOwner is GameShieldEnemy) {
+		if(EffectSkill.SkillAttr.SkillType == SkillTypeEnum.Active && BuffOwner is GameShieldEnemy) {
 			// 目标是带有护盾的敌人时打掉护盾
 			((GameShieldEnemy)BuffOwner).DestroyShield();
 		}
@@ -540,7 +540,7 @@ public class GameBuff {
                 Dispose();
             }
 
-            if (EffectSkill.SkillAttr.SkillType == SkillTypeEnum.RANGE && !EffectSkill.Enabled) {
+            if (EffectSkill.SkillAttr.SkillType == SkillTypeEnum.Continuous && !EffectSkill.Enabled) {
                 // 范围技能的特效没有可见时销毁buff
                 Dispose();
             }

@@ -304,7 +304,7 @@ public class GameChaAttr
 		// and refresh it.
 		if (IsSkillEffected(_skill))
 		{
-			if (_skill.SkillAttr.SkillType == proto.SkillTypeEnum.PASSIVE)
+			if (_skill.SkillAttr.SkillType == proto.SkillTypeEnum.Passive)
 			{
 				return false;
 			}

@@ -4,7 +4,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
-using SimpleFramework;
 
 public class GameDataManager : Singleton<GameDataManager> {
     List<object> m_serverDataList = new List<object>();
@@ -13,10 +12,10 @@ public class GameDataManager : Singleton<GameDataManager> {
     public string GameAD { get; set; }
 
     private int DiffTypeSort(ItemConfig a, ItemConfig b) {
-        if (a.Type == proto.ItemTypeEnum.Equip && b.Type == proto.ItemTypeEnum.Stunt
+        if (a.Type == proto.ItemTypeEnum.Weapon && b.Type == proto.ItemTypeEnum.Embed
             && a.Color >= pdata.ItemColor.Gold) {
             return -1;
-        } else if (b.Type == proto.ItemTypeEnum.Equip && a.Type == proto.ItemTypeEnum.Stunt
+        } else if (b.Type == proto.ItemTypeEnum.Weapon && a.Type == proto.ItemTypeEnum.Embed
             && b.Color >= pdata.ItemColor.Gold) {
             return 1;
         }
@@ -80,7 +79,7 @@ public class GameDataManager : Singleton<GameDataManager> {
     public bool IsCopyCompleted(int _copyId) {
         pdata.CopyCompleteAttr ca = GetCopyCompleteAttr(_copyId);
 
-        return ca != null && ca.CompleteStyle == proto.CopyComplete.FirstStyle;
+        return ca != null && ca.CompleteStyle == proto.CopyComplete.result_success;
     }
 
     public int GetUnionCopyCanStart() {
@@ -135,9 +134,9 @@ public class GameDataManager : Singleton<GameDataManager> {
 
     public proto.CopyType GetCopyType(int _copyId) {
         if (_copyId >= 1000 && _copyId < 2000) {
-            return proto.CopyType.Story;
+            return proto.CopyType.copy_karma;
         } else if (_copyId >= 2000 && _copyId < 3000) {
-            return proto.CopyType.Challenge;
+            return proto.CopyType.copy_union;
         }
 
         return (proto.CopyType)(_copyId / 100);
@@ -145,13 +144,13 @@ public class GameDataManager : Singleton<GameDataManager> {
 
     public string GetCopyTypeString(int _copyId) {
         switch (GetCopyType(_copyId)) {
-            case proto.CopyType.Normal:
+            case proto.CopyType.copy_plot:
                 return LocalText.GetString(211);
-            case proto.CopyType.Elite:
+            case proto.CopyType.copy_daily:
                 return LocalText.GetString(212);
-            case proto.CopyType.Ex:
+            case proto.CopyType.copy_verify:
                 return LocalText.GetString(213);
-            case proto.CopyType.Challenge:
+            case proto.CopyType.copy_union:
                 return LocalText.GetString(257);
         }
 
@@ -427,7 +426,7 @@ public class GameDataManager : Singleton<GameDataManager> {
         return t2;
     }
 
-    public void WriteProtoDataToFile(object _protoObj, PacketOpcode _opcode, string _suffix = "", string _fileType = ".protod") {
+    public void WriteProtoDataToFile<T>(T _protoObj, PacketOpcode _opcode, string _suffix = "", string _fileType = ".protod") {
         Type t = _protoObj.GetType();
 
         MemoryStream inputms = new MemoryStream();

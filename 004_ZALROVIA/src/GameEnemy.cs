@@ -49,7 +49,7 @@ public class GameEnemy : GameCha
                 m_waypointDstEntity.transform.position = m_waypoints[m_reachWaypointIdx + 1];
                 return m_waypointDstEntity;
             }
-            else if (AttackBaseType == proto.MonsterBaseType.EnemyHero)
+            else if (AttackBaseType == proto.MonsterBaseType.ChaseHero)
             {
                 float t_sqrDit = float.MaxValue;
                 GameHero t_chaseHero = null;
@@ -160,7 +160,7 @@ public class GameEnemy : GameCha
             m_reachWaypointIdx += 1;
             StartChase(AttackDefault);
         }
-        else if (AttackBaseType == proto.MonsterBaseType.EnemyHero)
+        else if (AttackBaseType == proto.MonsterBaseType.ChaseHero)
         {
             if (ChaseTarget != null && ChaseTarget.CanBeAttackTarget() == true)
             {
@@ -219,7 +219,7 @@ public class GameEnemy : GameCha
         {
             return true;
         }
-        if (AttackBaseType == proto.MonsterBaseType.EnemyHero)
+        if (AttackBaseType == proto.MonsterBaseType.ChaseHero)
         {
             if (!AttackRangeEnough(AttackTarget))
             {
@@ -240,7 +240,7 @@ public class GameEnemy : GameCha
     /// </summary>
     protected virtual bool ProcessMoveChangeIdle()
     {
-        if (AttackBaseType == proto.MonsterBaseType.EnemyHero)
+        if (AttackBaseType == proto.MonsterBaseType.ChaseHero)
         {//寻找英雄攻击的怪物由FindTargetAttack控制
             return false;
         }
@@ -366,7 +366,7 @@ public class GameEnemy : GameCha
     {
         // Castle attackers never look for heroes on the way. Aggro or escape buffs also suppress
         // the search, and it only runs while moving.
-        if (AttackBaseType == proto.MonsterBaseType.EnemyCastle)
+        if (AttackBaseType == proto.MonsterBaseType.ChaseCastle)
         {
             return;
         }

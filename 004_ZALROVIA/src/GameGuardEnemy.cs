@@ -29,7 +29,7 @@ public class GameGuardEnemy : GameActSkillEnemy
                 pdata.EnemyAttr t_attr = new pdata.EnemyAttr();
                 t_attr.BaseAttr = value.Attrs.BaseAttr;
                 EnemyAttr = t_attr;
-                m_attackBaseType = proto.MonsterBaseType.EnemyHero;
+                m_attackBaseType = proto.MonsterBaseType.ChaseHero;
                 ((GameChaAttr)ChaAttr).HeroAttribute = m_heroData.Attrs;
             }
         }

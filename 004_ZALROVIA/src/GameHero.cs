@@ -988,7 +988,7 @@ public class GameHero : GameCha
             }
         }
 
-        GUINewbie teachUnit = GUINewbie.GetTeachUnit();
+        TeachUnit teachUnit = GUINewbie.GetTeachUnit();
         teachUnit.HeroBeenAttacked(this, _who);
 
         FightScene.HeroBeenAttackedForTakeSnapshot = true;

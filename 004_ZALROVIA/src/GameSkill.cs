@@ -159,7 +159,7 @@ public class GameSkill
         m_skillOwner = _owner;
         Init(skillLevel, _mainSkill);
         // Attack skills created by id start in cooldown.
-        if (SkillAttr.SkillType == proto.SkillTypeEnum.SKT_ATTACK)
+        if (SkillAttr.SkillType == proto.SkillTypeEnum.Active)
         {
             SetInCDTime(true);
         }
@@ -270,8 +270,8 @@ public class GameSkill
                 ReleasePreDestroyBuf();
                 if (value) // 切换的启用状态为true
                 {
-                    if (m_skillAttr.SkillType == proto.SkillTypeEnum.SKT_ATTACK || m_skillAttr.SkillType == proto.SkillTypeEnum.SKT_IMMEDIATEITEM ||
-                                            m_skillAttr.SkillType == proto.SkillTypeEnum.SKT_AWAKEITEM)
+                    if (m_skillAttr.SkillType == proto.SkillTypeEnum.Active || m_skillAttr.SkillType == proto.SkillTypeEnum.CritAttacking ||
+                                            m_skillAttr.SkillType == proto.SkillTypeEnum.AwakeSkill)
                     {
                         Debug.LogError("Skill error called GameSkill.Enable!!");
                         // These types are never toggled. The flag stays unchanged, but the
@@ -290,7 +290,7 @@ public class GameSkill
 
                 if (m_skillWeapon != null && m_skillWeapon.WeaponStartPrefab != null)
                 {
-                    if (m_skillAttr.SkillType == proto.SkillTypeEnum.SKT_PASSIVECONTINUES || m_skillAttr.SkillType == proto.SkillTypeEnum.SKT_PASSIVERANGE)
+                    if (m_skillAttr.SkillType == proto.SkillTypeEnum.Continuous || m_skillAttr.SkillType == proto.SkillTypeEnum.Passive)
                     {
                         if (m_passiveContinuesSpeff == null)
                         {
@@ -421,7 +421,7 @@ public class GameSkill
             m_enhanceBuffConfig = ConfigBase.GetConfig<BuffConfig>(m_skillAttr.EnhanceBuff);
         }
 
-        if (SkillAttr.SkillType != proto.SkillTypeEnum.SKT_SKILLATTACH && m_friendBuffConfig == null && m_enemyBuffConfig == null && m_friendRateBuffConfig == null && m_enemyRateBuffConfig == null)
+        if (SkillAttr.SkillType != proto.SkillTypeEnum.Attacking && m_friendBuffConfig == null && m_enemyBuffConfig == null && m_friendRateBuffConfig == null && m_enemyRateBuffConfig == null)
         {
             Debug.LogError("Skill ID [" + _skill.SkillID + "] can't find its buff");
         }
@@ -453,7 +453,7 @@ public class GameSkill
         }
         else 
         {
-            if (SkillAttr.SkillType == proto.SkillTypeEnum.SKT_ATTACK)
+            if (SkillAttr.SkillType == proto.SkillTypeEnum.Active)
             {
                 Debug.LogError("Active Skill haven't Weapon Effect! SkillId:" + SkillAttr._id);
             }
@@ -469,13 +469,13 @@ public class GameSkill
     {
         // Passive range and skill-attach skills are always enabled. Only passive range applies its
         // effect right away, and only in a copy scene with a live owner.
-        if (SkillAttr.SkillType == proto.SkillTypeEnum.SKT_PASSIVERANGE 
-            || SkillAttr.SkillType == proto.SkillTypeEnum.SKT_SKILLATTACH)
+        if (SkillAttr.SkillType == proto.SkillTypeEnum.Passive 
+            || SkillAttr.SkillType == proto.SkillTypeEnum.Attacking)
         {
             Enabled = true;
             if (AbsScene.IsCopyScene() && SkillOwner != null && SkillOwner.ChaOwner != null) 
             {
-                if(SkillAttr.SkillType == proto.SkillTypeEnum.SKT_SKILLATTACH)
+                if(SkillAttr.SkillType == proto.SkillTypeEnum.Attacking)
                 {
                     return;
                 }
@@ -500,7 +500,7 @@ public class GameSkill
         return m_friendBuffConfig != null;
     }
 
-    public bool ConsumeAP(float _timer, bool _consumeDirectly)
+    public bool ConsumeAP(float _timer, bool _consumeDirectly = false)
     {
         bool re = true;
         BuffConfig buffAttr = GetBuffConfig(2);
@@ -589,10 +589,10 @@ public class GameSkill
         }
 
         // 合击技不需要判断CD 合击的CD 已经由主技能进行效验
-        if (MainSkill != null && MainSkill.SkillAttr.SkillType != proto.SkillTypeEnum.SKT_SKILLATTACH) // 合击技首先应该判断是否有消耗，如果r合击有连续释放资格且蓝不足，则不进行合击技的释放
+        if (MainSkill != null && MainSkill.SkillAttr.SkillType != proto.SkillTypeEnum.Attacking) // 合击技首先应该判断是否有消耗，如果r合击有连续释放资格且蓝不足，则不进行合击技的释放
         {
-            if (MainSkill.SkillAttr.SkillType == proto.SkillTypeEnum.SKT_PASSIVECONTINUES
-                || MainSkill.SkillAttr.SkillType == proto.SkillTypeEnum.SKT_PASSIVERANGE)
+            if (MainSkill.SkillAttr.SkillType == proto.SkillTypeEnum.Continuous
+                || MainSkill.SkillAttr.SkillType == proto.SkillTypeEnum.Passive)
             {
                 if (!MainSkill.Enabled) { return; }
             }
@@ -608,7 +608,7 @@ public class GameSkill
         if (_CDDecide && IsCDTime()) return;
 
 		//释放主动技能时,如果是沉默debuff,则终团技能不会释放
-        if (SkillAttr.SkillType == proto.SkillTypeEnum.SKT_ATTACK && SkillOwner.HasSilenceBuff())
+        if (SkillAttr.SkillType == proto.SkillTypeEnum.Active && SkillOwner.HasSilenceBuff())
         {
             return;
         }
@@ -628,7 +628,7 @@ public class GameSkill
 
         bool processStartWeaponEffect = false;
 
-        if (!string.IsNullOrEmpty(SkillAttr.AwakeScript) && SkillAttr.SkillType != proto.SkillTypeEnum.SKT_SKILLATTACH)
+        if (!string.IsNullOrEmpty(SkillAttr.AwakeScript) && SkillAttr.SkillType != proto.SkillTypeEnum.Attacking)
         {
             if (_target == null)
             {
@@ -652,12 +652,12 @@ public class GameSkill
         m_CDTimer = 0;
 
         //主动技能 会检查被动技能，被动技能对主动技能作用：(如持盾，第一击盾破碎；【匕首+神盾+盾破碎后】存在BUFF 吸血2%)  
-        if (SkillAttr.SkillType == proto.SkillTypeEnum.SKT_ATTACK)
+        if (SkillAttr.SkillType == proto.SkillTypeEnum.Active)
         {
             for (int i = 0; i < SkillOwner.ChaOwner.GetSkillCount(); ++i)
             {
                 GameSkill skill = SkillOwner.ChaOwner.GetSkill(i);
-                if (skill.SkillAttr.SkillType == proto.SkillTypeEnum.SKT_EQUIPED)
+                if (skill.SkillAttr.SkillType == proto.SkillTypeEnum.ActiveSkilling)
                 {
                     skill.FormerHitHPHurtValue = SkillHitHPHurtValue;
                     skill.SkillWeaponEffect(SkillOwner.ChaOwner.transform);
@@ -679,7 +679,7 @@ public class GameSkill
 
     private void TriggerAwakeSkill(Transform _target, GameCha _caller)
     {
-        if (SkillAttr.SkillType != proto.SkillTypeEnum.SKT_SKILLATTACH && SkillAttr.AttachAwake > 0)
+        if (SkillAttr.SkillType != proto.SkillTypeEnum.Attacking && SkillAttr.AttachAwake > 0)
         {
             // Summon skills hand the awake skill to the summoned character at the level of the
             // owner's awake skill. The call from Effect passes no caller, so nothing happens
@@ -761,7 +761,7 @@ public class GameSkill
 
         // The start effect only plays for item skills or attack-triggered effects, and only on a
         // target that reports this skill as affecting it.
-        if (SkillAttr.SkillType == proto.SkillTypeEnum.SKT_IMMEDIATEITEM || SkillAttr.SkillType == proto.SkillTypeEnum.SKT_AWAKEITEM || _attackSkillEffect)
+        if (SkillAttr.SkillType == proto.SkillTypeEnum.CritAttacking || SkillAttr.SkillType == proto.SkillTypeEnum.AwakeSkill || _attackSkillEffect)
         {
             if (SkillWeapon != null && _target != null)
             {
@@ -939,7 +939,7 @@ public class GameSkill
                         {
                             // Passive range skills often run with no target, so the warning is
                             // suppressed for them.
-                            if (SkillAttr.SkillType != proto.SkillTypeEnum.SKT_PASSIVERANGE)
+                            if (SkillAttr.SkillType != proto.SkillTypeEnum.Passive)
                             {
                                 Debug.LogWarning("Error GameSkill.Effect Method [" + SkillAttr._id + "] Target Error!");
                             }
@@ -1177,7 +1177,7 @@ public class GameSkill
                     if (_actSkill.SkillAttr.AttachAwake == SkillAttr.AttachIDList[i])
                     {
                         GameSkill skill = SkillOwner.ChaOwner.GetSkillByLogicId(SkillAttr.AttachIDList[i]);
-                        if (skill != null && skill.SkillAttr.SkillType == proto.SkillTypeEnum.SKT_SKILLATTACH)
+                        if (skill != null && skill.SkillAttr.SkillType == proto.SkillTypeEnum.Attacking)
                         {
                             _originalVal = skill.EnhanceBuffAttrImpl(_buffAttrName, _originalVal, _originalIsPercent);
                         }
@@ -1230,7 +1230,7 @@ public class GameSkill
 
     private void UpdateContinuesSkill()
     {     
-        if (SkillAttr.SkillType != proto.SkillTypeEnum.SKT_PASSIVECONTINUES)
+        if (SkillAttr.SkillType != proto.SkillTypeEnum.Continuous)
         {
             return;
         }
@@ -1266,7 +1266,7 @@ public class GameSkill
     public void UpdateSkill()
     {
         // Skill-attach skills are driven by their main skill and never update on their own.
-        if (SkillAttr.SkillType == proto.SkillTypeEnum.SKT_SKILLATTACH)
+        if (SkillAttr.SkillType == proto.SkillTypeEnum.Attacking)
         {
             return;
         } 
@@ -1280,7 +1280,7 @@ public class GameSkill
 
         // A passive range skill with no ranged buff on either side has nothing to refresh, so even
         // the consume check is skipped.
-        if (SkillAttr.SkillType == proto.SkillTypeEnum.SKT_PASSIVERANGE)
+        if (SkillAttr.SkillType == proto.SkillTypeEnum.Passive)
         {
             bool effect = false;
             if (GetBuffConfig(0) != null && GetBuffConfig(0).Range != null)

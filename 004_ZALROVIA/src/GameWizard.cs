@@ -21,7 +21,7 @@ public abstract class GameWizard : GameCha
 			ChaAttr.BaseAttr.AttackRegion = m_wizardAttr.WizardActRange;
 			ChaAttr.BaseAttr.AttackMin = m_wizardAttr.WizardAttackMin;
 			ChaAttr.BaseAttr.AttackMax = m_wizardAttr.WizardAttackMax;
-			ChaAttr.BaseAttr.AttackType = AttackTypeEnum.AT_WizardAttack;
+			ChaAttr.BaseAttr.AttackType = AttackTypeEnum.ATTACK_SKILL;
 			ChaAttr.BaseAttr.AttackRate = 1;
 			m_cureBeh.ComsumeAP = 0;
 			m_cureBeh.CureHPMin = m_wizardAttr.WizardCureHPMin;

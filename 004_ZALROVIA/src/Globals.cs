@@ -1,6 +1,4 @@
 using UnityEngine;
-using Pathfinding;
-using SimpleFramework;
 
 public class Globals : Singleton<Globals> {
     public SceneLoadManager MSceneLoadManager;

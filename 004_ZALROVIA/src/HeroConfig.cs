@@ -1,6 +1,7 @@
 using pdata;
 using proto;
 using UnityEngine;
+using Hero = pdata.Hero;
 
 public class HeroConfig : ConfigBase
 {
@@ -22,9 +23,9 @@ public class HeroConfig : ConfigBase
     {
         switch (this.Type)
         {
-            case HeroType.Sword:
+            case HeroType.Optional:
                 return "Character_Type_Icon2";    // 剑 : 破坏               
-            case HeroType.Shield:
+            case HeroType.Bandit:
                 return "Character_Type_Icon3";    // 盾 : 防御
             default:
                 return "Character_Type_Icon1";    //        辅助            
@@ -82,11 +83,11 @@ public class HeroConfig : ConfigBase
     {
         switch (_type)
         {
-            case HeroType.Assist:               // 辅
+            case HeroType.CityLord:               // 辅
                 return UILabel.ParseColorTypeTagString(UILabel.UIColorType.NewColor8H);
-            case HeroType.Sword:                // 剑
+            case HeroType.Optional:                // 剑
                 return UILabel.ParseColorTypeTagString(UILabel.UIColorType.NewColor9H);
-            case HeroType.Shield:               // 盾  
+            case HeroType.Bandit:               // 盾  
                 return UILabel.ParseColorTypeTagString(UILabel.UIColorType.NewColor3H);
         }
         // Empty for other types, so callers can prepend the result unconditionally.

@@ -2,6 +2,10 @@ using System.Collections.Generic;
 using UnityEngine;
 using proto;
 using pdata;
+using Hero = pdata.Hero;
+using ItemAttr = pdata.ItemAttr;
+using PlayerEntry = pdata.PlayerEntry;
+using SkillLevel = pdata.SkillLevel;
 
 /// <summary>
 /// Shows a hero's skill icons and the selected skill's description. Level-ups are staged in
@@ -449,7 +453,7 @@ public class HeroSkillPanel : MonoBehaviour
         // The text area is forced to refresh when the skill changes or the skill is at its cap.
         bool t_forceRefresh = m_formerSkillDescId != _skillId;
         string t_skillDesc = null;
-        if(t_skillConfig.SkillType == SkillTypeEnum.KingOfSkill)
+        if(t_skillConfig.SkillType == SkillTypeEnum.AwakeSkill)
         {
             HeroConfig t_heroConfig = ConfigBase.GetConfig<HeroConfig>(m_updateSkillData.SelectedHero.Attrs.BaseAttr.LogicID);
             SkillLevel t_awakeSkill = m_updateSkillData.SelectedHero.Skill.Find(delegate (SkillLevel s)

@@ -103,7 +103,7 @@ public class HitWeapon : Weapon
     {
         if (AttachSkill != null)
         {
-            if (AttachSkill.SkillAttr.SkillType == proto.SkillTypeEnum.ActiveSkill && AttachSkill.SkillOwner.HasSilenceBuff())
+            if (AttachSkill.SkillAttr.SkillType == proto.SkillTypeEnum.Active && AttachSkill.SkillOwner.HasSilenceBuff())
             {
                 return false;
             }
@@ -266,7 +266,7 @@ public class HitWeapon : Weapon
         if (AttachSkill != null)
         {
             // Checked again at hit time, so a silence applied during flight cancels the effect.
-            if (AttachSkill.SkillAttr.SkillType == proto.SkillTypeEnum.ActiveSkill && AttachSkill.SkillOwner.HasSilenceBuff())
+            if (AttachSkill.SkillAttr.SkillType == proto.SkillTypeEnum.Active && AttachSkill.SkillOwner.HasSilenceBuff())
             {
                 return;
             }

@@ -4,6 +4,7 @@ using System.Text;
 using pdata;
 using proto;
 using UnityEngine;
+using ItemAttr = pdata.ItemAttr;
 
 public class ItemConfig : ConfigBase
 {
@@ -123,7 +124,7 @@ public class ItemConfig : ConfigBase
 	{
 		if (Type == ItemTypeEnum.Weapon)
 			return 10;
-		if (Type == ItemTypeEnum.Item)
+		if (Type == ItemTypeEnum.Embed)
 			return 5;
 		return 1;
 	}
@@ -138,19 +139,19 @@ public class ItemConfig : ConfigBase
 	{
 		switch (_color)
 		{
-			case ItemColorEnum.W:
+			case ItemColorEnum.White:
 				return UILabel.UIColorType.NewColor10H;
-			case ItemColorEnum.G:
+			case ItemColorEnum.Green:
 				return UILabel.UIColorType.NewColor3H;
-			case ItemColorEnum.B:
+			case ItemColorEnum.Blue:
 				return UILabel.UIColorType.NewColor4H;
-			case ItemColorEnum.P:
+			case ItemColorEnum.PURPLE:
 				return UILabel.UIColorType.NewColor5H;
 		}
 		return UILabel.UIColorType.NothingColor;
 	}
 
-	public string GetItemNameWithColor(int _level, int _stage = 0)
+	public string GetItemNameWithColor(int _level = 1, int _stage = 0)
 	{
 		// IDs 1000 to 1007 have fixed names and colors, and they ignore level and stage.
 		if (_id == 1000)
@@ -179,7 +180,7 @@ public class ItemConfig : ConfigBase
 		// A level is shown only when above 1, and only for non-exp weapons or Item types.
 		if (_level > 1)
 		{
-			if ((Type == ItemTypeEnum.Weapon && !ExpItem) || Type == ItemTypeEnum.Item)
+			if ((Type == ItemTypeEnum.Weapon && !ExpItem) || Type == ItemTypeEnum.Embed)
 				return colorTag + LocalText.GetString(eText.ItemNameWithLevel, name, _level) + "[-]";
 		}
 
@@ -210,16 +211,16 @@ public class ItemConfig : ConfigBase
 		{
 			BuffValue curValue = new BuffValue(_itemAttr.ProvidedExp);
 			eText txt;
-			if (Type == ItemTypeEnum.Equipment)
+			if (Type == ItemTypeEnum.Weapon)
 				txt = eText.DesCrystal;
-			else if (Type == ItemTypeEnum.Item)
+			else if (Type == ItemTypeEnum.Embed)
 				txt = eText.DesCrystal2;
 			else
 				txt = eText.RechargeDesCrystal;
 			res.Append(LocalText.GetString(txt, curValue.GetValue(_itemAttr.Level)));
 		}
 
-		if (Type == ItemTypeEnum.Print)
+		if (Type == ItemTypeEnum.Medal)
 		{
 			int heroStep = 0;
 			// Item 6100 lists no medal steps. A hero that is not owned starts the list at step 0.
@@ -249,7 +250,7 @@ public class ItemConfig : ConfigBase
 			}
 		}
 
-		if (Type == ItemTypeEnum.Industry)
+		if (Type == ItemTypeEnum.Blueprint)
 		{
 			//目前只有制造开发使用这个类型的道具
 			res.Append(LocalText.GetString(eText.ItemDesc_Industry));
@@ -264,7 +265,7 @@ public class ItemConfig : ConfigBase
 				_itemList[0].transform.localPosition = new Vector3(pos.x, -(_text.pixelSize.y + pos.x), -1);
 
 				res.Append("\n\n");
-				if (composeItemConfig.Type == ItemTypeEnum.Industry)
+				if (composeItemConfig.Type == ItemTypeEnum.Blueprint)
 				{
 					res.Append("                ").Append(LocalText.GetString(eText.ItemDesc_Industry_SideNeed));
 					CreateComposeItem(composeItemConfig.PrintProductItemId, 1, _itemList[0].transform, false);
@@ -275,7 +276,7 @@ public class ItemConfig : ConfigBase
 			else
 			{
 				res.Append(composeItemConfig.GetItemNameWithColor(1)).Append("\n");
-				if (composeItemConfig.Type == ItemTypeEnum.Industry)
+				if (composeItemConfig.Type == ItemTypeEnum.Blueprint)
 				{
 					res.Append(LocalText.GetString(eText.ItemDesc_Industry_SideNeed));
 
@@ -406,7 +407,7 @@ public class ItemConfig : ConfigBase
 			case ItemTypeEnum.Weapon:
 				TypeParam_LevLimit = int.Parse(TypeParam);
 				break;
-			case ItemTypeEnum.Print:
+			case ItemTypeEnum.Medal:
 				{
 					// Print format is "heroId|n0,n1,...". For example, "5|10,20,50" gives hero 5
 					// and MedalNeedNum [10,20,50].
@@ -427,7 +428,7 @@ public class ItemConfig : ConfigBase
 					}
 				}
 				break;
-			case ItemTypeEnum.Industry:
+			case ItemTypeEnum.Blueprint:
 				{
 					// Industry format is "own|id,num|id,num;productId;cost0,cost1". For example,
 					// "2|3001,5;4001;1000,20" gives own 2, materials [3001]x[5], product 4001 and
@@ -461,7 +462,7 @@ public class ItemConfig : ConfigBase
 
 	public bool IsMedalEnough(int _num)
 	{
-		if (Type == ItemTypeEnum.Print)
+		if (Type == ItemTypeEnum.Medal)
 		{
 			pdata.Hero hero = Singleton<GameDataManager>.Instance.GetHero(MedalHeroLogicId);
 			// Returns false for other types, for a hero that is not owned, or for a step past the

@@ -4,7 +4,7 @@ using System.IO;
 using System.Collections.Generic;
 using proto;
 
-public class LocalText
+public partial class LocalText
 {
     public enum Local
     {
@@ -179,6 +179,15 @@ public class LocalText
             // A bad format or too few arguments returns an error text instead of throwing.
             return "Error params with code : " + _code;
         }
+    }
+
+    /// <summary>
+    /// For the text ids (eText, eTextID, eTextCommon, eLanguageID, ID, LocalTextType) and uint codes.
+    /// </summary>
+    public static string GetString<T>(T _code, params object[] _params) where T : struct, System.IConvertible
+    {
+        int code = System.Convert.ToInt32(_code);
+        return _params.Length == 0 ? GetString(code) : GetString(code, _params);
     }
 
     public static string GetClearMovieText()

@@ -30,7 +30,7 @@ public class MailListItem : UIListItem {
 		Title.text = Utils.TrimText(LocalText.GetServerString(MailData.Title), Title, "...");
 		Message.text = Utils.TrimText(LocalText.GetServerString(MailData.Message), Message, "...");
 		// Any flag other than READ is shown as unread.
-		if (MailData.Flag == MailReadFlag.READ) {
+		if (MailData.Flag == MailReadFlag.Read) {
 			MailIcon.spriteName = "MailBox_Icon_Read";
 			SimpleBG.spriteName = "MailBox_BG_Read";
 		} else {

@@ -2,6 +2,10 @@ using UnityEngine;
 using proto;
 using pdata;
 using System.Collections.Generic;
+using CopyCompleteAttr = pdata.CopyCompleteAttr;
+using PlayerEntry = pdata.PlayerEntry;
+using UnionListData = proto.UnionListData;
+using UnionOccupationData = pdata.UnionOccupationData;
 
 public class MainScene : AbsScene {
 
@@ -151,7 +155,7 @@ public class MainScene : AbsScene {
         int t_count = 0;
         PlayerEntry t_playerEntry = GameDataManager.Instance.GetClientData<PlayerEntry>();
         foreach (CopyCompleteAttr item in t_playerEntry.CopyList) {
-            if(item.CompleteStyle == CopyComplete.CopyFight) {
+            if(item.CompleteStyle == CopyComplete.result_success) {
                 ++t_count;
             }
         }
@@ -271,7 +275,7 @@ public class MainScene : AbsScene {
             GS2C_EndCopy t_endCopy = GameDataManager.Instance.GetServerData<GS2C_EndCopy>();
             // sm_formerAnimatedCopyId is static, so a first-clear animation plays once per copy id
             // even if the same end-copy reply is still held when the scene is entered again.
-            if(t_endCopy != null && t_endCopy.Result == EndCopyResult.Complete
+            if(t_endCopy != null && t_endCopy.Result == EndCopyResult.ECOPY_RESULT_VICTORY
                && t_endCopy.FirstEndCopy && castle.ContainsCopyId(t_endCopy.CopyId)
                && sm_formerAnimatedCopyId != t_endCopy.CopyId) {
                 sm_formerAnimatedCopyId = t_endCopy.CopyId;
@@ -319,10 +323,10 @@ public class MainScene : AbsScene {
 
             int t_nextCopyId;
             switch (t_copyType) {
-                case CopyType.Bronze:
+                case CopyType.copy_plot:
                     t_nextCopyId = castle.PostCastle.CastleCopyID;
                     break;
-                case CopyType.Brass:
+                case CopyType.copy_daily:
                     t_nextCopyId = castle.PostCastle.CastleHeroCopyID;
                     break;
                 // Any type other than Bronze or Brass falls through to the iron copy id.
@@ -343,7 +347,7 @@ public class MainScene : AbsScene {
         else if (castle.PreCastle != null) {
             //特殊处理invasion copy1的撤离，就占用区外的其他城堡指示另一个城堡
             GS2C_EndCopy t_endCopy = GameDataManager.Instance.GetServerData<GS2C_EndCopy>();
-            if (t_endCopy != null && t_endCopy.Result == EndCopyResult.Complete
+            if (t_endCopy != null && t_endCopy.Result == EndCopyResult.ECOPY_RESULT_VICTORY
                && t_endCopy.FirstEndCopy
                && castle.ContainsCopyId(t_endCopy.CopyId)
                && sm_formerAnimatedCopyId != t_endCopy.CopyId) {
@@ -449,7 +453,7 @@ public class MainScene : AbsScene {
             Vector2 t_fingerMoveOffset = gesture.Position - m_fingerDownPosition;
             MoveCameraPos(t_fingerMoveOffset.x * this.DragScaleX, -t_fingerMoveOffset.y * this.DragScaleY);
         }
-        else if(gesture.Phase == ContinuousGesturePhase.Completed) {
+        else if(gesture.Phase == ContinuousGesturePhase.Ended) {
             // Sync the orbit base to where the drag ended and remember it for the next scene
             // entry.
             m_cameraPos = Camera.main.transform.position;

@@ -7,6 +7,7 @@ using proto;
 using pdata;
 using ProtoBuf;
 using UnityEngine;
+using ZALROVIA.GUI;
 using PlayerEntry = pdata.PlayerEntry;
 using Hero = pdata.Hero;
 using ItemAttr = pdata.ItemAttr;
@@ -109,11 +110,11 @@ public class NetReceiver : Singleton<NetReceiver>
         // The server sends line breaks as the two characters backslash and n. They are turned into
         // real newlines before the text is shown.
         Singleton<GameDataManager>.Instance.GameAD = _protoObj.ad.Replace("\\n", "\n");
-        if (_protoObj.status == LoginStatus.Confirm)
+        if (_protoObj.status == LoginStatus.Normal)
         {
             ConnectGameServer(_protoObj);
         }
-        else if (_protoObj.status == LoginStatus.Update)
+        else if (_protoObj.status == LoginStatus.NewVersion_Recommend)
         {
             GUIDialog.PopupYesNoDialog(130, new iTween.EventDelegate(delegate
             {
@@ -129,7 +130,7 @@ public class NetReceiver : Singleton<NetReceiver>
                 ConnectGameServer(_protoObj);
             }));
         }
-        else if (_protoObj.status == LoginStatus.ForceUpdate)
+        else if (_protoObj.status == LoginStatus.NewVersion_Force)
         {
             GUIDialog.PopupConfirmDialog(131, new iTween.EventDelegate(delegate
             {
@@ -139,14 +140,14 @@ public class NetReceiver : Singleton<NetReceiver>
                 Singleton<Globals>.Instance.QuitGame();
             }));
         }
-        else if (_protoObj.status == LoginStatus.Error)
+        else if (_protoObj.status == LoginStatus.InternalError)
         {
             GUIDialog.PopupConfirmDialog(_protoObj.note, new iTween.EventDelegate(delegate
             {
                 Singleton<Globals>.Instance.QuitGame();
             }));
         }
-        else if (_protoObj.status == LoginStatus.RegisterFailed)
+        else if (_protoObj.status == LoginStatus.UsernameError)
         {
             Singleton<Globals>.Instance.MGUIManager.PopupTextPrompt(615, UILabel.UIColorType.NothingColor, 3.0f);
             Singleton<Globals>.Instance.MGUIManager.ShowWindow<GUILogin>(true);
@@ -165,7 +166,7 @@ public class NetReceiver : Singleton<NetReceiver>
             // can retry the password.
             Singleton<Globals>.Instance.MLSNetManager.Disconnect();
         }
-        else if (_protoObj.status == LoginStatus.Blacklist)
+        else if (_protoObj.status == LoginStatus.Blocked)
         {
             GUIDialog.PopupYesNoDialog(LocalText.GetString(626), new iTween.EventDelegate(delegate
             {
@@ -278,9 +279,9 @@ public class NetReceiver : Singleton<NetReceiver>
         {
 			// An account with no camp is asked to pick one, and nothing from this reply is stored.
 			// The rest of the setup below only runs for players who already have a camp.
-			if (_protoObj.Entry.Camp == PlayerCamp.NoneCamp)
+			if (_protoObj.Entry.Camp == PlayerCamp.NoSelected)
 			{
-				Singleton<NetSender>.Instance.RequestSelectCamp(PlayerCamp.WeiGuo, Singleton<Globals>.Instance.MNativeProxy.GetNickname());
+				Singleton<NetSender>.Instance.RequestSelectCamp(PlayerCamp.West, Singleton<Globals>.Instance.MNativeProxy.GetNickname());
 			}
 			else
 				{
@@ -451,13 +452,13 @@ public class NetReceiver : Singleton<NetReceiver>
             });
             // The achievement is unlocked only on the first completion of this copy, and only if
             // it was won.
-            if (_protoObj.FirstEndCopy && _protoObj.Result == EndCopyResult.Win)
+            if (_protoObj.FirstEndCopy && _protoObj.Result == EndCopyResult.ECOPY_RESULT_VICTORY)
             {
                 Singleton<Globals>.Instance.MNativeProxy.UnlockAchievement(_protoObj.CopyId);
             }
             if (_protoObj.FirstEndCopy)
             {
-                if (_protoObj.Result == EndCopyResult.Win)
+                if (_protoObj.Result == EndCopyResult.ECOPY_RESULT_VICTORY)
                 {
                     Singleton<Globals>.Instance.MNativeProxy.FlurryCustomEvent(NativeProxy.CustomEvent.FirstCopyCompleteWin,
                         "CopyId", _protoObj.CopyId);
@@ -470,7 +471,7 @@ public class NetReceiver : Singleton<NetReceiver>
             }
             else
             {
-                if (_protoObj.Result == EndCopyResult.Win)
+                if (_protoObj.Result == EndCopyResult.ECOPY_RESULT_VICTORY)
                 {
                     Singleton<Globals>.Instance.MNativeProxy.FlurryCustomEvent(NativeProxy.CustomEvent.CopyCompleteWin,
                         "CopyId", _protoObj.CopyId);
@@ -933,7 +934,7 @@ public class NetReceiver : Singleton<NetReceiver>
                 ItemConfig t_config = ConfigBase.GetConfig<ItemConfig>(t_configID);
                 // The medal point is rechecked for material items and for every end-of-copy
                 // update.
-                if (t_config.Type == ItemTypeEnum.Material || _endCopy)
+                if (t_config.Type == ItemTypeEnum.Medal || _endCopy)
                 {
                     t_main.RefreshMedalPoint();
                 }
@@ -954,7 +955,7 @@ public class NetReceiver : Singleton<NetReceiver>
             ItemConfig t_config = ConfigBase.GetConfig<ItemConfig>(_protoObj.ItemLogicId);
             // Material items play the upstep animation. Other items end the item-use flow on the
             // hero page.
-            if (t_config.Type == ItemTypeEnum.Material)
+            if (t_config.Type == ItemTypeEnum.Medal)
             {
                 //进阶动画
                 Singleton<Globals>.Instance.MGUIManager.CreateWindow<GUIUpstep>(delegate(GUIUpstep gui) {
@@ -986,41 +987,41 @@ public class NetReceiver : Singleton<NetReceiver>
         if (_protoObj.ErrorCode == 0)
         {
             // All six shop types share the merchant window.
-            if (_protoObj.NPCClickType == NPCType.commonShop || _protoObj.NPCClickType == NPCType.treasureShop ||
-                _protoObj.NPCClickType == NPCType.eliteShop || _protoObj.NPCClickType == NPCType.profiteerShop ||
-                _protoObj.NPCClickType == NPCType.unionShop || _protoObj.NPCClickType == NPCType.campaignShop)
+            if (_protoObj.NPCClickType == NPCType.Merchant || _protoObj.NPCClickType == NPCType.Treasure ||
+                _protoObj.NPCClickType == NPCType.EliteMerchant || _protoObj.NPCClickType == NPCType.ProfiteerMerchant ||
+                _protoObj.NPCClickType == NPCType.UnionMerchant || _protoObj.NPCClickType == NPCType.DuelMerchant)
             {
                 Singleton<Globals>.Instance.MGUIManager.CreateWindow<GUIMerchant>(null);
             }
-            else if (_protoObj.NPCClickType == NPCType.Hotel)
+            else if (_protoObj.NPCClickType == NPCType.HireHero)
             {
                 Singleton<Globals>.Instance.MGUIManager.CreateWindow<GUIHeroHotel>(null);
             }
-            else if (_protoObj.NPCClickType == NPCType.equipmentShop)
+            else if (_protoObj.NPCClickType == NPCType.Smith)
             {
                 Singleton<Globals>.Instance.MGUIManager.CreateWindow<GUISmith>(null);
             }
-            else if (_protoObj.NPCClickType == NPCType.resetHeroSkill)
+            else if (_protoObj.NPCClickType == NPCType.ResetSkill)
             {
                 Singleton<Globals>.Instance.MGUIManager.CreateWindow<GUIResetSkill>(null);
             }
-            else if (_protoObj.NPCClickType == NPCType.chestGuard)
+            else if (_protoObj.NPCClickType == NPCType.GuardOfficer)
             {
                 Singleton<Globals>.Instance.MGUIManager.CreateWindow<GUICityGuard>(null);
             }
-            else if (_protoObj.NPCClickType == NPCType.phantomShop)
+            else if (_protoObj.NPCClickType == NPCType.ExMerchant)
             {
                 Singleton<Globals>.Instance.MGUIManager.CreateWindow<GUIExMerchant>(null);
             }
-            else if (_protoObj.NPCClickType == NPCType.MedalEx)
+            else if (_protoObj.NPCClickType == NPCType.MedalExMerchant)
             {
                 Singleton<Globals>.Instance.MGUIManager.CreateWindow<GUIMedalEx>(null);
             }
-            else if (_protoObj.NPCClickType == NPCType.MobilityEx)
+            else if (_protoObj.NPCClickType == NPCType.MobExchange)
             {
                 Singleton<Globals>.Instance.MGUIManager.CreateWindow<GUIMobilityEx>(null);
             }
-			else if (_protoObj.NPCClickType == NPCType.campaignEx)
+			else if (_protoObj.NPCClickType == NPCType.CampaignMerchant)
 			{
 				Singleton<Globals>.Instance.MGUIManager.CreateWindow<GUICampaignEx>(null);
 			}
@@ -1048,23 +1049,23 @@ public class NetReceiver : Singleton<NetReceiver>
                     NPCConfig t_npcConf = ConfigBase.GetConfig<NPCConfig>(_protoObj.NPCId);
                     PlayerEntry t_entry = Singleton<GameDataManager>.Instance.GetClientData<PlayerEntry>();
                     TreasureItem t_srcItem;
-                    if (t_npcConf.Type == NPCType.treasureShop)
+                    if (t_npcConf.Type == NPCType.Treasure)
                     {
                         t_srcItem = t_entry.TrItems[_protoObj.TrItemIdx];
                     }
-                    else if (t_npcConf.Type == NPCType.eliteShop)
+                    else if (t_npcConf.Type == NPCType.EliteMerchant)
                     {
                         t_srcItem = t_entry.EliteItems[_protoObj.TrItemIdx];
                     }
-                    else if (t_npcConf.Type == NPCType.profiteerShop)
+                    else if (t_npcConf.Type == NPCType.ProfiteerMerchant)
                     {
                         t_srcItem = t_entry.ProfiteerItems[_protoObj.TrItemIdx];
                     }
-                    else if (t_npcConf.Type == NPCType.unionShop)
+                    else if (t_npcConf.Type == NPCType.UnionMerchant)
                     {
                         t_srcItem = t_entry.UnionItems[_protoObj.TrItemIdx];
                     }
-                    else if (t_npcConf.Type == NPCType.campaignShop)
+                    else if (t_npcConf.Type == NPCType.DuelMerchant)
                     {
                         t_srcItem = t_entry.dItems[_protoObj.TrItemIdx];
                     }
@@ -1428,7 +1429,7 @@ public class NetReceiver : Singleton<NetReceiver>
             {
                 List<TreasureItem> t_refreshItems;
                 NPCConfig t_npcConf = ConfigBase.GetConfig<NPCConfig>(_protoObj.NPCId);
-                if (t_npcConf.Type == NPCType.treasureShop)
+                if (t_npcConf.Type == NPCType.Treasure)
                 {
                     t_entry.TrRefreshIdx = _protoObj.RefreshIdx;
                     t_refreshItems = t_entry.TrItems;
@@ -1436,7 +1437,7 @@ public class NetReceiver : Singleton<NetReceiver>
                     Singleton<Globals>.Instance.MNativeProxy.FlurryCustomEvent(NativeProxy.CustomEvent.ResetTreasure,
                         "Count", _protoObj.RefreshIdx);
                 }
-                else if (t_npcConf.Type == NPCType.eliteShop)
+                else if (t_npcConf.Type == NPCType.EliteMerchant)
                 {
                     t_entry.EliteRefreshIdx = _protoObj.RefreshIdx;
                     t_refreshItems = t_entry.EliteItems;
@@ -1444,17 +1445,17 @@ public class NetReceiver : Singleton<NetReceiver>
                     Singleton<Globals>.Instance.MNativeProxy.FlurryCustomEvent(NativeProxy.CustomEvent.ResetElite,
                         "Count", _protoObj.RefreshIdx);
                 }
-                else if (t_npcConf.Type == NPCType.profiteerShop)
+                else if (t_npcConf.Type == NPCType.ProfiteerMerchant)
                 {
                     t_entry.ProRefreshIdx = _protoObj.RefreshIdx;
                     t_refreshItems = t_entry.ProfiteerItems;
                 }
-                else if (t_npcConf.Type == NPCType.unionShop)
+                else if (t_npcConf.Type == NPCType.UnionMerchant)
                 {
                     t_entry.UnionRefreshIdx = _protoObj.RefreshIdx;
                     t_refreshItems = t_entry.UnionItems;
                 }
-                else if (t_npcConf.Type == NPCType.campaignShop)
+                else if (t_npcConf.Type == NPCType.DuelMerchant)
                 {
                     t_entry.dRefreshIdx = _protoObj.RefreshIdx;
                     t_refreshItems = t_entry.dItems;
@@ -1606,7 +1607,7 @@ public class NetReceiver : Singleton<NetReceiver>
             Singleton<Globals>.Instance.MGUIManager.CreateWindow<GUIGrabResult>(delegate(GUIGrabResult _result) {
                 _result.GrabType = 1;
             });
-            if (_protoObj.Result == EndCopyResult.Win && _protoObj.ChallengeOrLearn)
+            if (_protoObj.Result == EndCopyResult.ECOPY_RESULT_VICTORY && _protoObj.ChallengeOrLearn)
             {
                 PlayerEntry t_entry = Singleton<GameDataManager>.Instance.GetClientData<PlayerEntry>();
                 // Each defeated player is recorded once.

@@ -768,7 +768,7 @@ public class NetSender : Singleton<NetSender>
 		this.SendGS(PacketOpcode.C2GS_UnionFightPanel, c2GS_UnionFightPanel);
 	}
 
-	public void Request_C2GS_UnionFQueue(int _fType, bool _cancel)
+	public void Request_C2GS_UnionFQueue(int _fType, bool _cancel = false)
 	{
 		proto.C2GS_UnionFQueue c2GS_UnionFQueue = new proto.C2GS_UnionFQueue();
 		c2GS_UnionFQueue.FType = _fType;

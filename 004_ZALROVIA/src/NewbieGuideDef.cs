@@ -126,7 +126,7 @@ public class TeachUnit_UpdateSkill : TeachUnit {
         {
             PackageItemSlot t_item = t_heroGUI.Package.PackageList.GetItem(i) as PackageItemSlot;
             var itemCfg = ConfigBase.GetConfig<ItemConfig>(t_item.ItemData.LogicID);
-            if( itemCfg.Type == proto.ItemTypeEnum.WALKINGEQUIP &&
+            if( itemCfg.Type == proto.ItemTypeEnum.Weapon &&
                 itemCfg.LevLimit == 0 )
             {
                 t_equ = t_item;

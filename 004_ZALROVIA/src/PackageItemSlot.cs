@@ -213,15 +213,15 @@ public class PackageItemSlot : UIListItem
         if (ShopNPCId != 0)
         {
             NPCConfig npcconfig = ConfigBase.GetConfig<NPCConfig>(ShopNPCId);
-            if (npcconfig.Type == proto.NPCType.NpcTypeArenaShop)
+            if (npcconfig.Type == proto.NPCType.EliteMerchant)
             {
                 return Utils.GetPriceText(0, 0, m_goldPrice * _num, 0, 0, 0);
             }
-            else if (npcconfig.Type == proto.NPCType.NpcTypeUnionShop)
+            else if (npcconfig.Type == proto.NPCType.UnionMerchant)
             {
                 return Utils.GetPriceText(0, 0, 0, 0, m_goldPrice * _num, 0);
             }
-            else if (npcconfig.Type == proto.NPCType.NpcTypeDuelShop)
+            else if (npcconfig.Type == proto.NPCType.DuelMerchant)
             {
                 return Utils.GetPriceText(0, 0, 0, 0, 0, m_goldPrice * _num);
             }
@@ -331,7 +331,7 @@ public class PackageItemSlot : UIListItem
             ItemEmbed[i].gameObject.SetActive(false);
         }
 
-        if ((itemConfig.Type == proto.ItemTypeEnum.Equipment && !itemConfig.ExpItem)
+        if ((itemConfig.Type == proto.ItemTypeEnum.Weapon && !itemConfig.ExpItem)
             || itemConfig.Type == proto.ItemTypeEnum.Embed)
         {
             string starResName = "Item_Star";
@@ -369,7 +369,7 @@ public class PackageItemSlot : UIListItem
                 }
             }
 
-            if (itemConfig.Type == proto.ItemTypeEnum.Equipment)
+            if (itemConfig.Type == proto.ItemTypeEnum.Weapon)
             {
                 // set Embed status
                 for (int i = 0; i < ItemEmbed.Length; ++i)
@@ -389,7 +389,7 @@ public class PackageItemSlot : UIListItem
 
         ItemColor.gameObject.SetActive(true);
 
-        if (itemConfig.Color != proto.ItemColorEnum.ItemColorWhite)
+        if (itemConfig.Color != proto.ItemColorEnum.White)
         {
             var preColor = UILabel.ParseColorType(ItemConfig.GetItemColorType(itemConfig.Color));
             // The sprite's own alpha is kept while the quality colour is applied to it.
@@ -424,17 +424,17 @@ public class PackageItemSlot : UIListItem
                     NPCConfig npcconfig = ConfigBase.GetConfig<NPCConfig>(ShopNPCId);
                     if (npcconfig != null)
                     {
-                        if (npcconfig.Type == proto.NPCType.NpcTypeArenaShop)
+                        if (npcconfig.Type == proto.NPCType.EliteMerchant)
                         {
                             icon = "ArenaCoin";
                             color = UILabel.ParseColorType(UILabel.UIColorType.NewColor4H);
                         }
-                        else if(npcconfig.Type == proto.NPCType.NpcTypeUnionShop)
+                        else if(npcconfig.Type == proto.NPCType.UnionMerchant)
                         {
                             icon = "Union_Contri";
                             color = UILabel.ParseColorType(UILabel.UIColorType.NewColor9H);
                         }
-                        else if (npcconfig.Type == proto.NPCType.NpcTypeDuelShop)
+                        else if (npcconfig.Type == proto.NPCType.DuelMerchant)
                         {
                             icon = "DuelCoin";
                             color = UILabel.ParseColorType(UILabel.UIColorType.NewColor11H);

@@ -16,7 +16,7 @@ public class SkillConfig : ConfigBase
     public int Desc;
     [ConfigAttribute(null)]
     public string CallPet;
-    [ConfigAttribute(SkillTypeEnum.SkillTypeNone)]
+    [ConfigAttribute(SkillTypeEnum.Continuous)]
     public SkillTypeEnum SkillType;
     [ConfigAttribute("")]
     public string Param;
@@ -101,7 +101,7 @@ public class SkillConfig : ConfigBase
     {
         // Param is compared as text here, so "1.0" does not count even though it parses to the
         // same SkillTypeLowHP.
-        return SkillType == SkillTypeEnum.SkillTypeHPDef && Param.Equals("1");
+        return SkillType == SkillTypeEnum.BeAttacking && Param.Equals("1");
     }
 
     /// <summary>
@@ -192,20 +192,20 @@ public class SkillConfig : ConfigBase
         string typeStr = string.Empty;
         switch (SkillType)
         {
-            case SkillTypeEnum.SkillTypeBuff:
-            case SkillTypeEnum.SkillTypeHPAttack:
-            case SkillTypeEnum.SkillTypeAttrsMagic:
-            case SkillTypeEnum.SkillTypeHPDef:
-            case SkillTypeEnum.SkillTypeFriendBuff:
+            case SkillTypeEnum.Active:
+            case SkillTypeEnum.Attacking:
+            case SkillTypeEnum.ActiveSkilling:
+            case SkillTypeEnum.BeAttacking:
+            case SkillTypeEnum.LowHP:
                 typeStr = LocalText.GetString(eText.Skill);
                 break;
-            case SkillTypeEnum.SkillTypePAssist:
+            case SkillTypeEnum.Passive:
                 typeStr = LocalText.GetString(eText.PassiveSkill);
                 break;
-            case SkillTypeEnum.SkillTypeNone:
+            case SkillTypeEnum.Continuous:
                 typeStr = LocalText.GetString(eText.Enhancement);
                 break;
-            case SkillTypeEnum.SkillTypeAwake:
+            case SkillTypeEnum.AwakeSkill:
                 typeStr = LocalText.GetString(eText.Zentan_ShengjiViewTitleAwake);
                 break;
         }
@@ -214,13 +214,13 @@ public class SkillConfig : ConfigBase
         return nameStr;
     }
 
-    public string GetSkillDesc(int _level, int _stage, string _appendText = null)
+    public string GetSkillDesc(int _level, int _stage = 0, string _appendText = null)
     {
         System.Text.StringBuilder sb = new System.Text.StringBuilder();
 
         // Awake skills, and any skill with an AwakeScript, take their text from the per-id formats
         // in LoadAwakeSkill instead of the buff tables.
-        if (SkillType == SkillTypeEnum.SkillTypeAwake || !string.IsNullOrEmpty(AwakeScript))
+        if (SkillType == SkillTypeEnum.AwakeSkill || !string.IsNullOrEmpty(AwakeScript))
         {
             // A missing buff, a missing attached id or a format mismatch in one awake entry
             // throws. It is logged and shown as error text instead of breaking the whole
@@ -574,7 +574,7 @@ public class SkillConfig : ConfigBase
 
         if (buffCfg.ConsumeAP != null)
         {
-            if (SkillType == SkillTypeEnum.SkillTypePAssist)
+            if (SkillType == SkillTypeEnum.Passive)
             {
                 _sb.Append(LocalText.GetString(eText.ComboSkillAPCost));
             }
@@ -613,16 +613,16 @@ public class SkillConfig : ConfigBase
                 SkillConfig skillAttached = GetConfig<SkillConfig>(attachId);
                 switch (skillAttached.SkillType)
                 {
-                    case SkillTypeEnum.SkillTypeHPAttack:
+                    case SkillTypeEnum.Attacking:
                         _sb.Append(LocalText.GetString(eText.SkillHit));
                         break;
-                    case SkillTypeEnum.SkillTypeAttrsMagic:
+                    case SkillTypeEnum.ActiveSkilling:
                         _sb.Append(LocalText.GetString(eText.SkillMagic));
                         break;
-                    case SkillTypeEnum.SkillTypeHPDef:
+                    case SkillTypeEnum.BeAttacking:
                         _sb.Append(LocalText.GetString(eText.SkillAttacked));
                         break;
-                    case SkillTypeEnum.SkillTypeFriendBuff:
+                    case SkillTypeEnum.LowHP:
                         _sb.Append(LocalText.GetString(eText.SkillAttackLowHP, (skillAttached.SkillTypeLowHP * 100f).ToString("F0") + "%"));
                         break;
                 }
@@ -641,10 +641,10 @@ public class SkillConfig : ConfigBase
         {
             // Skills triggered by hits, being hit, magic or low HP are not applied in advance.
             // This return also skips their attached skills.
-            if (SkillType == SkillTypeEnum.SkillTypeHPAttack
-                || SkillType == SkillTypeEnum.SkillTypeHPDef
-                || SkillType == SkillTypeEnum.SkillTypeAttrsMagic
-                || SkillType == SkillTypeEnum.SkillTypeFriendBuff)
+            if (SkillType == SkillTypeEnum.Attacking
+                || SkillType == SkillTypeEnum.BeAttacking
+                || SkillType == SkillTypeEnum.ActiveSkilling
+                || SkillType == SkillTypeEnum.LowHP)
             {
                 return;
             }

@@ -77,7 +77,7 @@ public class SkyfireWeapon : HitWeapon
 
     public override proto.AttackTypeEnum GetWeaponAttackType()
     {
-        return proto.AttackTypeEnum.Magic;
+        return proto.AttackTypeEnum.ATTACK_SKILL;
     }
 
     public float GetSkyfireRange()

@@ -273,7 +273,7 @@ public class StartScript : MonoBehaviour
 		Material t_leftMat = CoverLeft.GetComponent<MeshRenderer>().material;
 		Material t_rightMat = CoverRight.GetComponent<MeshRenderer>().material;
 		Material t_logoMat = CoverLogo.GetComponent<MeshRenderer>().material;
-		if (LocalText.CurrLocale >= LocalText.LocaleType.CN)
+		if (LocalText.CurrLocale >= LocalText.Local.en_us)
 		{
 			t_logoMat.mainTexture = CoverLogoENTexture;
 		}

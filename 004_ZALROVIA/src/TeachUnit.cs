@@ -310,7 +310,7 @@ public abstract class TeachUnit : MonoBehaviour
             for (int i = 0; i < t_count; ++i)
             {
                 var t_skill = t_hero.GetSkill(i);
-                if (t_skill.SkillAttr.SkillType != proto.SkillTypeEnum.SkillAction)
+                if (t_skill.SkillAttr.SkillType != proto.SkillTypeEnum.Active)
                     continue;
                 if (t_skill.ConsumeAP(1f, false))
                 {

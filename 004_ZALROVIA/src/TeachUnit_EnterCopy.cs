@@ -1,6 +1,7 @@
 using System.Collections;
 
 using UnityEngine;
+using pdata;
 
 /// <summary>
 /// 进入副本

@@ -4,6 +4,8 @@ using pdata;
 using System.Collections;
 using System;
 using System.Collections.Generic;
+using ItemAttr = pdata.ItemAttr;
+using PlayerEntry = pdata.PlayerEntry;
 
 /// <summary>
 /// Lists the player's package items in pages of PackagePageNum, filtered by a tab, a filter
@@ -194,16 +196,16 @@ public class UIPackageList : MonoBehaviour
 				switch (i)
 				{
 					case 1:
-						t_typeFlag = 1<<(int)ItemTypeEnum.ITEM_CARD;
+						t_typeFlag = 1<<(int)ItemTypeEnum.Exp;
 						break;
 					case 2:
-						t_typeFlag = 1<<(int)ItemTypeEnum.EVOLUTION_MATERIAL;
+						t_typeFlag = 1<<(int)ItemTypeEnum.Medal;
 						break;
 					case 3:
-						t_typeFlag = 1<<(int)ItemTypeEnum.REFRESH_MATERIAL;
+						t_typeFlag = 1<<(int)ItemTypeEnum.Embed;
 						break;
 					case 4:
-						t_typeFlag = 1<<(int)ItemTypeEnum.REINFORCE_MATERIAL;
+						t_typeFlag = 1<<(int)ItemTypeEnum.Weapon;
 						break;
 					default :
 						break;
@@ -227,7 +229,7 @@ public class UIPackageList : MonoBehaviour
         {
             return false;
         }
-        if (_config.Type == ItemTypeEnum.REINFORCE_MATERIAL || _config.Type == ItemTypeEnum.REFRESH_MATERIAL)
+        if (_config.Type == ItemTypeEnum.Weapon || _config.Type == ItemTypeEnum.Embed)
         {
             if (_item.Level == 1 && _item.Stage == 0 && _item.HaveExp == 0 && _item.SkillList.Count == 0)
             {
@@ -589,7 +591,7 @@ public class UIPackageList : MonoBehaviour
             ItemConfig t_itemConfig = ConfigBase.GetConfig<ItemConfig>(_item.ItemData.LogicID);
             SkillConfig t_skillConfig = ConfigBase.GetConfig<SkillConfig>(t_itemConfig.Skill);
 
-            String promptText = LocalText.GetString(LocalText.LocalTextType.Shop_SellItemPrompt, LocalText.GetString(t_skillConfig.Name), 1, _item.GetPriceText(_sellNum: 1), _item.GetDisplayNum() - 1);
+            String promptText = LocalText.GetString(LocalText.LocalTextType.Shop_SellItemPrompt, LocalText.GetString(t_skillConfig.Name), 1, _item.GetPriceText(_num: 1), _item.GetDisplayNum() - 1);
             if (_item.GetDisplayNum() == 1)
             {
                 GUIDialog.PopupYesNoDialog(promptText, delegate()
@@ -609,7 +611,7 @@ public class UIPackageList : MonoBehaviour
                 {
                     int t_remainNum = _item.GetDisplayNum() - _value;
                     _dlg.m_promptText.text = LocalText.GetString(LocalText.LocalTextType.Shop_SellItemPrompt
-                        , LocalText.GetString(t_skillConfig.Name), _value, _item.GetPriceText(_sellNum: _value), t_remainNum);
+                        , LocalText.GetString(t_skillConfig.Name), _value, _item.GetPriceText(_num: _value), t_remainNum);
                 }
                 , null, false);
             }
@@ -621,7 +623,7 @@ public class UIPackageList : MonoBehaviour
     /// </summary>
     private void SellItemImpl(PackageItemSlot _item, int _value, iTween.EventDelegate _yesEvent)
     {
-        Singleton<NetSender>.Instance.Request_C2GS_BuySellItem(false,_item.ItemData.Id, _item.ItemData, _sell_num: _value);
+        Singleton<NetSender>.Instance.Request_C2GS_BuySellItem(false,_item.ItemData.Id, _item.ItemData, 0, _value);
         if (_yesEvent != null)
         {
             _yesEvent.Invoke();

@@ -125,6 +125,9 @@ public class UIScrollList : MonoBehaviour
         return null;
     }
 
+    // True while ArrageItems(true) slides the items in.
+    public bool IsTweening { get; private set; }
+
     public bool IsScrollable()
     {
         return m_draggablePanel.enabled;
@@ -487,6 +490,7 @@ public class UIScrollList : MonoBehaviour
         float t_animationTime = 0.6f;
         float t_timer = 0.0f;
 
+        IsTweening = true;
         while (t_timer < t_animationTime)
         {
             float t_delta = t_timer / t_animationTime;
@@ -521,6 +525,7 @@ public class UIScrollList : MonoBehaviour
             t_timer += Time.deltaTime;
             yield return null;
         }
+        IsTweening = false;
     }
 
     public void ClearList(bool _destroy=true)

@@ -6,6 +6,10 @@ using System;
 using UnityEngine;
 using pdata;
 using proto;
+using PlayerEntry = pdata.PlayerEntry;
+using UnionCandidate = pdata.UnionCandidate;
+using UnionFighter = pdata.UnionFighter;
+using UnionListData = pdata.UnionListData;
 
 public class UnionFList : MonoBehaviour
 {
@@ -66,7 +70,7 @@ public class UnionFList : MonoBehaviour
         }
         // The quit button appears only after the battle has ended, and only for a player who is on
         // the fighter list.
-        if (t_listData.State == proto.UnionFState.EUnionFEnd)
+        if (t_listData.State == proto.UnionFState.UnionFPrepare)
         {
             QuitBtn.gameObject.SetActive(t_joined);
         }
@@ -82,7 +86,7 @@ public class UnionFList : MonoBehaviour
         m_downcountInt = 0;
         // While closed or queued there is no opponent yet, so every field shows "--" and neither
         // list is built.
-        if (t_listData.State == proto.UnionFState.EUnionFClose || t_listData.State == proto.UnionFState.EUnionFQueue)
+        if (t_listData.State == proto.UnionFState.UnionFEmpty || t_listData.State == proto.UnionFState.UnionFQueue)
         {
             Title.text = string.Empty; 
             Title1.text = "--";
@@ -104,7 +108,7 @@ public class UnionFList : MonoBehaviour
             Title1.ColorType = UILabel.UIColorType.NewColor8H;
             Title2.text = LocalText.GetString(6215, t_listData.PairUnion.TowerLev, t_listData.PairUnion.Name);
             OpponentCombat.text = LocalText.GetString(6220, t_listData.FType == 0 ? t_listData.PairUnion.Combat1 : t_listData.PairUnion.Combat);
-            if (t_listData.State == proto.UnionFState.EUnionFEnd)
+            if (t_listData.State == proto.UnionFState.UnionFPrepare)
             {
                 DownCounter.text = LocalText.GetString(6140, "--");
                 MyRewardText.text = LocalText.GetString(6139, "--");
@@ -132,7 +136,7 @@ public class UnionFList : MonoBehaviour
         }
         //判断是否能修改阵容
         bool t_canChange = false;
-        if (t_listData.State != proto.UnionFState.EUnionFClose)
+        if (t_listData.State != proto.UnionFState.UnionFEmpty)
         {
             foreach (UnionFighter t_fighter in t_listData.Fighters)
             {

@@ -3,6 +3,8 @@ using System.Timers;
 using UnityEngine;
 using proto;
 using pdata;
+using PlayerEntry = pdata.PlayerEntry;
+using UnionFightLog = pdata.UnionFightLog;
 
 public class UnionFLogItem : UIListItem
 {
@@ -34,7 +36,7 @@ public class UnionFLogItem : UIListItem
     public static string ParseFightLogText(UnionFightLog _log)
     {
         PlayerEntry t_entry = Singleton<GameDataManager>.Instance.GetClientData<PlayerEntry>();
-        string t_result = LocalText.GetString(_log.Result == EndCopyResult.COPY_WIN ? 6197 : 6198);
+        string t_result = LocalText.GetString(_log.Result == EndCopyResult.ECOPY_RESULT_VICTORY ? 6197 : 6198);
         string t_towerText = _log.Towers < t_entry.UnionFightTowerNum ? (_log.Towers + 1).ToString() : "--";
         if (_log.AttackOrDefend)
         {

@@ -2,6 +2,8 @@ using System.Collections.Generic;
 using UnityEngine;
 using pdata;
 using proto;
+using Hero = pdata.Hero;
+using UnionFightLog = pdata.UnionFightLog;
 
 public class UnionFLogPopup : PopupPanel
 {
@@ -83,7 +85,7 @@ public class UnionFLogPopup : PopupPanel
     {
         Popup();
         m_currLog = _log;
-        ResultLabel.spriteName = _log.Result == EndCopyResult.COPY_WIN ? "Mission_Win" : "Mission_Failed";
+        ResultLabel.spriteName = _log.Result == EndCopyResult.ECOPY_RESULT_VICTORY ? "Mission_Win" : "Mission_Failed";
         Desc.text = UnionFLogItem.ParseFightLogText(_log);
         SetHeroItem(Attacker, _log.AttackerHeroes);
         SetHeroItem(Defender, _log.DefenderHeroes);

@@ -4,6 +4,8 @@ using System;
 using UnityEngine;
 using pdata;
 using proto;
+using PlayerEntry = pdata.PlayerEntry;
+using UnionListData = pdata.UnionListData;
 
 public class UnionFQueue : MonoBehaviour
 {
@@ -63,11 +65,11 @@ public class UnionFQueue : MonoBehaviour
         if (t_unionList.CreatorPid.Equals(t_entry.Pid) || t_unionList.ViceCreator.Equals(t_entry.Pid))
         {
             //只有盟主和副盟主有操作权
-            if (t_queueData.UnionData.State == proto.UnionFState.EUnionFClose)
+            if (t_queueData.UnionData.State == proto.UnionFState.UnionFEmpty)
             {
                 QueueBtnParent.SetActive(true);
             }
-            else if (t_queueData.UnionData.State == proto.UnionFState.EUnionFQueue)
+            else if (t_queueData.UnionData.State == proto.UnionFState.UnionFQueue)
             {
                 CancelBtnParent.SetActive(true);
             }

@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Collections.Generic;
 using pdata;
 using proto;
+using Hero = pdata.Hero;
 
 public class UnionFScene : ArenaScene
 {
@@ -22,7 +23,7 @@ public class UnionFScene : ArenaScene
 	protected override void SendDoneMsg(EndCopyResult _result)
 	{
 		// The tower effect is hidden only on a win. It is optional, hence the null check.
-		if (_result == EndCopyResult.END_COPY_WIN)
+		if (_result == EndCopyResult.ECOPY_RESULT_VICTORY)
 		{
 			if(TowerEffect != null)
 			{

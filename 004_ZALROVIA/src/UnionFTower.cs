@@ -3,6 +3,9 @@ using System.Text;
 using pdata;
 using proto;
 using UnityEngine;
+using ItemAttr = pdata.ItemAttr;
+using PlayerEntry = pdata.PlayerEntry;
+using UnionListData = pdata.UnionListData;
 
 public class UnionFTower : MonoBehaviour
 {
@@ -40,8 +43,8 @@ public class UnionFTower : MonoBehaviour
         // Only purple or orange equipment that is not an exp item can be offered to the tower.
         OwnPackage.SetRefreshFilter((config) =>
         {
-            if ((config.Color == proto.ItemColorEnum.PURPLE || config.Color == proto.ItemColorEnum.ORANGE)
-            && config.Type == proto.ItemTypeEnum.EQUIP && !config.ExpItem)
+            if ((config.Color == proto.ItemColorEnum.PURPLE || config.Color == proto.ItemColorEnum.Orange)
+            && config.Type == proto.ItemTypeEnum.Weapon && !config.ExpItem)
             {
                 return true;
             }
@@ -126,7 +129,7 @@ public class UnionFTower : MonoBehaviour
         foreach (ItemAttr t_item in m_prepareList)
         {
             ItemConfig t_itemConfig = ConfigBase.GetConfig<ItemConfig>(t_item.LogicID);
-            if (t_itemConfig.Color == ItemColorEnum.ORANGE)
+            if (t_itemConfig.Color == ItemColorEnum.Orange)
             {
                 _incExp += t_orangeExp;
                 _incContri += t_orangeContri;
@@ -168,7 +171,7 @@ public class UnionFTower : MonoBehaviour
     void RefreshTowerInfo()
     {
         UnionListData t_unionData = Singleton<GameDataManager>.Instance.GetClientData<UnionListData>();
-        if (t_unionData.State == proto.UnionFState.EUnionFEnd)
+        if (t_unionData.State == proto.UnionFState.UnionFPrepare)
         {
             m_canBuild = true;
             RefreshTowerExp(0);
@@ -237,7 +240,7 @@ public class UnionFTower : MonoBehaviour
         if (_item != null && _item.Selected)
         {
             UnionListData t_unionList = Singleton<GameDataManager>.Instance.GetClientData<UnionListData>();
-            if (t_unionList.State != proto.UnionFState.EUnionFEnd)
+            if (t_unionList.State != proto.UnionFState.UnionFPrepare)
             {
                 return;
             }

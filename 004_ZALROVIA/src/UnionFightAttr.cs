@@ -1,6 +1,7 @@
 using UnityEngine;
 using pdata;
 using proto;
+using PlayerEntry = pdata.PlayerEntry;
 
 [RequireComponent(typeof(BoxCollider))]
 public class UnionFightAttr : GameEntity
@@ -37,7 +38,7 @@ public class UnionFightAttr : GameEntity
 
 		PlayerEntry _pe = Singleton<GameDataManager>.Instance.GetClientData<PlayerEntry>();
 		// No label without a union or with an invalid state.
-		if (!string.IsNullOrEmpty(_pe.UnionId) && _pe.UnionState != UnionFState.UNIONF_INVALID)
+		if (!string.IsNullOrEmpty(_pe.UnionId) && _pe.UnionState != UnionFState.UnionFEmpty)
 		{
 			// The text id is offset by the state value; a value of 2 gives 6186.
 			string _text = LocalText.GetString(6213, LocalText.GetString(6184 + (int)_pe.UnionState));

@@ -91,7 +91,7 @@ public class UnionFightListMenu : PopupMenu
         {
             GUIManager.SetText(OpBtn, 6144);
             bool t_enable = false;
-            if (t_unionData.State == proto.UnionFState.UFS_Lineuped)
+            if (t_unionData.State == proto.UnionFState.UnionFPrepare)
             {
                 t_enable = t_unionData.CreatorPid.Equals(t_entry.Pid)
                 || t_unionData.ViceCreator.Equals(t_entry.Pid);
@@ -105,7 +105,7 @@ public class UnionFightListMenu : PopupMenu
             bool t_enable = false;
             // Challenging is only enabled during competition and while this player still has
             // attacks left; a player not in the fighter list gets a disabled button.
-            if (t_unionData.State == proto.UnionFState.UFS_Competing)
+            if (t_unionData.State == proto.UnionFState.UnionFFighting)
             {
                 foreach (pdata.UnionFighter fighter in t_unionData.Fighters)
                 {

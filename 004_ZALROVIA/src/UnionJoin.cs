@@ -61,7 +61,7 @@ public class UnionJoin : ChatMessage
     /// </summary>
     public void RefreshData()
     {
-        Init(proto.ChatChannel.CC_Union, JoinData.Name, "", JoinData.Pid, 0, JoinData.Vip, null);
+        Init(proto.ChatChannel.Union, JoinData.Name, "", JoinData.Pid, 0, JoinData.Vip, null);
 
         string t_dateStr = Utils.TimeStampFormat(JoinData.Date, "yyyy-MM-dd HH:mm");
         string t_msg = LocalText.GetString(eTextCommon.N_6090, new object[] 

@@ -1,5 +1,6 @@
 using proto;
 using pdata;
+using PlayerEntry = pdata.PlayerEntry;
 
 public class UnionKickMenu : PopupMenu
 {

@@ -1,5 +1,7 @@
 using proto;
 using pdata;
+using PlayerEntry = pdata.PlayerEntry;
+using UnionListData = proto.UnionListData;
 
 public class UnionListDetail : PopupPanel
 {

@@ -1,6 +1,5 @@
 namespace ZALROVIA.GUI
 {
-    using dataconfig;
     using System;
     using System.Collections.Generic;
     using UnityEngine;

@@ -1,7 +1,7 @@
 namespace ZALROVIA.GUI
 {
-    using dataconfig;
     using proto;
+    using LocalText = global::LocalText;
     using System;
     using System.Collections.Generic;
     using System.Text;
@@ -59,7 +59,7 @@ namespace ZALROVIA.GUI
                 // A negative progress value hides every task of that type.
                 if (t_entry.TaskProgress[(int) task.Type] >= 0)
                 {
-                    if (task.Type == TaskType.TASK_ARENA)
+                    if (task.Type == TaskType.ArenaTask)
                     {
                         // Arena tasks are hidden while the player is in no arena group, and title
                         // tasks while ExCopyId is negative.
@@ -68,7 +68,7 @@ namespace ZALROVIA.GUI
                             continue;
                         }
                     }
-                    else if ((task.Type == TaskType.TASK_TITLE) && (t_entry.ExCopyId < 0))
+                    else if ((task.Type == TaskType.ExItemTask) && (t_entry.ExCopyId < 0))
                     {
                         continue;
                     }

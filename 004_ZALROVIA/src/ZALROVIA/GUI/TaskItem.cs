@@ -1,7 +1,7 @@
 namespace ZALROVIA.GUI
 {
-    using dataconfig;
     using proto;
+    using LocalText = global::LocalText;
     using System;
     using System.Text;
     using UnityEngine;
@@ -47,14 +47,14 @@ namespace ZALROVIA.GUI
                 // For task types other than title and arena, the text id is 0xc95 offset by the
                 // type value.
                 int num = clientData.TaskProgress[(int) this.TaskData.Type];
-                if (this.TaskData.Type == TaskType.TASK_TITLE)
+                if (this.TaskData.Type == TaskType.ExItemTask)
                 {
                     CopyConfig config = ConfigBase.GetConfig<CopyConfig>((int) clientData.ExCopyId);
                     // When no copy config matches ExCopyId, a fallback text is shown instead.
                     string arg = (config == null) ? LocalText.GetString((uint) 0xca1L) : LocalText.GetString(config.note.title);
                     this.Desc.text = LocalText.GetString((uint) 0xc98L, new object[] { arg, this.TaskData.Repeat, num, this.GetRewardText() });
                 }
-                else if (this.TaskData.Type == TaskType.TASK_ARENA)
+                else if (this.TaskData.Type == TaskType.ArenaTask)
                 {
                     this.Desc.text = LocalText.GetString((uint) 0xca3L, new object[] { this.TaskData.Repeat, num, this.GetRewardText() });
                 }

@@ -1,0 +1,47 @@
+// Stands in for NGUI 2.x (Tasharen Entertainment) as the project changed it: UIEventListener and NGUITools.
+using System;
+using UnityEngine;
+
+// Turns the messages a touch sends to the object (OnClick, OnPress, ...) into delegate calls.
+public class UIEventListener : MonoBehaviour
+{
+    public delegate void VoidDelegate(GameObject go);
+    public delegate void BoolDelegate(GameObject go, bool state);
+    public delegate void VectorDelegate(GameObject go, Vector2 delta);
+
+    public VoidDelegate onClick;
+    public VoidDelegate onDoubleClick;
+    public BoolDelegate onHover;
+    public BoolDelegate onPress;
+    public VectorDelegate onDrag;
+
+    // A disabled button's object gets no touch.
+    bool Live()
+    {
+        UIButton b = GetComponent<UIButton>();
+        return b == null || b.isEnabled;
+    }
+
+    void OnClick() { if (onClick != null && Live()) onClick(gameObject); }
+    void OnDoubleClick() { if (onDoubleClick != null && Live()) onDoubleClick(gameObject); }
+    void OnHover(bool isOver) { if (onHover != null && Live()) onHover(gameObject, isOver); }
+    void OnPress(bool isPressed) { if (onPress != null && Live()) onPress(gameObject, isPressed); }
+    void OnDrag(Vector2 delta) { if (onDrag != null && Live()) onDrag(gameObject, delta); }
+
+    public static UIEventListener Get(GameObject go)
+    {
+        UIEventListener listener = go.GetComponent<UIEventListener>();
+        if (listener == null) listener = go.AddComponent<UIEventListener>();
+        return listener;
+    }
+}
+
+public static class NGUITools
+{
+    static Func<int, string> sLocalText;
+
+    // The project's localisation hook: labels whose prefab names a text code (UILabel.localTextID) get its text.
+    public static void SetLocalTextDelegate(Func<int, string> localText) { sLocalText = localText; }
+
+    internal static string GetLocalText(int code) { return sLocalText != null ? sLocalText(code) : code.ToString(); }
+}

@@ -1,0 +1,189 @@
+// Stands in for the Unity engine: Time, Debug, Application, Resources, coroutine yields, attributes, Screen, Input.
+using System;
+using System.Collections.Generic;
+using System.IO;
+
+namespace UnityEngine
+{
+    public static class Time
+    {
+        internal const float FrameLength = 1f / 30f;
+        static float s_time, s_real;
+        public static float timeScale = 1f;
+        public static float deltaTime { get { return FrameLength * timeScale; } }
+        public static float time { get { return s_time; } }
+        public static float realtimeSinceStartup { get { return s_real; } }
+        public static int frameCount { get; private set; }
+        internal static void Advance() { s_time += deltaTime; s_real += FrameLength; frameCount++; }
+    }
+
+    public enum LogType { Error, Assert, Warning, Log, Exception }
+
+    public static class Debug
+    {
+        static void Write(string text, string stackTrace, LogType type)
+        {
+            Console.WriteLine(type == LogType.Log ? text : type == LogType.Exception ? text + "\n" + stackTrace : type + ": " + text);
+            Application.LogCallback cb = Application.logCallback;
+            if (cb != null) cb(text, stackTrace, type);
+        }
+        public static void Log(object message) { Write(message + "", "", LogType.Log); }
+        public static void Log(object message, Object context) { Log(message); }
+        public static void LogWarning(object message) { Write(message + "", "", LogType.Warning); }
+        public static void LogWarning(object message, Object context) { LogWarning(message); }
+        public static void LogError(object message) { Write(message + "", "", LogType.Error); }
+        public static void LogError(object message, Object context) { LogError(message); }
+        public static void LogException(Exception e) { Write(e.GetType().Name + ": " + e.Message, e.StackTrace, LogType.Exception); }
+        public static void DrawLine(Vector3 a, Vector3 b, Color c = default(Color), float duration = 0) { }
+    }
+
+    public enum SystemLanguage { Chinese, English, Indonesian, Vietnamese, ChineseSimplified, ChineseTraditional, Unknown }
+    public enum RuntimePlatform { WindowsPlayer, LinuxPlayer, Android, IPhonePlayer }
+
+    public static class Application
+    {
+        public delegate void LogCallback(string condition, string stackTrace, LogType type);
+        internal static string persistent = ".", resources = Path.Combine(AppContext.BaseDirectory, "Resources");
+        internal static LogCallback logCallback;
+        public static void RegisterLogCallback(LogCallback handler) { logCallback = handler; }
+        public static string persistentDataPath { get { return persistent; } }
+        public static string dataPath { get { return AppContext.BaseDirectory; } }
+        public static string unityVersion { get { return "4.6.9f1"; } }
+        public static bool isPlaying { get { return true; } }
+        public static bool isEditor { get { return false; } }
+        public static RuntimePlatform platform { get { return RuntimePlatform.LinuxPlayer; } }
+        public static SystemLanguage systemLanguage { get { return SystemLanguage.English; } }
+        public static int targetFrameRate { get; set; }
+        public static string loadedLevelName { get; internal set; }
+        public static bool isQuitting { get; private set; }
+        public static void Quit() { isQuitting = true; }
+        public static void LoadLevel(string name) { Scene.LoadLevel(name, false); }
+        public static AsyncOperation LoadLevelAsync(string name) { return Scene.LoadLevel(name, false); }
+        public static void LoadLevelAdditive(string name) { Scene.LoadLevel(name, true); }
+        public static AsyncOperation LoadLevelAdditiveAsync(string name) { return Scene.LoadLevel(name, true); }
+        public static void CaptureScreenshot(string file) { }
+        public static void OpenURL(string url) { Debug.Log("OpenURL " + url); }
+    }
+
+    public class YieldInstruction { }
+    public sealed class WaitForSeconds : YieldInstruction
+    {
+        internal float seconds;
+        public WaitForSeconds(float seconds) { this.seconds = seconds; }
+    }
+    public sealed class WaitForEndOfFrame : YieldInstruction { }
+    public sealed class Coroutine : YieldInstruction { internal Scene.Routine routine; }
+    public class AsyncOperation : YieldInstruction
+    {
+        public bool isDone { get; internal set; }
+        public float progress { get { return isDone ? 1f : 0f; } }
+        public bool allowSceneActivation { get; set; } = true;
+    }
+
+    public class TextAsset : Object
+    {
+        public string text { get; internal set; } = "";
+        public byte[] bytes { get { return System.Text.Encoding.UTF8.GetBytes(text); } }
+        public override string ToString() { return text; }
+    }
+
+    public static class Resources
+    {
+        static readonly Dictionary<string, Object> cache = new Dictionary<string, Object>();
+        static readonly Dictionary<string, Type> kinds = new Dictionary<string, Type>
+        {
+            { ".txt", typeof(TextAsset) }, { ".json", typeof(TextAsset) }, { ".bytes", typeof(TextAsset) }, { ".xml", typeof(TextAsset) },
+            { ".png", typeof(Texture2D) }, { ".jpg", typeof(Texture2D) }, { ".mat", typeof(Material) },
+            { ".wav", typeof(AudioClip) }, { ".ogg", typeof(AudioClip) }, { ".mp3", typeof(AudioClip) },
+        };
+
+        public static Object Load(string path) { return Load(path, typeof(Object)); }
+        public static T Load<T>(string path) where T : Object { return Load(path, typeof(T)) as T; }
+        // A file under the Resources folder decides the asset's type by its extension; anything else is a
+        // blank placeholder of the asked type (a GameObject when the type is Object).
+        public static Object Load(string path, Type type)
+        {
+            string key = path + "|" + type.FullName;
+            Object o;
+            if (cache.TryGetValue(key, out o) && o != null) return o;
+            string dir = Path.GetDirectoryName(Path.Combine(Application.resources, path));
+            string file = Directory.Exists(dir) ? Array.Find(Directory.GetFiles(dir, Path.GetFileName(path) + ".*"), f => kinds.ContainsKey(Path.GetExtension(f).ToLowerInvariant()) && type.IsAssignableFrom(kinds[Path.GetExtension(f).ToLowerInvariant()])) : null;
+            if (file != null)
+            {
+                Type kind = kinds[Path.GetExtension(file).ToLowerInvariant()];
+                o = kind == typeof(TextAsset) ? new TextAsset { text = File.ReadAllText(file) } : Scene.Asset(kind, "");
+            }
+            else if (type == typeof(Object) || type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type))
+            {
+                GameObject go = new GameObject(path, true);
+                string prefix = "";
+                foreach (string p in Scene.prefabs.Keys) if (path.StartsWith(p) && p.Length >= prefix.Length) prefix = p;
+                if (Scene.prefabs.ContainsKey(prefix)) foreach (Type t in Scene.prefabs[prefix]) Scene.Add(go, t, true);
+                o = type == typeof(Object) || type == typeof(GameObject) ? go : go.GetComponent(type) ?? Scene.Add(go, type, true);
+            }
+            else o = Scene.Asset(type, path);
+            if (o != null) o.name = Path.GetFileName(path);
+            cache[key] = o;
+            return o;
+        }
+        public static AsyncOperation UnloadUnusedAssets() { return new AsyncOperation { isDone = true }; }
+    }
+
+    public class WWW : IDisposable
+    {
+        public WWW(string url) { this.url = url; }
+        public string url { get; private set; }
+        public bool isDone { get { return true; } }
+        public string error { get { return null; } }
+        public Texture2D texture
+        {
+            get
+            {
+                string path = url.StartsWith("file://") ? url.Substring(7) : url;
+                return new Texture2D(2, 2) { name = Path.GetFileNameWithoutExtension(path) };
+            }
+        }
+        public void Dispose() { }
+    }
+
+    [AttributeUsage(AttributeTargets.Field)] public sealed class SerializeField : Attribute { }
+    [AttributeUsage(AttributeTargets.Field)] public sealed class HideInInspector : Attribute { }
+    [AttributeUsage(AttributeTargets.Class)] public sealed class ExecuteInEditMode : Attribute { }
+    [AttributeUsage(AttributeTargets.Class)] public sealed class AddComponentMenu : Attribute { public AddComponentMenu(string menuName) { } }
+    [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
+    public sealed class RequireComponent : Attribute
+    {
+        public Type m_Type0, m_Type1;
+        public RequireComponent(Type requiredComponent) { m_Type0 = requiredComponent; }
+        public RequireComponent(Type requiredComponent, Type requiredComponent2) { m_Type0 = requiredComponent; m_Type1 = requiredComponent2; }
+    }
+
+    public static class SleepTimeout { public const int NeverSleep = -1; public const int SystemSetting = -2; }
+    public static class Screen
+    {
+        public static int width = 1280, height = 720;
+        public static int sleepTimeout { get; set; }
+        public static bool autorotateToLandscapeLeft { get; set; }
+        public static bool autorotateToLandscapeRight { get; set; }
+        public static bool autorotateToPortrait { get; set; }
+        public static bool autorotateToPortraitUpsideDown { get; set; }
+    }
+    public static class SystemInfo
+    {
+        public static int processorCount { get { return Environment.ProcessorCount; } }
+        public static int systemMemorySize { get { return 2048; } }
+    }
+
+    public enum KeyCode { None = 0, Escape = 27, Space = 32, Return = 13, Mouse0 = 323 }
+    public static class Input
+    {
+        public static bool GetKey(KeyCode key) { return false; }
+        public static bool GetKeyDown(KeyCode key) { return false; }
+        public static bool GetKeyUp(KeyCode key) { return false; }
+        public static bool GetMouseButton(int button) { return false; }
+        public static bool GetMouseButtonDown(int button) { return false; }
+        public static bool GetMouseButtonUp(int button) { return false; }
+        public static Vector3 mousePosition { get { return Vector3.zero; } }
+        public static int touchCount { get { return 0; } }
+    }
+}

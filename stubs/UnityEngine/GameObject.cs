@@ -1,0 +1,159 @@
+// Stands in for the Unity engine: GameObject.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace UnityEngine
+{
+    public sealed class GameObject : Object
+    {
+        internal readonly List<Component> components = new List<Component>();
+        internal bool activeSelfFlag = true, keep, asset;
+        Transform m_transform;
+        public int layer;
+        public string tag = "Untagged";
+
+        public GameObject() : this("New Game Object") { }
+        public GameObject(string name) : this(name, false) { }
+        public GameObject(string name, params Type[] components) : this(name, false)
+        {
+            foreach (Type t in components) AddComponent(t);
+        }
+        internal GameObject(string name, bool asset)
+        {
+            this.name = name;
+            this.asset = asset;
+            m_transform = new Transform();
+            m_transform.m_go = this;
+            components.Add(m_transform);
+            if (!asset) Scene.objects.Add(this);
+        }
+
+        public Transform transform { get { return m_transform; } }
+        public GameObject gameObject { get { return this; } }
+        public bool activeSelf { get { return activeSelfFlag; } }
+        public bool activeInHierarchy
+        {
+            get { return !destroyed && !asset && activeSelfFlag && (m_transform.parent == null || m_transform.parent.gameObject.activeInHierarchy); }
+        }
+        [Obsolete] public bool active { get { return activeInHierarchy; } set { SetActive(value); } }
+        public void SetActive(bool value)
+        {
+            if (activeSelfFlag == value) return;
+            bool was = activeInHierarchy;
+            activeSelfFlag = value;
+            Scene.ActiveChanged(this, was);
+        }
+        [Obsolete] public void SetActiveRecursively(bool value)
+        {
+            foreach (Transform t in m_transform.Walk()) t.gameObject.activeSelfFlag = value;
+            Scene.ActiveChanged(this, !value);
+        }
+
+        public Collider collider { get { return GetComponent<Collider>(); } }
+        public Rigidbody rigidbody { get { return GetComponent<Rigidbody>(); } }
+        public Renderer renderer { get { return GetComponent<Renderer>(); } }
+        public Camera camera { get { return GetComponent<Camera>(); } }
+        public Animation animation { get { return GetComponent<Animation>(); } }
+        public AudioSource audio { get { return GetComponent<AudioSource>(); } }
+
+        public static GameObject Find(string name)
+        {
+            if (name.Contains("/"))
+            {
+                string path = name.TrimStart('/');
+                int i = path.IndexOf('/');
+                string rootName = i < 0 ? path : path.Substring(0, i);
+                foreach (GameObject go in Scene.objects)
+                {
+                    if (go.transform.parent != null || go.name != rootName || !go.activeInHierarchy) continue;
+                    Transform t = i < 0 ? go.transform : go.transform.Find(path.Substring(i + 1));
+                    if (t != null && t.gameObject.activeInHierarchy) return t.gameObject;
+                }
+                return null;
+            }
+            foreach (GameObject go in Scene.objects) if (go.name == name && go.activeInHierarchy) return go;
+            return null;
+        }
+        public static GameObject FindWithTag(string tag)
+        {
+            foreach (GameObject go in Scene.objects) if (go.tag == tag && go.activeInHierarchy) return go;
+            return null;
+        }
+        public static GameObject FindGameObjectWithTag(string tag) { return FindWithTag(tag); }
+        public static GameObject[] FindGameObjectsWithTag(string tag) { return Scene.objects.Where(g => g.tag == tag && g.activeInHierarchy).ToArray(); }
+        public bool CompareTag(string t) { return tag == t; }
+
+        public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
+        public Component AddComponent(Type type) { return Scene.Add(this, type, false); }
+        public Component AddComponent(string className)
+        {
+            Type t = Scene.FindType(className, typeof(Component));
+            if (t == null) { Debug.LogError("AddComponent: no component type named " + className); return null; }
+            return AddComponent(t);
+        }
+
+        public T GetComponent<T>() where T : class { return GetComponent(typeof(T)) as T; }
+        public Component GetComponent(Type type)
+        {
+            foreach (Component c in components) if (!c.destroyed && type.IsInstanceOfType(c)) return c;
+            return null;
+        }
+        public Component GetComponent(string type)
+        {
+            foreach (Component c in components) if (!c.destroyed && c.GetType().Name == type) return c;
+            return null;
+        }
+        public T[] GetComponents<T>() where T : class { return components.Where(c => !c.destroyed).OfType<T>().ToArray(); }
+        public Component[] GetComponents(Type type) { return components.Where(c => !c.destroyed && type.IsInstanceOfType(c)).ToArray(); }
+        public T GetComponentInChildren<T>() where T : class { return (T)(object)GetComponentInChildren(typeof(T)); }
+        public Component GetComponentInChildren(Type type)
+        {
+            foreach (Transform t in m_transform.Walk())
+            {
+                if (!t.gameObject.activeInHierarchy) continue;
+                Component c = t.gameObject.GetComponent(type);
+                if (c != null) return c;
+            }
+            return null;
+        }
+        public T[] GetComponentsInChildren<T>(bool includeInactive = false) where T : class
+        {
+            return m_transform.Walk().Where(t => includeInactive || t.gameObject.activeInHierarchy).SelectMany(t => t.gameObject.GetComponents<T>()).ToArray();
+        }
+        public Component[] GetComponentsInChildren(Type type, bool includeInactive = false)
+        {
+            return m_transform.Walk().Where(t => includeInactive || t.gameObject.activeInHierarchy).SelectMany(t => t.gameObject.GetComponents(type)).ToArray();
+        }
+        public T GetComponentInParent<T>() where T : class
+        {
+            for (Transform t = m_transform; t != null; t = t.parent)
+            {
+                T c = t.gameObject.GetComponent<T>();
+                if (c != null) return c;
+            }
+            return null;
+        }
+
+        public void SendMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
+        {
+            if (!Scene.Send(this, methodName, value) && options == SendMessageOptions.RequireReceiver)
+                Debug.LogError("SendMessage " + methodName + " has no receiver!");
+        }
+        public void SendMessage(string methodName, SendMessageOptions options) { SendMessage(methodName, null, options); }
+        public void BroadcastMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
+        {
+            bool any = false;
+            foreach (Transform t in m_transform.Walk().ToArray()) any |= Scene.Send(t.gameObject, methodName, value);
+            if (!any && options == SendMessageOptions.RequireReceiver) Debug.LogError("BroadcastMessage " + methodName + " has no receiver!");
+        }
+        public void BroadcastMessage(string methodName, SendMessageOptions options) { BroadcastMessage(methodName, null, options); }
+        public void SendMessageUpwards(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
+        {
+            m_transform.SendMessageUpwards(methodName, value, options);
+        }
+    }
+
+    public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
+    [Flags] public enum HideFlags { None = 0, HideInHierarchy = 1, HideInInspector = 2, DontSave = 4, NotEditable = 8, HideAndDontSave = 13 }
+}

@@ -1,0 +1,427 @@
+// Stands in for the Unity engine: the player loop (lifecycle messages, coroutines, destroys, placeholder scenes).
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+
+namespace UnityEngine
+{
+    internal static class Scene
+    {
+        internal static readonly List<GameObject> objects = new List<GameObject>();
+        static readonly List<Behaviour> behaviours = new List<Behaviour>();
+        static readonly List<KeyValuePair<Object, float>> pendingDestroy = new List<KeyValuePair<Object, float>>();
+        static readonly Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo>();
+        internal static readonly Dictionary<string, Type> levels = new Dictionary<string, Type>();
+        internal static readonly Dictionary<string, Type[]> prefabs = new Dictionary<string, Type[]>();
+        internal static readonly List<KeyValuePair<AsyncOperation, Action>> loads = new List<KeyValuePair<AsyncOperation, Action>>();
+
+        // ---- messages ----
+        static MethodInfo Find(Type type, string name)
+        {
+            string key = type.FullName + ":" + name;
+            MethodInfo m;
+            if (methods.TryGetValue(key, out m)) return m;
+            for (Type t = type; m == null && t != null && t.Assembly != typeof(Object).Assembly; t = t.BaseType)
+                m = t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
+                    .Where(x => x.Name == name && x.GetParameters().Length <= 1 && !x.IsGenericMethodDefinition)
+                    .OrderBy(x => x.GetParameters().Length).FirstOrDefault();
+            methods[key] = m;
+            return m;
+        }
+
+        // Calls a message method by name; a coroutine-shaped message (IEnumerator) is started unless raw.
+        internal static object Call(Component c, string name, object arg = null, bool raw = false)
+        {
+            MethodInfo m = Find(c.GetType(), name);
+            if (m == null) return null;
+            try
+            {
+                object[] args = m.GetParameters().Length == 0 ? null : new[] { arg };
+                object r = m.Invoke(c, args);
+                if (!raw && r is IEnumerator && c is MonoBehaviour) StartRoutine((MonoBehaviour)c, (IEnumerator)r, name);
+                return r;
+            }
+            catch (TargetInvocationException e) { Debug.LogException(e.InnerException); }
+            catch (ArgumentException e) { Debug.LogException(e); }
+            return null;
+        }
+
+        internal static bool Send(GameObject go, string name, object arg)
+        {
+            if (!go.activeInHierarchy) return false;
+            bool any = false;
+            foreach (Component c in go.components.ToArray())
+                if (c is MonoBehaviour && !c.destroyed && Find(c.GetType(), name) != null) { any = true; Call(c, name, arg); }
+            return any;
+        }
+
+        // ---- components and activation ----
+        internal static Type FindType(string name, Type baseType)
+        {
+            foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())
+            {
+                Type[] types;
+                try { types = a.GetTypes(); } catch (ReflectionTypeLoadException e) { types = e.Types.Where(t => t != null).ToArray(); }
+                foreach (Type t in types) if (t.Name == name && baseType.IsAssignableFrom(t) && !t.IsAbstract) return t;
+            }
+            return null;
+        }
+
+        internal static Component Add(GameObject go, Type type, bool fill, int depth = 0, List<Type> chain = null)
+        {
+            foreach (RequireComponent rc in type.GetCustomAttributes(typeof(RequireComponent), true))
+                foreach (Type r in new[] { rc.m_Type0, rc.m_Type1 })
+                    if (r != null && go.GetComponent(r) == null) Add(go, r, fill, depth, chain);
+            if (type == typeof(Transform)) return go.transform;
+            Component c = (Component)Activator.CreateInstance(type, true);
+            c.m_go = go;
+            go.components.Add(c);
+            if (c is Behaviour) behaviours.Add((Behaviour)c);
+            if (fill) Fill(c, depth, chain ?? new List<Type>());
+            if (go.activeInHierarchy) Wake(c);
+            return c;
+        }
+
+        static void Wake(Component c)
+        {
+            if (c.destroyed) return;
+            if (!c.awoken) { c.awoken = true; Call(c, "Awake"); }
+            if (c is Behaviour && ((Behaviour)c).enabled && !c.destroyed && c.gameObject.activeInHierarchy) Call(c, "OnEnable");
+        }
+
+        internal static void ActiveChanged(GameObject go, bool was)
+        {
+            bool now = go.activeInHierarchy;
+            if (was == now) return;
+            foreach (Transform t in go.transform.Walk().ToArray())
+            {
+                GameObject g = t.gameObject;
+                if (g != go && !g.activeSelfFlag) continue;
+                if (g != go && !IsActiveAbove(g, go)) continue;
+                foreach (Component c in g.components.ToArray())
+                {
+                    if (now) Wake(c);
+                    else if (c is Behaviour && c.awoken && ((Behaviour)c).enabled) Call(c, "OnDisable");
+                    if (!now && c is MonoBehaviour) foreach (Routine r in ((MonoBehaviour)c).routines.ToArray()) r.Stop();
+                }
+            }
+        }
+        // true when every object between g and top (exclusive) is active itself
+        static bool IsActiveAbove(GameObject g, GameObject top)
+        {
+            for (Transform t = g.transform.parent; t != null && t.gameObject != top; t = t.parent)
+                if (!t.gameObject.activeSelfFlag) return false;
+            return true;
+        }
+
+        // ---- placeholder wiring: null Object fields get blank children ----
+        const int MaxFillDepth = 4;
+        static void Fill(Component c, int depth, List<Type> chain)
+        {
+            if (depth >= MaxFillDepth) return;
+            chain = new List<Type>(chain) { c.GetType() };
+            foreach (FieldInfo f in SerializedFields(c.GetType()))
+            {
+                Type ft = f.FieldType, et = ft.IsArray ? ft.GetElementType()
+                    : ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>) ? ft.GetGenericArguments()[0] : null;
+                Type t = et ?? ft;
+                if (!typeof(Object).IsAssignableFrom(t) || chain.Count(x => x == t) >= 2) continue;
+                object cur = f.GetValue(c);
+                if (et == null ? cur as Object != null : cur != null) continue;
+                if (et == null) { f.SetValue(c, Blank(c, f.Name, t, depth, chain)); continue; }
+                IList list = ft.IsArray ? Array.CreateInstance(et, 3) : (IList)Activator.CreateInstance(ft);
+                for (int i = 0; i < 3; i++)
+                {
+                    Object o = Blank(c, f.Name + i, t, depth, chain);
+                    if (ft.IsArray) list[i] = o; else list.Add(o);
+                }
+                f.SetValue(c, list);
+            }
+        }
+        static Object Blank(Component owner, string name, Type t, int depth, List<Type> chain)
+        {
+            if (t == typeof(Object) || t == typeof(GameObject) || typeof(Component).IsAssignableFrom(t))
+            {
+                GameObject go = new GameObject(name, owner.gameObject.asset);
+                go.transform.SetParent(owner.transform, false);
+                if (t == typeof(Object) || t == typeof(GameObject)) return go;
+                Type ct = t.IsAbstract ? null : t;
+                return ct == null ? null : ct == typeof(Transform) ? go.transform : Add(go, ct, true, depth + 1, chain);
+            }
+            return t.IsAbstract ? null : Asset(t, name);
+        }
+        internal static Object Asset(Type t, string name)
+        {
+            ConstructorInfo ci = t.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
+            if (ci == null) return null;
+            Object o = (Object)ci.Invoke(null);
+            o.name = name;
+            return o;
+        }
+
+        internal static IEnumerable<FieldInfo> SerializedFields(Type type)
+        {
+            for (Type t = type; t != null && t.Assembly != typeof(Object).Assembly; t = t.BaseType)
+                foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                    if ((f.IsPublic || f.IsDefined(typeof(SerializeField), true)) && !f.IsNotSerialized && !f.IsInitOnly) yield return f;
+        }
+
+        // ---- Instantiate: deep copy of the tree, references into the tree rewired ----
+        internal static Object Clone(Object original, Vector3? position = null, Quaternion? rotation = null)
+        {
+            if (original is GameObject || original is Component)
+            {
+                GameObject src = original as GameObject ?? ((Component)original).gameObject;
+                Dictionary<Object, Object> map = new Dictionary<Object, Object>(new RefEq());
+                GameObject copy = CopyTree(src, null, map);
+                copy.name = src.name + "(Clone)";
+                if (position != null) { copy.transform.position = position.Value; copy.transform.rotation = rotation.Value; }
+                foreach (KeyValuePair<Object, Object> kv in map.ToArray())
+                    if (kv.Key is Component && !(kv.Key is Transform)) CopyFields((Component)kv.Key, (Component)kv.Value, map);
+                bool active = copy.activeSelfFlag;
+                copy.activeSelfFlag = false;
+                copy.SetActive(active);
+                return map[original];
+            }
+            Object o = (Object)Activator.CreateInstance(original.GetType(), true);
+            CopyFields(original, o, null);
+            o.name = original.name + "(Clone)";
+            return o;
+        }
+        class RefEq : IEqualityComparer<Object>
+        {
+            public bool Equals(Object a, Object b) { return ReferenceEquals(a, b); }
+            public int GetHashCode(Object o) { return System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(o); }
+        }
+        static GameObject CopyTree(GameObject src, Transform parent, Dictionary<Object, Object> map)
+        {
+            GameObject go = new GameObject(src.name);
+            go.activeSelfFlag = parent == null ? src.activeSelfFlag : false;
+            go.layer = src.layer; go.tag = src.tag;
+            Transform s = src.transform, d = go.transform;
+            if (parent != null) d.SetParent(parent, false);
+            d.localPosition = s.localPosition; d.localRotation = s.localRotation; d.localScale = s.localScale;
+            map[src] = go; map[s] = d;
+            foreach (Component c in src.components)
+            {
+                if (c is Transform || c.destroyed) continue;
+                Component n = (Component)Activator.CreateInstance(c.GetType(), true);
+                n.m_go = go;
+                if (n is Behaviour) { ((Behaviour)n).enabledRaw = ((Behaviour)c).enabled; behaviours.Add((Behaviour)n); }
+                go.components.Add(n);
+                map[c] = n;
+            }
+            foreach (Transform ch in s.children) CopyTree(ch.gameObject, d, map);
+            go.activeSelfFlag = src.activeSelfFlag;
+            return go;
+        }
+        static void CopyFields(Object from, Object to, Dictionary<Object, Object> map)
+        {
+            IEnumerable<FieldInfo> fields = from.GetType().Assembly == typeof(Object).Assembly
+                ? AllFields(from.GetType()) : SerializedFields(from.GetType());
+            foreach (FieldInfo f in fields) f.SetValue(to, Remap(f.GetValue(from), map));
+        }
+        static IEnumerable<FieldInfo> AllFields(Type type)
+        {
+            for (Type t = type; t != typeof(Behaviour) && t != typeof(Component) && t != typeof(Object); t = t.BaseType)
+                foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                    if (!f.IsInitOnly) yield return f;
+        }
+        static object Remap(object v, Dictionary<Object, Object> map)
+        {
+            Object o = v as Object, r;
+            if ((object)o != null) return map != null && map.TryGetValue(o, out r) ? r : o;
+            if (v is Array)
+            {
+                Array a = (Array)((Array)v).Clone();
+                if (a.Rank == 1) for (int i = 0; i < a.Length; i++) a.SetValue(Remap(a.GetValue(i), map), i);
+                return a;
+            }
+            if (v is IList && v.GetType().IsGenericType && v.GetType().GetGenericTypeDefinition() == typeof(List<>))
+            {
+                IList l = (IList)Activator.CreateInstance(v.GetType());
+                foreach (object x in (IList)v) l.Add(Remap(x, map));
+                return l;
+            }
+            return v;
+        }
+
+        // ---- destroy ----
+        internal static void ScheduleDestroy(Object o, float t) { pendingDestroy.Add(new KeyValuePair<Object, float>(o, Time.time + t)); }
+        internal static void DestroyNow(Object o)
+        {
+            if (o.destroyed) return;
+            GameObject go = o as GameObject;
+            if (go == null && o is Transform) go = ((Transform)o).gameObject;
+            if (go != null)
+            {
+                bool was = go.activeInHierarchy;
+                if (was) { go.activeSelfFlag = false; ActiveChanged(go, true); }
+                foreach (Transform t in go.transform.Walk().ToArray())
+                {
+                    foreach (Component c in t.gameObject.components.ToArray()) Kill(c);
+                    t.gameObject.destroyed = true;
+                    objects.Remove(t.gameObject);
+                }
+                go.transform.Detach();
+                return;
+            }
+            Component comp = o as Component;
+            if (comp != null)
+            {
+                if (comp is Behaviour && comp.awoken && ((Behaviour)comp).enabled && comp.gameObject.activeInHierarchy) Call(comp, "OnDisable");
+                if (comp is MonoBehaviour) foreach (Routine r in ((MonoBehaviour)comp).routines.ToArray()) r.Stop();
+                Kill(comp);
+                comp.gameObject.components.Remove(comp);
+                return;
+            }
+            o.destroyed = true;
+        }
+        static void Kill(Component c)
+        {
+            if (c.destroyed) return;
+            if (c.awoken) Call(c, "OnDestroy");
+            c.destroyed = true;
+            if (c is Behaviour) behaviours.Remove((Behaviour)c);
+        }
+
+        // ---- levels ----
+        internal static AsyncOperation LoadLevel(string name, bool additive)
+        {
+            AsyncOperation op = new AsyncOperation();
+            loads.Add(new KeyValuePair<AsyncOperation, Action>(op, () => BuildLevel(name, additive)));
+            return op;
+        }
+        static void BuildLevel(string name, bool additive)
+        {
+            if (!additive)
+            {
+                foreach (GameObject go in objects.ToArray())
+                    if (!go.destroyed && go.transform.parent == null && !go.keep) DestroyNow(go);
+                Application.loadedLevelName = name;
+            }
+            Type t;
+            if (!levels.TryGetValue(name, out t)) t = FindType(name, typeof(MonoBehaviour));
+            GameObject root = new GameObject(name);
+            if (t != null) Add(root, t, true);
+            else Debug.LogWarning("LoadLevel: no MonoBehaviour for level " + name);
+        }
+
+        // ---- coroutines ----
+        internal class Routine
+        {
+            public MonoBehaviour owner;
+            public IEnumerator root;
+            public string method, invoke;
+            public readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
+            public object waiting;
+            public float until;
+            public bool done;
+            public Coroutine handle;
+            public int frame;
+            public void Stop() { done = true; owner.routines.Remove(this); }
+        }
+        static readonly List<Routine> routines = new List<Routine>();
+
+        internal static Coroutine StartRoutine(MonoBehaviour mb, IEnumerator e, string method, string invoke = null)
+        {
+            if (e == null) return null;
+            if (!mb.gameObject.activeInHierarchy)
+            {
+                Debug.LogError("Coroutine couldn't be started because the game object '" + mb.name + "' is inactive!");
+                return null;
+            }
+            Routine r = new Routine { owner = mb, root = e, method = method, invoke = invoke };
+            r.handle = new Coroutine { routine = r };
+            r.stack.Push(e);
+            mb.routines.Add(r);
+            routines.Add(r);
+            Step(r);
+            return r.handle;
+        }
+
+        static bool Ready(Routine r, bool endOfFrame)
+        {
+            object w = r.waiting;
+            if (w is WaitForEndOfFrame) return endOfFrame;
+            if (endOfFrame || r.frame == Time.frameCount) return false;
+            if (w is WaitForSeconds) return Time.time >= r.until;
+            if (w is Coroutine) return ((Coroutine)w).routine == null || ((Coroutine)w).routine.done;
+            if (w is AsyncOperation) return ((AsyncOperation)w).isDone;
+            if (w is WWW) return ((WWW)w).isDone;
+            return true;
+        }
+
+        static void Step(Routine r)
+        {
+            r.frame = Time.frameCount;
+            while (!r.done)
+            {
+                IEnumerator e = r.stack.Peek();
+                bool more;
+                try { more = e.MoveNext(); }
+                catch (Exception ex) { Debug.LogException(ex); r.Stop(); return; }
+                if (!more)
+                {
+                    r.stack.Pop();
+                    if (r.stack.Count == 0) { r.Stop(); return; }
+                    continue;
+                }
+                object y = e.Current;
+                if (y is IEnumerator) { r.stack.Push((IEnumerator)y); continue; }
+                r.waiting = y;
+                if (y is WaitForSeconds) r.until = Time.time + ((WaitForSeconds)y).seconds;
+                return;
+            }
+        }
+
+        static void RunRoutines(bool endOfFrame)
+        {
+            foreach (Routine r in routines.ToArray())
+            {
+                if (r.done || r.owner.destroyed) { routines.Remove(r); r.done = true; continue; }
+                if (Ready(r, endOfFrame)) Step(r);
+            }
+            routines.RemoveAll(r => r.done);
+        }
+
+        internal static IEnumerator Invoker(MonoBehaviour mb, string name, float time, float repeat)
+        {
+            yield return new WaitForSeconds(time);
+            while (true)
+            {
+                Call(mb, name);
+                if (repeat < 0) yield break;
+                yield return new WaitForSeconds(repeat);
+            }
+        }
+
+        // ---- one frame ----
+        static bool Live(Behaviour b) { return !b.destroyed && b.enabled && b.gameObject.activeInHierarchy; }
+
+        internal static void RunFrame()
+        {
+            foreach (KeyValuePair<AsyncOperation, Action> l in loads.ToArray())
+            {
+                loads.Remove(l);
+                l.Value();
+                l.Key.isDone = true;
+            }
+            for (bool any = true; any;)
+            {
+                any = false;
+                foreach (Behaviour b in behaviours.ToArray())
+                    if (!b.started && b.awoken && Live(b)) { b.started = true; any = true; Call(b, "Start"); }
+            }
+            foreach (Behaviour b in behaviours.ToArray()) if (b.started && Live(b)) Call(b, "Update");
+            RunRoutines(false);
+            foreach (Behaviour b in behaviours.ToArray()) if (b.started && Live(b)) Call(b, "LateUpdate");
+            RunRoutines(true);
+            foreach (KeyValuePair<Object, float> d in pendingDestroy.ToArray())
+                if (d.Value <= Time.time) { pendingDestroy.Remove(d); DestroyNow(d.Key); }
+            Time.Advance();
+        }
+    }
+}
