@@ -8,13 +8,13 @@ namespace UnityEngine
     public static class Time
     {
         internal const float FrameLength = 1f / 30f;
-        static float s_time, s_real;
-        public static float timeScale = 1f;
-        public static float deltaTime { get { return FrameLength * timeScale; } }
+        static float s_time;
+        public static float deltaTime { get { return FrameLength; } }
         public static float time { get { return s_time; } }
-        public static float realtimeSinceStartup { get { return s_real; } }
+        // game time too, so runs are repeatable whatever the host's pace
+        public static float realtimeSinceStartup { get { return s_time; } }
         public static int frameCount { get; private set; }
-        internal static void Advance() { s_time += deltaTime; s_real += FrameLength; frameCount++; }
+        internal static void Advance() { s_time += FrameLength; frameCount++; }
     }
 
     public enum LogType { Error, Assert, Warning, Log, Exception }
@@ -34,11 +34,9 @@ namespace UnityEngine
         public static void LogError(object message) { Write(message + "", "", LogType.Error); }
         public static void LogError(object message, Object context) { LogError(message); }
         public static void LogException(Exception e) { Write(e.GetType().Name + ": " + e.Message, e.StackTrace, LogType.Exception); }
-        public static void DrawLine(Vector3 a, Vector3 b, Color c = default(Color), float duration = 0) { }
     }
 
-    public enum SystemLanguage { Chinese, English, Indonesian, Vietnamese, ChineseSimplified, ChineseTraditional, Unknown }
-    public enum RuntimePlatform { WindowsPlayer, LinuxPlayer, Android, IPhonePlayer }
+    public enum SystemLanguage { Chinese, English, Indonesian, Vietnamese }
 
     public static class Application
     {
@@ -50,19 +48,13 @@ namespace UnityEngine
         public static string dataPath { get { return AppContext.BaseDirectory; } }
         public static string unityVersion { get { return "4.6.9f1"; } }
         public static bool isPlaying { get { return true; } }
-        public static bool isEditor { get { return false; } }
-        public static RuntimePlatform platform { get { return RuntimePlatform.LinuxPlayer; } }
         public static SystemLanguage systemLanguage { get { return SystemLanguage.English; } }
         public static int targetFrameRate { get; set; }
-        public static string loadedLevelName { get; internal set; }
-        public static bool isQuitting { get; private set; }
-        public static void Quit() { isQuitting = true; }
+        public static void Quit() { }
         public static void LoadLevel(string name) { Scene.LoadLevel(name, false); }
         public static AsyncOperation LoadLevelAsync(string name) { return Scene.LoadLevel(name, false); }
-        public static void LoadLevelAdditive(string name) { Scene.LoadLevel(name, true); }
         public static AsyncOperation LoadLevelAdditiveAsync(string name) { return Scene.LoadLevel(name, true); }
         public static void CaptureScreenshot(string file) { }
-        public static void OpenURL(string url) { Debug.Log("OpenURL " + url); }
     }
 
     public class YieldInstruction { }
@@ -77,13 +69,11 @@ namespace UnityEngine
     {
         public bool isDone { get; internal set; }
         public float progress { get { return isDone ? 1f : 0f; } }
-        public bool allowSceneActivation { get; set; } = true;
     }
 
     public class TextAsset : Object
     {
         public string text { get; internal set; } = "";
-        public byte[] bytes { get { return System.Text.Encoding.UTF8.GetBytes(text); } }
         public override string ToString() { return text; }
     }
 
@@ -134,7 +124,6 @@ namespace UnityEngine
         public WWW(string url) { this.url = url; }
         public string url { get; private set; }
         public bool isDone { get { return true; } }
-        public string error { get { return null; } }
         public Texture2D texture
         {
             get
@@ -149,7 +138,6 @@ namespace UnityEngine
     [AttributeUsage(AttributeTargets.Field)] public sealed class SerializeField : Attribute { }
     [AttributeUsage(AttributeTargets.Field)] public sealed class HideInInspector : Attribute { }
     [AttributeUsage(AttributeTargets.Class)] public sealed class ExecuteInEditMode : Attribute { }
-    [AttributeUsage(AttributeTargets.Class)] public sealed class AddComponentMenu : Attribute { public AddComponentMenu(string menuName) { } }
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
     public sealed class RequireComponent : Attribute
     {
@@ -165,8 +153,6 @@ namespace UnityEngine
         public static int sleepTimeout { get; set; }
         public static bool autorotateToLandscapeLeft { get; set; }
         public static bool autorotateToLandscapeRight { get; set; }
-        public static bool autorotateToPortrait { get; set; }
-        public static bool autorotateToPortraitUpsideDown { get; set; }
     }
     public static class SystemInfo
     {
@@ -174,16 +160,13 @@ namespace UnityEngine
         public static int systemMemorySize { get { return 2048; } }
     }
 
-    public enum KeyCode { None = 0, Escape = 27, Space = 32, Return = 13, Mouse0 = 323 }
+    public enum KeyCode { None = 0, Escape = 27 }
     public static class Input
     {
         public static bool GetKey(KeyCode key) { return false; }
-        public static bool GetKeyDown(KeyCode key) { return false; }
-        public static bool GetKeyUp(KeyCode key) { return false; }
         public static bool GetMouseButton(int button) { return false; }
+        public static Vector3 mousePosition { get { return Vector3.zero; } }
         public static bool GetMouseButtonDown(int button) { return false; }
         public static bool GetMouseButtonUp(int button) { return false; }
-        public static Vector3 mousePosition { get { return Vector3.zero; } }
-        public static int touchCount { get { return 0; } }
     }
 }

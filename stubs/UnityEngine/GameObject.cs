@@ -15,10 +15,6 @@ namespace UnityEngine
 
         public GameObject() : this("New Game Object") { }
         public GameObject(string name) : this(name, false) { }
-        public GameObject(string name, params Type[] components) : this(name, false)
-        {
-            foreach (Type t in components) AddComponent(t);
-        }
         internal GameObject(string name, bool asset)
         {
             this.name = name;
@@ -36,7 +32,6 @@ namespace UnityEngine
         {
             get { return !destroyed && !asset && activeSelfFlag && (m_transform.parent == null || m_transform.parent.gameObject.activeInHierarchy); }
         }
-        [Obsolete] public bool active { get { return activeInHierarchy; } set { SetActive(value); } }
         public void SetActive(bool value)
         {
             if (activeSelfFlag == value) return;
@@ -44,17 +39,9 @@ namespace UnityEngine
             activeSelfFlag = value;
             Scene.ActiveChanged(this, was);
         }
-        [Obsolete] public void SetActiveRecursively(bool value)
-        {
-            foreach (Transform t in m_transform.Walk()) t.gameObject.activeSelfFlag = value;
-            Scene.ActiveChanged(this, !value);
-        }
 
         public Collider collider { get { return GetComponent<Collider>(); } }
         public Rigidbody rigidbody { get { return GetComponent<Rigidbody>(); } }
-        public Renderer renderer { get { return GetComponent<Renderer>(); } }
-        public Camera camera { get { return GetComponent<Camera>(); } }
-        public Animation animation { get { return GetComponent<Animation>(); } }
         public AudioSource audio { get { return GetComponent<AudioSource>(); } }
 
         public static GameObject Find(string name)
@@ -75,14 +62,6 @@ namespace UnityEngine
             foreach (GameObject go in Scene.objects) if (go.name == name && go.activeInHierarchy) return go;
             return null;
         }
-        public static GameObject FindWithTag(string tag)
-        {
-            foreach (GameObject go in Scene.objects) if (go.tag == tag && go.activeInHierarchy) return go;
-            return null;
-        }
-        public static GameObject FindGameObjectWithTag(string tag) { return FindWithTag(tag); }
-        public static GameObject[] FindGameObjectsWithTag(string tag) { return Scene.objects.Where(g => g.tag == tag && g.activeInHierarchy).ToArray(); }
-        public bool CompareTag(string t) { return tag == t; }
 
         public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
         public Component AddComponent(Type type) { return Scene.Add(this, type, false); }
@@ -105,7 +84,6 @@ namespace UnityEngine
             return null;
         }
         public T[] GetComponents<T>() where T : class { return components.Where(c => !c.destroyed).OfType<T>().ToArray(); }
-        public Component[] GetComponents(Type type) { return components.Where(c => !c.destroyed && type.IsInstanceOfType(c)).ToArray(); }
         public T GetComponentInChildren<T>() where T : class { return (T)(object)GetComponentInChildren(typeof(T)); }
         public Component GetComponentInChildren(Type type)
         {
@@ -120,10 +98,6 @@ namespace UnityEngine
         public T[] GetComponentsInChildren<T>(bool includeInactive = false) where T : class
         {
             return m_transform.Walk().Where(t => includeInactive || t.gameObject.activeInHierarchy).SelectMany(t => t.gameObject.GetComponents<T>()).ToArray();
-        }
-        public Component[] GetComponentsInChildren(Type type, bool includeInactive = false)
-        {
-            return m_transform.Walk().Where(t => includeInactive || t.gameObject.activeInHierarchy).SelectMany(t => t.gameObject.GetComponents(type)).ToArray();
         }
         public T GetComponentInParent<T>() where T : class
         {
@@ -148,12 +122,7 @@ namespace UnityEngine
             if (!any && options == SendMessageOptions.RequireReceiver) Debug.LogError("BroadcastMessage " + methodName + " has no receiver!");
         }
         public void BroadcastMessage(string methodName, SendMessageOptions options) { BroadcastMessage(methodName, null, options); }
-        public void SendMessageUpwards(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
-        {
-            m_transform.SendMessageUpwards(methodName, value, options);
-        }
     }
 
     public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
-    [Flags] public enum HideFlags { None = 0, HideInHierarchy = 1, HideInInspector = 2, DontSave = 4, NotEditable = 8, HideAndDontSave = 13 }
 }

@@ -4,6 +4,7 @@
 // Application.LoadLevel*(name) puts on the placeholder scene's root; AddSceneComponent adds a component
 // as a scene would (null Object fields get blank children); RegisterPrefab names the components that a
 // Resources.Load placeholder under a path prefix carries. ResourcesPath / PersistentDataPath set the folders.
+// Reset destroys every object at once (kept ones too) and drops pending loads, destroys and coroutines.
 using System;
 
 namespace UnityEngine
@@ -11,6 +12,7 @@ namespace UnityEngine
     public static class Host
     {
         public static void RunFrame() { Scene.RunFrame(); }
+        public static void Reset() { Scene.Reset(); }
         public static void RegisterLevel(string name, Type monoBehaviour) { Scene.levels[name] = monoBehaviour; }
         public static void RegisterPrefab(string pathPrefix, params Type[] components) { Scene.prefabs[pathPrefix] = components; }
         public static Component AddSceneComponent(GameObject go, Type type) { return Scene.Add(go, type, true); }

@@ -10,7 +10,6 @@ namespace UnityEngine
         string m_name = "";
         internal bool destroyed;
         public virtual string name { get { return m_name; } set { m_name = value; } }
-        public HideFlags hideFlags { get; set; }
 
         // A destroyed object compares equal to null, as in Unity.
         static bool IsNull(Object o) { return (object)o == null || o.destroyed; }
@@ -23,15 +22,10 @@ namespace UnityEngine
         public static implicit operator bool(Object o) { return !IsNull(o); }
         public override bool Equals(object o) { return o is Object ? this == (Object)o : o == null && destroyed; }
         public override int GetHashCode() { return base.GetHashCode(); }
-        public int GetInstanceID() { return base.GetHashCode(); }
         public override string ToString() { return name + " (" + GetType().FullName + ")"; }
 
         public static Object Instantiate(Object original) { return Scene.Clone(original); }
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
-        {
-            return Scene.Clone(original, position, rotation);
-        }
-        public static T Instantiate<T>(T original) where T : Object { return (T)Scene.Clone(original); }
+        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) { return Scene.Clone(original, position, rotation); }
         public static void Destroy(Object obj) { Destroy(obj, 0f); }
         public static void Destroy(Object obj, float t) { if (obj != null) Scene.ScheduleDestroy(obj, t); }
         public static void DestroyImmediate(Object obj) { if (obj != null) Scene.DestroyNow(obj); }
@@ -39,23 +33,6 @@ namespace UnityEngine
         {
             GameObject go = target is Component ? ((Component)target).gameObject : target as GameObject;
             if (go != null) go.transform.root.gameObject.keep = true;
-        }
-        public static T FindObjectOfType<T>() where T : Object { return (T)FindObjectOfType(typeof(T)); }
-        public static Object FindObjectOfType(Type type)
-        {
-            Object[] all = FindObjectsOfType(type);
-            return all.Length > 0 ? all[0] : null;
-        }
-        public static Object[] FindObjectsOfType(Type type)
-        {
-            List<Object> res = new List<Object>();
-            foreach (GameObject go in Scene.objects.ToArray())
-            {
-                if (!go.activeInHierarchy) continue;
-                if (type.IsAssignableFrom(typeof(GameObject))) res.Add(go);
-                foreach (Component c in go.components) if (type.IsInstanceOfType(c)) res.Add(c);
-            }
-            return res.ToArray();
         }
     }
 
@@ -69,9 +46,6 @@ namespace UnityEngine
         public string tag { get { return m_go.tag; } set { m_go.tag = value; } }
         public Collider collider { get { return GetComponent<Collider>(); } }
         public Rigidbody rigidbody { get { return GetComponent<Rigidbody>(); } }
-        public Renderer renderer { get { return GetComponent<Renderer>(); } }
-        public Camera camera { get { return GetComponent<Camera>(); } }
-        public Animation animation { get { return GetComponent<Animation>(); } }
         public AudioSource audio { get { return GetComponent<AudioSource>(); } }
 
         public T GetComponent<T>() where T : class { return m_go.GetComponent<T>(); }
@@ -81,14 +55,9 @@ namespace UnityEngine
         public T[] GetComponentsInChildren<T>(bool includeInactive = false) where T : class { return m_go.GetComponentsInChildren<T>(includeInactive); }
         public T GetComponentInParent<T>() where T : class { return m_go.GetComponentInParent<T>(); }
         public T[] GetComponents<T>() where T : class { return m_go.GetComponents<T>(); }
-        public bool CompareTag(string t) { return m_go.tag == t; }
         public void SendMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) { m_go.SendMessage(methodName, value, options); }
         public void SendMessage(string methodName, SendMessageOptions options) { m_go.SendMessage(methodName, null, options); }
         public void BroadcastMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) { m_go.BroadcastMessage(methodName, value, options); }
-        public void SendMessageUpwards(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
-        {
-            for (Transform t = transform; t != null; t = t.parent) t.gameObject.SendMessage(methodName, value, SendMessageOptions.DontRequireReceiver);
-        }
     }
 
     public class Behaviour : Component
@@ -105,7 +74,6 @@ namespace UnityEngine
             }
         }
         internal bool enabledRaw { set { m_enabled = value; } }
-        public bool isActiveAndEnabled { get { return m_enabled && m_go.activeInHierarchy; } }
     }
 
     public class MonoBehaviour : Behaviour
@@ -118,21 +86,9 @@ namespace UnityEngine
             object r = Scene.Call(this, methodName, value, true);
             return r is IEnumerator ? Scene.StartRoutine(this, (IEnumerator)r, methodName) : null;
         }
-        public Coroutine StartCoroutine_Auto(IEnumerator routine) { return StartCoroutine(routine); }
         public void StopCoroutine(string methodName) { foreach (Scene.Routine r in routines.ToArray()) if (r.method == methodName) r.Stop(); }
         public void StopCoroutine(IEnumerator routine) { foreach (Scene.Routine r in routines.ToArray()) if (r.root == routine) r.Stop(); }
         public void StopCoroutine(Coroutine routine) { if (routine != null && routine.routine != null) routine.routine.Stop(); }
         public void StopAllCoroutines() { foreach (Scene.Routine r in routines.ToArray()) r.Stop(); }
-
-        public void Invoke(string methodName, float time) { InvokeRepeating(methodName, time, -1f); }
-        public void InvokeRepeating(string methodName, float time, float repeatRate)
-        {
-            Scene.StartRoutine(this, Scene.Invoker(this, methodName, time, repeatRate), null, methodName);
-        }
-        public void CancelInvoke() { foreach (Scene.Routine r in routines.ToArray()) if (r.invoke != null) r.Stop(); }
-        public void CancelInvoke(string methodName) { foreach (Scene.Routine r in routines.ToArray()) if (r.invoke == methodName) r.Stop(); }
-        public bool IsInvoking(string methodName) { return routines.Exists(r => r.invoke == methodName && !r.done); }
-
-        public static void print(object message) { Debug.Log(message); }
     }
 }

@@ -122,7 +122,8 @@ namespace UnityEngine
         {
             if (depth >= MaxFillDepth) return;
             chain = new List<Type>(chain) { c.GetType() };
-            foreach (FieldInfo f in SerializedFields(c.GetType()))
+            // [HideInInspector] fields are set by scripts, not wired in a scene
+            foreach (FieldInfo f in SerializedFields(c.GetType()).Where(x => !x.IsDefined(typeof(HideInInspector), true)))
             {
                 Type ft = f.FieldType, et = ft.IsArray ? ft.GetElementType()
                     : ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>) ? ft.GetGenericArguments()[0] : null;
@@ -300,7 +301,6 @@ namespace UnityEngine
             {
                 foreach (GameObject go in objects.ToArray())
                     if (!go.destroyed && go.transform.parent == null && !go.keep) DestroyNow(go);
-                Application.loadedLevelName = name;
             }
             Type t;
             if (!levels.TryGetValue(name, out t)) t = FindType(name, typeof(MonoBehaviour));
@@ -314,7 +314,7 @@ namespace UnityEngine
         {
             public MonoBehaviour owner;
             public IEnumerator root;
-            public string method, invoke;
+            public string method;
             public readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
             public object waiting;
             public float until;
@@ -325,7 +325,7 @@ namespace UnityEngine
         }
         static readonly List<Routine> routines = new List<Routine>();
 
-        internal static Coroutine StartRoutine(MonoBehaviour mb, IEnumerator e, string method, string invoke = null)
+        internal static Coroutine StartRoutine(MonoBehaviour mb, IEnumerator e, string method)
         {
             if (e == null) return null;
             if (!mb.gameObject.activeInHierarchy)
@@ -333,7 +333,7 @@ namespace UnityEngine
                 Debug.LogError("Coroutine couldn't be started because the game object '" + mb.name + "' is inactive!");
                 return null;
             }
-            Routine r = new Routine { owner = mb, root = e, method = method, invoke = invoke };
+            Routine r = new Routine { owner = mb, root = e, method = method };
             r.handle = new Coroutine { routine = r };
             r.stack.Push(e);
             mb.routines.Add(r);
@@ -387,15 +387,10 @@ namespace UnityEngine
             routines.RemoveAll(r => r.done);
         }
 
-        internal static IEnumerator Invoker(MonoBehaviour mb, string name, float time, float repeat)
+        internal static void Reset()
         {
-            yield return new WaitForSeconds(time);
-            while (true)
-            {
-                Call(mb, name);
-                if (repeat < 0) yield break;
-                yield return new WaitForSeconds(repeat);
-            }
+            foreach (GameObject go in objects.ToArray()) if (!go.destroyed && go.transform.parent == null) DestroyNow(go);
+            pendingDestroy.Clear(); loads.Clear(); routines.Clear();
         }
 
         // ---- one frame ----

@@ -42,8 +42,6 @@ namespace UnityEngine
         public Transform GetChild(int index) { return children[index]; }
         public IEnumerator GetEnumerator() { return children.ToArray().GetEnumerator(); }
         public bool IsChildOf(Transform p) { for (Transform t = this; t != null; t = t.m_parent) if (t == p) return true; return false; }
-        public void DetachChildren() { foreach (Transform c in children.ToArray()) c.parent = null; }
-        public int GetSiblingIndex() { return m_parent == null ? 0 : m_parent.children.IndexOf(this); }
         public Transform Find(string name)
         {
             Transform t = this;
@@ -56,7 +54,6 @@ namespace UnityEngine
             }
             return t;
         }
-        public Transform FindChild(string name) { return Find(name); }
         // self first, then the descendants depth first
         internal IEnumerable<Transform> Walk()
         {
@@ -94,27 +91,12 @@ namespace UnityEngine
             return new Vector3(Div(l.x, localScale.x), Div(l.y, localScale.y), Div(l.z, localScale.z));
         }
         public Vector3 TransformDirection(Vector3 d) { return rotation * d; }
-        public Vector3 InverseTransformDirection(Vector3 d) { return Quaternion.Inverse(rotation) * d; }
 
-        public void Translate(Vector3 t) { Translate(t, Space.Self); }
-        public void Translate(Vector3 t, Space relativeTo) { position += relativeTo == Space.Self ? TransformDirection(t) : t; }
-        public void Rotate(Vector3 euler) { Rotate(euler, Space.Self); }
-        public void Rotate(Vector3 euler, Space relativeTo)
-        {
-            Quaternion q = Quaternion.Euler(euler);
-            if (relativeTo == Space.Self) localRotation = localRotation * q;
-            else rotation = q * rotation;
-        }
         public void RotateAround(Vector3 point, Vector3 axis, float angle)
         {
             Quaternion q = Quaternion.AngleAxis(angle, axis);
             position = point + q * (position - point);
             rotation = q * rotation;
         }
-        public void LookAt(Vector3 worldPosition) { LookAt(worldPosition, Vector3.up); }
-        public void LookAt(Vector3 worldPosition, Vector3 worldUp) { rotation = Quaternion.LookRotation(worldPosition - position, worldUp); }
-        public void LookAt(Transform target) { LookAt(target.position, Vector3.up); }
     }
-
-    public enum Space { World, Self }
 }
