@@ -16,7 +16,7 @@ public class ProtoRoundTripTests
         Assert.Equal(new byte[] { 0x08, 0x00, 0x10, 0x00 }, Bytes(new PriceData()));
         var p = RoundTrip(new PriceData { Honor = 7, Gold = -5 });
         Assert.Equal((7, -5), (p.Honor, p.Gold));
-        var c = RoundTrip(new CastleAttr { HP = 1.5f, Defence = 0.25f });
+        var c = RoundTrip(new proto.CastleAttr { HP = 1.5f, Defence = 0.25f });
         Assert.Equal((1.5f, 0.25f), (c.HP, c.Defence));
         var d = RoundTrip(new DailyRecv { Idx = 3, RecvTime = 100, Repeat = true });
         Assert.Equal((3, 100, true), (d.Idx, d.RecvTime, d.Repeat));
@@ -46,7 +46,7 @@ public class ProtoRoundTripTests
     public void NestedAndRepeatedMessagesReadBack()
     {
         var tower = new CastleTower { TowerAttr = new CharAttr { LogicID = 9, HP = 50f, AttackType = AttackTypeEnum.ATTACK_PUNCTURE } };
-        var castle = new CastleAttr { HP = 100f, Wizard = new WizardAttr { LogicID = 3, SkyfireInterval = 2f } };
+        var castle = new proto.CastleAttr { HP = 100f, Wizard = new WizardAttr { LogicID = 3, SkyfireInterval = 2f } };
         castle.Towers.Add(tower);
         var data = new EnemyData { ComeOutTime = 1.5f };
         data.List.Add(new EnemyAttr { BaseAttr = new CharAttr { LogicID = 11 }, EarnExp = 5 });

@@ -11,6 +11,12 @@ namespace proto
         Union = 1,
 
         [global::ProtoBuf.ProtoEnum(Name=@"Private", Value=2)]
-        Private = 2
+        Private = 2,
+
+        /// <summary>
+        /// Client-only: the main window's local system messages (GUIMain.AddSystemMessage).
+        /// </summary>
+        [global::ProtoBuf.ProtoEnum(Name=@"System", Value=3)]
+        System = 3
     }
 }

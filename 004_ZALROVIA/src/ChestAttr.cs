@@ -82,4 +82,21 @@ public class ChestAttr : GameEntity
             m_highlightEffect = null;
         }
     }
+
+    /// <summary>
+    /// A building: it has no health and ignores hits (max blood 1 avoids a zero).
+    /// </summary>
+    public override void OnBeenAttacked(GameCha _who, HitWeapon _how)
+    {
+    }
+
+    public override float GetBloodPercent()
+    {
+        return 0f;
+    }
+
+    public override float GetMaxBlood()
+    {
+        return 1f;
+    }
 }

@@ -200,7 +200,7 @@ public class CityScene : CopyScene
 		// Failure fires only when every hero is dead. An empty hero list also counts as failure.
 		foreach(GameHero t_hero in GetHeroList())
 		{
-			if(t_hero.State != ChaState.Die)
+			if(t_hero.State != GameEntity.ChaState.Die)
 			{
 				return;
 			}

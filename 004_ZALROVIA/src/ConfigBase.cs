@@ -344,7 +344,7 @@ public abstract class ConfigBase
     /// Converts one JSON value to _type or returns the attribute default. A null result tells
     /// LoadItem to try list or nested-object handling.
     /// </summary>
-    public static object GetBaseDataField(Type _type, object _sd, ConfigAttribute _configAttr)
+    public static object GetBaseDataField(Type _type, object _sd, ConfigAttribute _configAttr = null)
     {
         if (_type == typeof(int))
         {

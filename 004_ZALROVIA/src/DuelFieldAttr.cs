@@ -57,4 +57,21 @@ public class DuelFieldAttr : GameEntity
         DestroyHeaders();
         AddDuelStateLabel();
     }
+
+    /// <summary>
+    /// A building: it has no health and ignores hits (max blood 1 avoids a zero).
+    /// </summary>
+    public override void OnBeenAttacked(GameCha _who, HitWeapon _how)
+    {
+    }
+
+    public override float GetBloodPercent()
+    {
+        return 0f;
+    }
+
+    public override float GetMaxBlood()
+    {
+        return 1f;
+    }
 }

@@ -3,8 +3,8 @@ using UnityEngine;
 
 /// <summary>
 /// The link to the game server. Sends C2GS_Pulse every PulseInterval seconds while connected;
-/// NetDelayTime is the round trip of the last answered pulse, and a pulse still unanswered when
-/// the next is due counts as a dropped link.
+/// NetDelayTime is the round trip of the last answered pulse, and a pulse left unanswered for
+/// PulseInterval counts as a dropped link.
 /// </summary>
 public class GSNetManager : NetManager
 {
@@ -39,17 +39,22 @@ public class GSNetManager : NetManager
             return;
         }
         m_pulseTimer += Time.deltaTime;
-        if (m_pulseTimer >= PulseInterval)
+        if (m_pulseTimer < PulseInterval)
         {
-            m_pulseTimer = 0;
-            if (m_pulseWaiting)
+            return;
+        }
+        if (m_pulseWaiting)
+        {
+            // The wait is timed on the real clock, since frames may run faster than real time.
+            if (m_pulseWatch.Elapsed.TotalSeconds >= PulseInterval)
             {
                 LinkLost();
-                return;
             }
-            m_pulseWaiting = true;
-            m_pulseWatch.Restart();
-            Singleton<NetSender>.Instance.RequestPulse();
+            return;
         }
+        m_pulseTimer = 0;
+        m_pulseWaiting = true;
+        m_pulseWatch.Restart();
+        Singleton<NetSender>.Instance.RequestPulse();
     }
 }

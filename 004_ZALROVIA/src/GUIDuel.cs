@@ -2,6 +2,7 @@ using UnityEngine;
 using proto;
 using pdata;
 using PlayerEntry = pdata.PlayerEntry;
+using TiLiData = pdata.TiLiData;
 
 /// <summary>
 /// Duel lobby window. Shows the paged list of entered players, the player's own status line and one

@@ -120,7 +120,7 @@ public class GUIMail : GUIWindowForm
 
             To.text = mailData.PlayerName;
 
-            Date.text = _mail.Date.TimeStampFormat("yyyy-MM-dd HH:mm:ss");
+            Date.text = Utils.TimeStampFormat(_mail.Date, "yyyy-MM-dd HH:mm:ss");
 
             Title.text = LocalText.GetServerString(_mail.Title);
 
@@ -831,7 +831,7 @@ public class GUIMail : GUIWindowForm
 
                     data.defenseHeroes = t_mail.MailData.GrabFailed ? t_mail.MailData.GrabEnemies : t_mail.MailData.GuardHeroes;
 
-                    // The debuff is passed only for union copy mail.
+                    // The debuff is passed only for duel mail.
                     if (t_mail.MailData.Type == MailType.DuelMail)
 
                         data.dDebuf = t_mail.MailData.dDebuf;

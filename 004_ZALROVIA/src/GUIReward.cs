@@ -368,13 +368,6 @@ public class GUIReward : GUIResult
 				yield return new WaitForEndOfFrame();
 			}
 		}
-		// The popup appears only when the server level differs from the client player level.
-		if (EndCopy.Level != Player.Level)
-		{
-			yield return new WaitForSeconds(1.0f);
-			Singleton<Globals>.Instance.MGUIManager.PopupPlayerLevelup((uint)EndCopy.LevelupExp, EndCopy.Level);
-		}
-
 		//Seconds, Percent, Count...
 		_delta = 0.0f;
 		while (true)

@@ -145,7 +145,7 @@ public abstract class GUIWindow : MonoBehaviour
 	#endregion
 
 	#region Animation Functions
-	public void ScaleAnimation(bool _start, GameObject _mainPanel, UIPanel _uiPanel, Vector3 _origPos, bool _close=false, ScrollTextArea _scrollText=null, iTween.EventDelegate _dele=null)
+	public void ScaleAnimation(bool _start, GameObject _mainPanel, UIPanel _uiPanel, Vector3 _origPos = default(Vector3), bool _close=false, ScrollTextArea _scrollText=null, iTween.EventDelegate _dele=null)
 	{
 		// Don't start animation if we are already running one
 		if( m_isAnimationState ) {

@@ -13,10 +13,10 @@ public class GameDataManager : Singleton<GameDataManager> {
 
     private int DiffTypeSort(ItemConfig a, ItemConfig b) {
         if (a.Type == proto.ItemTypeEnum.Weapon && b.Type == proto.ItemTypeEnum.Embed
-            && a.Color >= pdata.ItemColor.Gold) {
+            && a.Color >= proto.ItemColorEnum.Orange) {
             return -1;
         } else if (b.Type == proto.ItemTypeEnum.Weapon && a.Type == proto.ItemTypeEnum.Embed
-            && b.Color >= pdata.ItemColor.Gold) {
+            && b.Color >= proto.ItemColorEnum.Orange) {
             return 1;
         }
 

@@ -501,7 +501,7 @@ public class GameHero : GameCha
                         if (m_moveFightState)
                         {
                             m_moveFightState = false;
-                            AdjustRotationDir(m_formerDefenceDir);
+                            AdjustRotationDir(transform.localPosition + m_formerDefenceDir);
                         }
                     }
                 }

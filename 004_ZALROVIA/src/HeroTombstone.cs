@@ -41,7 +41,7 @@ public class HeroTombstone : GameEntity
 					// The brackets are left empty here. Update fills them each frame with the
 					// slot's IdleFlag text.
 					string textStr = HeroConfig.GetHeroName(m_deadHero.HeroAttr) + "(  )";
-					m_nameHeader = new NameHeader(this, textStr, _isHero: false);
+					m_nameHeader = new NameHeader(this, textStr, _topOrFoot: false);
 					AddHeader(m_nameHeader);
 				}
 			}
@@ -66,5 +66,22 @@ public class HeroTombstone : GameEntity
 		{
 			m_nameHeader.GetTextLabel().text = HeroConfig.GetHeroName(m_deadHero.HeroAttr) + "(" + m_heroHeaderSlot.IdleFlag.text + ")";
 		}
+	}
+
+	/// <summary>
+	/// A marker of a dead hero: it has no health and ignores hits (max blood 1 avoids a zero).
+	/// </summary>
+	public override void OnBeenAttacked(GameCha _who, HitWeapon _how)
+	{
+	}
+
+	public override float GetBloodPercent()
+	{
+		return 0f;
+	}
+
+	public override float GetMaxBlood()
+	{
+		return 1f;
 	}
 }

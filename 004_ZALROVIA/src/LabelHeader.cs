@@ -11,7 +11,7 @@ public class LabelHeader : AbsHeader
 	private float m_alphaTimer = 2f;
 
 	public LabelHeader(GameEntity _entity, string _text, UILabel.UIColorType _color = UILabel.UIColorType.NewColorWhite, float _xOffset = 0f, float _scaleAni = 1f)
-		: base(_entity, _drawEntityLifeTime: true)
+		: base(_entity, true)
 	{
 		m_label = (UILabel)Object.Instantiate(Singleton<Globals>.Instance.MEffectManager.LabelHeaderPrefab);
 		m_xOffset = _xOffset;

@@ -7,7 +7,7 @@ public class MiniMapHeader : AbsHeader
 	private GameObject m_boxHeader;
 
 	public MiniMapHeader(GameEntity _entity)
-		: base(_entity, _drawEntityLifeTime: true)
+		: base(_entity, true)
 	{
 		// Enemy markers are scaled to the entity's collider width. Hero markers keep their prefab
 		// scale.

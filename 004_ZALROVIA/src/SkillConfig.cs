@@ -549,7 +549,7 @@ public class SkillConfig : ConfigBase
         }        
     }
 
-    public void GetBuffDesc(System.Text.StringBuilder _sb, int _level, int _stage)
+    public void GetBuffDesc(System.Text.StringBuilder _sb, int _level, int _stage = 0)
     {
         // -1 means the column is empty. A missing config also leaves null.
         BuffConfig friendBuff = Buff != -1 ? GetConfig<BuffConfig>(Buff) : null;

@@ -325,6 +325,45 @@ public abstract class TeachUnit : MonoBehaviour
         return null;
     }
 
+    /// <summary>
+    /// Waits until a fight hero can afford a skill (one aimed by distance when _dragOrClick), has
+    /// that hero selected so its icons take input, then points at the skill's icon: a tap to wait
+    /// for, or a drag towards the skill's auto target and the press that starts it.
+    /// </summary>
+    protected IEnumerator IndicateUseClickSkill(bool _dragOrClick)
+    {
+        GUICopy t_gui = Singleton<Globals>.Instance.MGUIManager.GetGUIWindow<GUICopy>();
+        GameHero t_hero = null;
+        GameSkill t_skill;
+        while ((t_skill = GetPreparedSkill(t_gui, ref t_hero, _dragOrClick)) == null)
+            yield return null;
+
+        if (t_gui.CurrSelectedHeroItem == null || t_gui.CurrSelectedHeroItem.HeaderSlot.HeroCha != t_hero)
+        {
+            FightHeroItem t_item = System.Array.Find(t_gui.FightHeroItems, i => i.HeaderSlot.HeroCha == t_hero);
+            yield return StartCoroutine(FocusWaitClick(t_item, 2102));
+        }
+
+        SkillIcon t_icon = t_gui.GetSkillIconList().Find(i => i.SkillAttr == t_skill);
+        if (!_dragOrClick)
+        {
+            yield return StartCoroutine(FocusWaitClick(t_icon, 2103));
+            yield break;
+        }
+
+        GameEntity t_target;
+        Vector3 t_dst = t_skill.GetAutoReleaseTarget(out t_target);
+        Vector3 t_from = m_GUINewbie.ScreenPosToGUIWorldPos(GUIManager.GetUIScreenPos(t_icon));
+        // Without a target the hand stays on the icon.
+        Vector3 t_to = t_target == null ? t_from : m_GUINewbie.ScreenPosToGUIWorldPos(Camera.main.WorldToScreenPoint(t_dst));
+        m_GUINewbie.FocusRect(t_from, GUIManager.GetSize(t_icon), 2104, false);
+        m_GUINewbie.Hand.SetDragging(t_from, t_to);
+        yield return StartCoroutine(WaitWidgetPressed(delegate(GameObject _widget)
+        {
+            return _widget == t_icon.gameObject;
+        }));
+    }
+
     protected IEnumerator MoveAndCastleMenuPopup(int _castleId, int _textCode)
     {
         MainScene t_scene = AbsScene.GetInstance<MainScene>();

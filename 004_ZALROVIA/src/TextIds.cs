@@ -1,6 +1,6 @@
-// Text ids: each value is a code of the Localization files (code==text). The values are codes that
-// no code uses literally; a run of consecutive codes follows StepText and SMStarLevelName0 (step n
-// reads StepText + n).
+// Text ids: each value is a code of the Localization files (code==text) that no code uses
+// literally; N_x and LC_x take the code x of their name. Runs of ten codes follow StepText and
+// SMStarLevelName0 (step n reads StepText + n).
 
 public enum eText
 {

@@ -68,7 +68,7 @@ public class UnionFList : MonoBehaviour
         {
             t_joined = true;
         }
-        // The quit button appears only after the battle has ended, and only for a player who is on
+        // The quit button appears only in the preparation phase, and only for a player who is on
         // the fighter list.
         if (t_listData.State == proto.UnionFState.UnionFPrepare)
         {
@@ -79,7 +79,7 @@ public class UnionFList : MonoBehaviour
             QuitBtn.gameObject.SetActive(false);
         }
 
-        // The countdown is cleared before the state checks so that closed, queued and ended states
+        // The countdown is cleared before the state checks so that closed, queued and prepare states
         // leave Update idle.
         m_remainTime = 0;
         m_downcounter = 0;

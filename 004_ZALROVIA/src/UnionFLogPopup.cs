@@ -3,6 +3,7 @@ using UnityEngine;
 using pdata;
 using proto;
 using Hero = pdata.Hero;
+using PlayerEntry = pdata.PlayerEntry;
 using UnionFightLog = pdata.UnionFightLog;
 
 public class UnionFLogPopup : PopupPanel

@@ -149,12 +149,12 @@ public class Weapon : MonoBehaviour
 		}
 		inst.transform.localScale = Vector3.one;
 		inst.transform.forward = AttackSrc.transform.forward;
-		// Default lifetime is 1.5 seconds; a Start buff config with a Time value replaces it, read
-		// at the skill's level.
+		// Default lifetime is 1.5 seconds; a Time in the skill's effect buff config replaces it,
+		// read at the skill's level.
 		m_weaponStartDuration = 1.5f;
         if (AttachSkill != null)
         {
-            BuffConfig cfg = AttachSkill.GetBuffConfig(BuffConfig.Type.Start);
+            BuffConfig cfg = AttachSkill.GetBuffConfig(2);
             if (cfg.Time != null)
                 m_weaponStartDuration = cfg.Time.GetValue(AttachSkill.Level, 0);
         }

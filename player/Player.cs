@@ -1,0 +1,144 @@
+// The start: does Unity's part for the game's scripts, and no more. It builds the "Start" scene (the
+// Start object with the game's managers), registers the level names, runs 30 frames a second and,
+// between frames, stands in for the screen and the touch with commands read from standard input.
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+using System.Threading;
+using UnityEngine;
+
+/// <summary>The "Start" scene: its root is the Start object that Globals.Init looks for.</summary>
+public class StartLevel : MonoBehaviour
+{
+    void Awake()
+    {
+        // Added while inactive, the managers wake together in this order, so StartScript.Awake
+        // (and with it Globals.Init) runs before GUIManager.Awake.
+        gameObject.SetActive(false);
+        foreach (Type t in new[] { typeof(StartScript), typeof(SceneLoadManager), typeof(LSNetManager),
+                     typeof(GSNetManager), typeof(GUIManager), typeof(EffectManager) })
+            Host.AddSceneComponent(gameObject, t);
+        foreach (Type t in new[] { typeof(NetworkState), typeof(AudioManager) })
+        {
+            GameObject child = new GameObject(t.Name);
+            child.transform.parent = transform;
+            Host.AddSceneComponent(child, t);
+        }
+        gameObject.SetActive(true);
+    }
+}
+
+public static class Player
+{
+    public const string Commands = "tap NAME | type NAME TEXT | show | wait N | quit";
+
+    /// <summary>Sets the folders, registers the levels and loads the Start scene.</summary>
+    public static void Boot(string dataDir)
+    {
+        Host.ResourcesPath = Path.Combine(AppContext.BaseDirectory, "Resources");
+        Host.PersistentDataPath = dataDir;
+        Directory.CreateDirectory(dataDir);
+        Host.RegisterLevel("Start", typeof(StartLevel));
+        Host.RegisterLevel("MainLevel", typeof(MainScene));
+        Host.RegisterLevel("ArenaLevel", typeof(ArenaScene));
+        Host.RegisterLevel("DuelLevel", typeof(DuelScene));
+        Host.RegisterLevel("FakePKLevel", typeof(FakePKLevel));
+        for (int i = 1; i <= 3; i++) Host.RegisterLevel("UnionFLevel" + i, typeof(UnionFScene));
+        foreach (CopyConfig copy in ConfigBase.GetConfigList<CopyConfig>().Values)
+            if (!string.IsNullOrEmpty(copy.loadLevel))
+                Host.RegisterLevel(copy.loadLevel, copy.loadLevel.StartsWith("City") ? typeof(CityScene) : typeof(FightScene));
+        Application.LoadLevel("Start");
+        Host.RunFrame();
+    }
+
+    /// <summary>Runs n frames at 30 a second, so that replies from the network have time to come.</summary>
+    public static void Frames(int n)
+    {
+        for (int i = 0; i < n; i++)
+        {
+            Host.RunFrame();
+            Thread.Sleep(1000 / 30);
+        }
+    }
+
+    /// <summary>Runs one command; returns what it prints, or null for quit.</summary>
+    public static string Run(string line)
+    {
+        string[] words = line.Trim().Split(new[] { ' ' }, 3, StringSplitOptions.RemoveEmptyEntries);
+        if (words.Length == 0) return "";
+        switch (words[0])
+        {
+            case "quit": return null;
+            case "wait":
+                Frames(words.Length > 1 ? int.Parse(words[1]) : 1);
+                return "";
+            case "show": return Show();
+            case "tap":
+            case "type":
+                GameObject go = words.Length > 1 ? GameObject.Find(words[1]) : null;
+                if (go == null) return "no active object named " + (words.Length > 1 ? words[1] : "") + "\n";
+                if (words[0] == "tap")
+                {
+                    go.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
+                    return "";
+                }
+                UIInput input = go.GetComponentInChildren<UIInput>();
+                if (input == null) return words[1] + " is no input\n";
+                input.text = words.Length > 2 ? words[2] : "";
+                return "";
+        }
+        return "commands: " + Commands + "\n";
+    }
+
+    /// <summary>The open windows with their active labels' text and buttons, then the prompts.</summary>
+    public static string Show()
+    {
+        StringBuilder sb = new StringBuilder();
+        GUIManager gui = Singleton<Globals>.Instance.MGUIManager;
+        if (gui == null) return "";
+        foreach (GUIWindow w in gui.GetGUIWindowList())
+        {
+            if (w == null || !w.gameObject.activeInHierarchy) continue;
+            sb.Append("window ").Append(w.GetType().Name).Append('\n');
+            foreach (UILabel l in w.GetComponentsInChildren<UILabel>())
+                if (!string.IsNullOrEmpty(l.text)) sb.Append("  label ").Append(l.name).Append(": ").Append(l.text).Append('\n');
+            HashSet<GameObject> buttons = new HashSet<GameObject>();
+            foreach (UIButton b in w.GetComponentsInChildren<UIButton>()) buttons.Add(b.gameObject);
+            foreach (UIEventListener e in w.GetComponentsInChildren<UIEventListener>())
+                if (e.onClick != null) buttons.Add(e.gameObject);
+            foreach (GameObject b in buttons) sb.Append("  button ").Append(b.name).Append('\n');
+        }
+        foreach (CenterTextPrompt p in gui.GetComponentsInChildren<CenterTextPrompt>())
+            if (p.Text != null) sb.Append("prompt ").Append(p.Text.text).Append('\n');
+        return sb.ToString();
+    }
+
+    public static void Main(string[] args)
+    {
+        string dataDir = args.Length > 1 && args[0] == "--data" ? args[1] : Path.Combine(AppContext.BaseDirectory, "data");
+        BlockingCollection<string> lines = new BlockingCollection<string>();
+        new Thread(() =>
+        {
+            string l;
+            while ((l = Console.ReadLine()) != null) lines.Add(l);
+            lines.CompleteAdding();
+        }) { IsBackground = true }.Start();
+        Boot(dataDir);
+        Console.WriteLine("ZALROVIA started; commands: " + Commands);
+        while (true)
+        {
+            string line;
+            if (lines.TryTake(out line))
+            {
+                string output = Run(line);
+                if (output == null) break;
+                Console.Write(output);
+            }
+            else if (lines.IsCompleted) break;
+            Frames(1);
+        }
+        Singleton<Globals>.Instance.QuitGame();
+    }
+}
