@@ -26,6 +26,24 @@ public class StartLevel : MonoBehaviour
             child.transform.parent = transform;
             Host.AddSceneComponent(child, t);
         }
+        // The parts of the Start scene that the scripts read: the cover quads' renderers, the
+        // version label's anchor, the global tip's sprite and label, and the UI camera.
+        StartScript start = GetComponent<StartScript>();
+        foreach (GameObject cover in new[] { start.CoverBG, start.CoverLeft, start.CoverRight, start.CoverLogo })
+            cover.AddComponent<MeshRenderer>();
+        GameObject anchor = new GameObject("VersionAnchor");
+        anchor.AddComponent<UIAnchor>().transform.parent = transform;
+        start.VersionLabel.transform.parent = anchor.transform;
+        GUIManager gui = GetComponent<GUIManager>();
+        gui.GlobalTips.AddComponent<UISprite>();
+        gui.GlobalTips.AddComponent<UILabel>();
+        // The UI panels sit under a UI root's camera, where the scripts look them up.
+        GameObject root = new GameObject("UI Root");
+        root.AddComponent<UIRoot>().transform.parent = transform;
+        GameObject camera = new GameObject("UI Camera");
+        camera.AddComponent<Camera>().transform.parent = root.transform;
+        foreach (Component part in new Component[] { gui.MOverlayPanel, gui.MaxTopPanel, gui.MUIHeaderPanel, gui.GlobalTips.transform })
+            part.transform.parent = camera.transform;
         gameObject.SetActive(true);
     }
 }

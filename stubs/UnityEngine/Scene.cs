@@ -145,8 +145,10 @@ namespace UnityEngine
         {
             if (t == typeof(Object) || t == typeof(GameObject) || typeof(Component).IsAssignableFrom(t))
             {
-                GameObject go = new GameObject(name, owner.gameObject.asset);
-                go.transform.SetParent(owner.transform, false);
+                // A field named as a prefab holds an asset, which is not live in the scene.
+                bool prefab = name.Contains("Prefab");
+                GameObject go = new GameObject(name, owner.gameObject.asset || prefab);
+                if (!prefab) go.transform.SetParent(owner.transform, false);
                 if (t == typeof(Object) || t == typeof(GameObject)) return go;
                 Type ct = t.IsAbstract ? null : t;
                 return ct == null ? null : ct == typeof(Transform) ? go.transform : Add(go, ct, true, depth + 1, chain);

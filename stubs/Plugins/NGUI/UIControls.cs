@@ -2,6 +2,8 @@
 using System.Collections.Generic;
 using UnityEngine;
 
+// A button is built over its background sprite (the tween target that the project's buttons look up).
+[RequireComponent(typeof(UISprite))]
 public class UIButton : MonoBehaviour
 {
     // A disabled button takes no taps (NGUI turns its collider off); UIEventListener asks here.
@@ -96,6 +98,7 @@ public class UIGrid : MonoBehaviour
     }
 }
 
+[RequireComponent(typeof(UIPanel))]
 public class UIDraggablePanel : MonoBehaviour
 {
     public delegate void OnDragFinished();
