@@ -59,12 +59,39 @@ public class LoginJobTests : IDisposable
     }
 
     [Fact]
-    public void AnEmptyNameShowsThePromptAndSendsNothing()
+    public void AWrongPasswordIsRefusedAndTheRightOneEntersTheGame()
     {
+        lock (m_server.Sync) m_server.AddAccount("known@example.com", "secret1");
+        Do("type LoginUsername Known@Example.com");
+        Do("type LoginPwd wrong12");
+        Do("tap LoginGame");
+        Assert.True(Until(() => Player.Show().Contains("prompt " + LocalText.GetString(616))), Player.Show());
+        Assert.Contains("window GUILogin", Player.Show());
+
         Do("type LoginPwd secret1");
         Do("tap LoginGame");
-        Player.Frames(3);
+        Assert.True(Until(() => Player.Show().Contains("window GUIMain")), Player.Show());
+        Assert.Contains("label NameText: known", Player.Show());
+    }
+
+    [Fact]
+    public void AnEmptyNameShowsThePromptAndSendsNothing()
+    {
+        // The server stand-in prints a line for each request it gets.
+        StringWriter log = new StringWriter();
+        TextWriter console = Console.Out;
+        Console.SetOut(TextWriter.Synchronized(log));
+        try
+        {
+            Do("type LoginPwd secret1");
+            Do("tap LoginGame");
+            Player.Frames(15);
+        }
+        finally
+        {
+            Console.SetOut(console);
+        }
         Assert.Contains("prompt " + LocalText.GetString(609), Player.Show());
-        lock (m_server.Sync) Assert.Empty(m_server.Accounts);
+        Assert.DoesNotContain("C2LS_", log.ToString());
     }
 }
