@@ -4,12 +4,10 @@ using Xunit;
 // Rules of the fight logic that the copy, arena and duel jobs rest on.
 public class GameLogicTests
 {
-    static BuffConfig Buff(proto.BuffConfigAttr _attr) { return new BuffConfig(_attr); }
-
     [Fact]
     public void BuffConfigReadsValuesAndFlagsFromTheServerRow()
     {
-        BuffConfig b = Buff(new proto.BuffConfigAttr
+        BuffConfig b = new BuffConfig(new proto.BuffConfigAttr
         {
             LoginID = 7, Added = true, Escape = true, Silence = true,
             HitHP = "-10%,2%", MoveSpeed = "!<2", AttackRange = "!>5", Time = "3,0.5;1",
@@ -35,14 +33,14 @@ public class GameLogicTests
     [Fact]
     public void RectangleRangeRunsFromTheCasterTowardTheTarget()
     {
-        BuffConfig line = Buff(new proto.BuffConfigAttr { Range = "6$2" });
+        BuffConfig line = new BuffConfig(new proto.BuffConfigAttr { Range = "6$2" });
         Vector3[] rect = line.GetRetangleRange(Vector3.zero, new Vector3(0f, 0f, 1f), 1);
         Assert.True(BuffConfig.TestInRetangle(rect, new Vector3(0.9f, 3f, 5.9f)));
         Assert.True(BuffConfig.TestInRetangle(rect, new Vector3(0f, 0f, 0f)));
         Assert.False(BuffConfig.TestInRetangle(rect, new Vector3(1.1f, 0f, 3f)));
         Assert.False(BuffConfig.TestInRetangle(rect, new Vector3(0f, 0f, 6.1f)));
         Assert.False(BuffConfig.TestInRetangle(rect, new Vector3(0f, 0f, -0.1f)));
-        Assert.Null(Buff(new proto.BuffConfigAttr { Range = "6" }).GetRetangleRange(Vector3.zero, Vector3.one, 1));
+        Assert.Null(new BuffConfig(new proto.BuffConfigAttr { Range = "6" }).GetRetangleRange(Vector3.zero, Vector3.one, 1));
     }
 
     [Fact]

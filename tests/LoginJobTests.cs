@@ -61,7 +61,7 @@ public class LoginJobTests : IDisposable
     [Fact]
     public void AWrongPasswordIsRefusedAndTheRightOneEntersTheGame()
     {
-        lock (m_server.Sync) m_server.AddAccount("known@example.com", "secret1");
+        m_server.AddAccount("known@example.com", "secret1");
         Do("type LoginUsername Known@Example.com");
         Do("type LoginPwd wrong12");
         Do("tap LoginGame");
@@ -74,24 +74,48 @@ public class LoginJobTests : IDisposable
         Assert.Contains("label NameText: known", Player.Show());
     }
 
-    [Fact]
-    public void AnEmptyNameShowsThePromptAndSendsNothing()
+    // What the server stand-in prints (a line for each request it gets) while _act and its frames run.
+    static string ServerLines(Action _act, int _frames)
     {
-        // The server stand-in prints a line for each request it gets.
         StringWriter log = new StringWriter();
         TextWriter console = Console.Out;
         Console.SetOut(TextWriter.Synchronized(log));
         try
         {
-            Do("type LoginPwd secret1");
-            Do("tap LoginGame");
-            Player.Frames(15);
+            _act();
+            Player.Frames(_frames);
         }
         finally
         {
             Console.SetOut(console);
         }
+        return log.ToString();
+    }
+
+    [Fact]
+    public void AnEmptyNameShowsThePromptAndSendsNothing()
+    {
+        string lines = ServerLines(() =>
+        {
+            Do("type LoginPwd secret1");
+            Do("tap LoginGame");
+        }, 15);
         Assert.Contains("prompt " + LocalText.GetString(609), Player.Show());
-        Assert.DoesNotContain("C2LS_", log.ToString());
+        Assert.DoesNotContain("C2LS_", lines);
+    }
+
+    [Fact]
+    public void ARechargeStaysUnpaidUntilTheStoreSaysPaidAndTheServerNeverConfirmsIt()
+    {
+        m_server.AddAccount("buyer@example.com", "secret1");
+        Do("type LoginUsername buyer@example.com");
+        Do("type LoginPwd secret1");
+        Do("tap LoginGame");
+        Assert.True(Until(() => Player.Show().Contains("window GUIMain")), Player.Show());
+        int gold = Singleton<GameDataManager>.Instance.GetClientData<pdata.PlayerEntry>().Gold;
+
+        Assert.DoesNotContain("C2GS_RechargeConfirm", ServerLines(() => Singleton<Globals>.Instance.MNativeProxy.RechargeGold(0), 15));
+        Assert.Contains("C2GS_RechargeConfirm", ServerLines(() => PlatformBilling.SetPaid(PlatformBilling.LastRequestId, "receipt"), 15));
+        Assert.Equal(gold, Singleton<GameDataManager>.Instance.GetClientData<pdata.PlayerEntry>().Gold);
     }
 }

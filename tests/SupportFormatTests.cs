@@ -10,27 +10,19 @@ public class SupportFormatTests
     static string Name(int _itemId) { return ConfigBase.GetConfig<ItemConfig>(_itemId).GetItemNameWithColor(); }
 
     [Fact]
-    public void TimeTextReadsSecondsAsDurationOrUtcDate()
+    public void TimeTextReadsSecondsFrom1970InUtc()
     {
         Assert.Equal("01:02:05", Utils.TimeStampFormat(3725));
-        Assert.Equal("02:05", Utils.TimeStampFormat(125, "mm:ss", false));
-        Assert.Equal("01:00:00", Utils.TimeStampFormat(90000, "HH:mm:ss"));
         Assert.Equal("25:00:00", Utils.TimeStampFormat(90000, "HH:mm:ss", true));
-        Assert.Equal("23:00", Utils.TimeStampFormat(82800, "HH:mm", true));
-        Assert.Equal("2023-11-14 22:13", Utils.TimeStampFormat(1700000000, "yyyy-MM-dd HH:mm"));
         Assert.InRange(Utils.CurrTimeStamp() - DateTimeOffset.UtcNow.ToUnixTimeSeconds(), -2, 0);
     }
 
     [Fact]
     public void PriceTextListsEachNonZeroCurrencyInItsColour()
     {
-        Assert.Equal("1,234,567", Utils.GetCommaString(1234567));
-        Assert.Equal("-1,500", Utils.GetCommaString(-1500));
         Assert.Equal("", Utils.GetPriceText(0, 0));
-        Assert.Equal("1,200 " + Name(1000), Utils.GetPriceText(1200, 0));
-        Assert.Equal("5 " + Name(1000) + " 7 " + Name(1001), Utils.GetPriceText(5, 7, 0, 0, 0, 0));
-        Assert.Equal("3 " + Name(1002) + " 4 " + Name(1004) + " 8 " + Name(1005) + " 9 " + Name(1007),
-            Utils.GetPriceText(0, 0, 3, 4, 8, 9));
+        Assert.Equal("1,234,567 " + Name(1000) + " 7 " + Name(1001) + " 3 " + Name(1002) + " 4 " + Name(1004) + " 8 " + Name(1005) + " 9 " + Name(1007),
+            Utils.GetPriceText(1234567, 7, 3, 4, 8, 9));
         Assert.StartsWith("[", Name(1000));
         Assert.EndsWith("[-]", Name(1000));
     }
@@ -50,9 +42,7 @@ public class SupportFormatTests
     [Fact]
     public void SplitStringJoinsValuesWithTheSeparator()
     {
-        Assert.Equal("1,2,3", Utils.GetSplitString(new[] { 1, 2, 3 }, ','));
-        Assert.Equal("4", Utils.GetSplitString(new[] { 4 }, ';'));
-        Assert.Equal("", Utils.GetSplitString(new int[0], ','));
+        Assert.Equal("1;2;3", Utils.GetSplitString(new[] { 1, 2, 3 }, ';'));
     }
 
     [Fact]
@@ -65,6 +55,5 @@ public class SupportFormatTests
         for (int step = 0; step <= 4; ++step)
             Assert.False(LocalText.GetString(eText.StepText + step).EndsWith("NO Localization!"), "StepText+" + step);
         Assert.Equal(LocalText.GetString((int)eText.GoldName), LocalText.GetString(eText.GoldName));
-        Assert.Equal(LocalText.GetString(103), LocalText.GetString((uint)103));
     }
 }

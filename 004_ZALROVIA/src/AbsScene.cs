@@ -8,7 +8,6 @@ using System.Collections.Generic;
 /// </summary>
 public abstract class AbsScene : MonoBehaviour
 {
-    private const int TerrainMask = 1 << 9;
     private const float RayLength = 1000f;
 
     private static AbsScene sm_currScene;
@@ -67,7 +66,7 @@ public abstract class AbsScene : MonoBehaviour
     {
         Transform cameraTrans = Camera.main.transform;
         RaycastHit hit;
-        if (Physics.Raycast(new Ray(cameraTrans.position, cameraTrans.forward), out hit, RayLength, TerrainMask))
+        if (Physics.Raycast(new Ray(cameraTrans.position, cameraTrans.forward), out hit, RayLength, (int)Layers.TerrainMask))
         {
             _focus = hit.point;
             return true;
@@ -82,7 +81,7 @@ public abstract class AbsScene : MonoBehaviour
     public static bool RayTestTerrain(ref Vector3 _pos)
     {
         RaycastHit hit;
-        if (RayTestScene(new Vector2(_pos.x, _pos.y), out hit, TerrainMask))
+        if (RayTestScene(new Vector2(_pos.x, _pos.y), out hit, (int)Layers.TerrainMask))
         {
             _pos = hit.point;
             return true;

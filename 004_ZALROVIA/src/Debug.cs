@@ -28,16 +28,13 @@ public static class Debug
         }
     }
 
-    private static ILogOutputListener sm_exceptionKeeper;
-
     public static void Log(object _message) { UnityEngine.Debug.Log(_message); }
     public static void LogWarning(object _message) { UnityEngine.Debug.LogWarning(_message); }
     public static void LogError(object _message) { UnityEngine.Debug.LogError(_message); }
 
     public static void RegisterExceptionHandler()
     {
-        sm_exceptionKeeper = new ExceptionKeeper();
-        Application.RegisterLogCallback(sm_exceptionKeeper.OnLog);
+        Application.RegisterLogCallback(new ExceptionKeeper().OnLog);
     }
 
     /// <summary>

@@ -20,15 +20,11 @@ public class NativeProxy : MonoBehaviour
     public static int[] RechargeGoldValues = { 60, 320, 680, 1400, 3600 };
     public static int[] RechargeVipValue = { 0, 100, 1000, 3000, 5000, 10000, 20000, 50000, 100000, 200000, 500000 };
 
-    private string m_platform;
-
     public string PlatformUid { get; private set; }
 
     public static NativeProxy LoadPlatformProxy(GameObject _startObject)
     {
-        NativeProxy t_proxy = _startObject.AddComponent<NativeProxy>();
-        t_proxy.m_platform = GameConst.PlatformStandAlone;
-        return t_proxy;
+        return _startObject.AddComponent<NativeProxy>();
     }
 
     /// <summary>
@@ -105,7 +101,7 @@ public class NativeProxy : MonoBehaviour
 
     public string GetPlatformString()
     {
-        return m_platform;
+        return GameConst.PlatformStandAlone;
     }
 
     /// <summary>

@@ -1,15 +1,12 @@
 using UnityEngine;
 
 /// <summary>
-/// Full-screen fade after a level load: the cover starts opaque and clears over the given time.
+/// Full-screen fade after a level load. No cover is drawn here, so there is nothing to fade.
 /// The object is created on first use and kept across level loads.
 /// </summary>
 public class SceneFadeInOut : MonoBehaviour
 {
     private static SceneFadeInOut sm_instance;
-
-    private float m_fadeTime;
-    private float m_fadeTimer;
 
     public static SceneFadeInOut Instance
     {
@@ -27,15 +24,5 @@ public class SceneFadeInOut : MonoBehaviour
 
     public void FadeInScene(float _time)
     {
-        m_fadeTime = _time;
-        m_fadeTimer = 0f;
-    }
-
-    void Update()
-    {
-        if (m_fadeTimer < m_fadeTime)
-        {
-            m_fadeTimer += Time.deltaTime;
-        }
     }
 }

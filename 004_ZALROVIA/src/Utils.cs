@@ -152,13 +152,7 @@ public static class Utils
     /// </summary>
     public static T GetComponentInParent<T>(Transform _trans) where T : Component
     {
-        for (Transform t = _trans; t != null; t = t.parent)
-        {
-            T t_comp = t.GetComponent<T>();
-            if (t_comp != null)
-                return t_comp;
-        }
-        return null;
+        return _trans.GetComponentInParent<T>();
     }
 
     public static void SetLayerRecursively(GameObject _obj, int _layer)

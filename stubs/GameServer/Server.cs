@@ -197,11 +197,6 @@ namespace GameServer
                     byte[] t_frame = new byte[BinaryPrimitives.ReadInt32LittleEndian(t_head)];
                     _conn.Stream.ReadExactly(t_frame);
                     int t_opcode = BinaryPrimitives.ReadInt32LittleEndian(t_frame);
-                    if (ProtoStreamConvert.GetProtoTypeByOpcode(t_opcode) == null)
-                    {
-                        Console.WriteLine("unknown opcode " + t_opcode);
-                        continue;
-                    }
                     object t_request = ProtoStreamConvert.Deserialize(t_opcode, new MemoryStream(t_frame, 4, t_frame.Length - 4));
                     lock (m_lock)
                     {
@@ -230,7 +225,7 @@ namespace GameServer
 
         void Send(Conn _conn, object _msg)
         {
-            int t_opcode = (int)Enum.Parse<PacketOpcode>(_msg.GetType().Name);
+            int t_opcode = ProtoStreamConvert.GetOpcodeByType(_msg.GetType());
             MemoryStream t_body = new MemoryStream();
             ProtoStreamConvert.Serialize(t_opcode, t_body, _msg);
             byte[] t_frame = new byte[8 + t_body.Length];
@@ -256,7 +251,6 @@ namespace GameServer
             PacketOpcode t_opcode;
             if (!Enum.TryParse("GS2C_" + t_reqType.Name.Substring(5), out t_opcode)) return null;
             Type t_type = ProtoStreamConvert.GetProtoTypeByOpcode((int)t_opcode);
-            if (t_type == null) return null;
             object t_reply = Activator.CreateInstance(t_type);
             foreach (PropertyInfo t_prop in t_type.GetProperties())
             {

@@ -1,25 +1,19 @@
 // Stands in for the Unity engine: physics, camera, rendering, audio and animation keep their values; nothing is hit or drawn.
 using System;
-using System.Collections;
-using System.Collections.Generic;
 
 namespace UnityEngine
 {
     public struct Ray
     {
-        Vector3 m_dir;
         public Vector3 origin;
-        public Ray(Vector3 origin, Vector3 direction) { this.origin = origin; m_dir = direction.normalized; }
-        public Vector3 direction { get { return m_dir; } set { m_dir = value.normalized; } }
+        public Ray(Vector3 origin, Vector3 direction) { this.origin = origin; }
     }
     public struct RaycastHit
     {
         public Collider collider { get; set; }
         public Vector3 point { get; set; }
-        public float distance { get; set; }
-        public Transform transform { get { return collider != null ? collider.transform : null; } }
     }
-    [Flags] public enum CollisionFlags { None = 0, Sides = 1, Above = 2, Below = 4 }
+    [Flags] public enum CollisionFlags { None = 0, Sides = 1, Below = 4 }
 
     // No colliding geometry exists, so every cast misses.
     public static class Physics
@@ -28,9 +22,7 @@ namespace UnityEngine
         public static bool Raycast(Ray ray, out RaycastHit hit, float distance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers) { hit = default(RaycastHit); return false; }
         public static bool Raycast(Ray ray, float distance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers) { return false; }
         public static bool Raycast(Vector3 origin, Vector3 direction, float distance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers) { return false; }
-        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hit, float distance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers) { hit = default(RaycastHit); return false; }
         public static bool SphereCast(Ray ray, float radius, float distance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers) { return false; }
-        public static bool SphereCast(Ray ray, float radius, out RaycastHit hit, float distance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers) { hit = default(RaycastHit); return false; }
         public static bool SphereCast(Vector3 origin, float radius, Vector3 direction, out RaycastHit hit, float distance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers) { hit = default(RaycastHit); return false; }
         public static RaycastHit[] SphereCastAll(Ray ray, float radius, float distance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers) { return new RaycastHit[0]; }
     }
@@ -59,20 +51,19 @@ namespace UnityEngine
         public void AddForce(Vector3 force) { }
     }
 
-    public enum CameraClearFlags { Skybox = 1, SolidColor = 2, Depth = 3, Nothing = 4 }
+    public enum CameraClearFlags { Skybox = 1, Depth = 3 }
     public class Camera : Behaviour
     {
         public static Camera main
         {
             get
             {
-                Camera c = null;
-                foreach (GameObject g in Scene.objects) if (g.tag == "MainCamera" && (c = g.GetComponent<Camera>()) != null) break;
                 // every scene has a main camera: a placeholder scene gets one on first use
-                if (c == null) c = new GameObject("Main Camera") { tag = "MainCamera" }.AddComponent<Camera>();
-                return c.enabled && c.gameObject.activeInHierarchy ? c : null;
+                if (s_main == null) s_main = new GameObject("Main Camera").AddComponent<Camera>();
+                return s_main.enabled && s_main.gameObject.activeInHierarchy ? s_main : null;
             }
         }
+        static Camera s_main;
         public int cullingMask = -1;
         public CameraClearFlags clearFlags = CameraClearFlags.Skybox;
         public RenderTexture targetTexture;
@@ -92,23 +83,22 @@ namespace UnityEngine
         public virtual int width { get; set; }
         public virtual int height { get; set; }
     }
-    public enum TextureFormat { Alpha8 = 1, RGB24 = 3, RGBA32 = 4, ARGB32 = 5 }
+    public enum TextureFormat { RGB24 = 3 }
     public class Texture2D : Texture
     {
         public Texture2D() : this(2, 2) { }
         public Texture2D(int width, int height) { this.width = width; this.height = height; }
         public Texture2D(int width, int height, TextureFormat format, bool mipmap) : this(width, height) { }
         public void ReadPixels(Rect source, int destX, int destY) { }
-        public void ReadPixels(Rect source, int destX, int destY, bool recalculateMipMaps) { }
         // A blank 1x1 picture, so a saved screenshot is a valid PNG file.
         public byte[] EncodeToPNG() { return Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mNkYPhfDwAChwGA60e6kgAAAABJRU5ErkJggg=="); }
     }
-    public enum RenderTextureFormat { ARGB32 = 0, Depth = 1, Default = 7 }
+    public enum RenderTextureFormat { ARGB32 = 0 }
     public class RenderTexture : Texture
     {
         public static RenderTexture active { get; set; }
         public RenderTexture() { }
-        public RenderTexture(int width, int height, int depth, RenderTextureFormat format = RenderTextureFormat.Default) { this.width = width; this.height = height; }
+        public RenderTexture(int width, int height, int depth, RenderTextureFormat format) { this.width = width; this.height = height; }
     }
     public class Shader : Object
     {
@@ -116,12 +106,11 @@ namespace UnityEngine
     }
     public class Material : Object
     {
-        readonly Dictionary<string, Color> colors = new Dictionary<string, Color>();
         public Shader shader;
         public Texture mainTexture;
         public Material() { }
         public Material(Shader shader) { this.shader = shader; }
-        public void SetColor(string propertyName, Color c) { colors[propertyName] = c; }
+        public void SetColor(string propertyName, Color c) { }
     }
     public class Mesh : Object
     {
@@ -162,9 +151,8 @@ namespace UnityEngine
         public AudioClip clip;
         public float volume = 1f;
         public bool playOnAwake = true;
-        public bool isPlaying { get; private set; }
-        public void Play() { isPlaying = clip != null; }
-        public void Stop() { isPlaying = false; }
+        public void Play() { }
+        public void Stop() { }
     }
     public class AudioListener : Behaviour
     {
@@ -176,20 +164,14 @@ namespace UnityEngine
     {
         public float length;
     }
-    // Holds its clip and what is playing; no time passes in an animation.
+    // Holds its clip; no time passes in an animation.
     public class Animation : Behaviour
     {
         public AnimationClip clip;
-        public string playing { get; private set; }
         public AnimationClip GetClip(string name) { return clip != null && clip.name == name ? clip : null; }
         public bool Play(PlayMode mode = PlayMode.StopSameLayer) { return clip != null && Play(clip.name, mode); }
-        public bool Play(string name, PlayMode mode = PlayMode.StopSameLayer)
-        {
-            if (GetClip(name) == null) return false;
-            playing = name;
-            return true;
-        }
+        public bool Play(string name, PlayMode mode = PlayMode.StopSameLayer) { return GetClip(name) != null; }
         public void CrossFade(string name) { Play(name); }
-        public void Stop() { playing = null; }
+        public void Stop() { }
     }
 }

@@ -17,7 +17,7 @@ namespace UnityEngine
         internal static void Advance() { s_time += FrameLength; frameCount++; }
     }
 
-    public enum LogType { Error, Assert, Warning, Log, Exception }
+    public enum LogType { Error, Warning, Log, Exception }
 
     public static class Debug
     {
@@ -28,11 +28,8 @@ namespace UnityEngine
             if (cb != null) cb(text, stackTrace, type);
         }
         public static void Log(object message) { Write(message + "", "", LogType.Log); }
-        public static void Log(object message, Object context) { Log(message); }
         public static void LogWarning(object message) { Write(message + "", "", LogType.Warning); }
-        public static void LogWarning(object message, Object context) { LogWarning(message); }
         public static void LogError(object message) { Write(message + "", "", LogType.Error); }
-        public static void LogError(object message, Object context) { LogError(message); }
         public static void LogException(Exception e) { Write(e.GetType().Name + ": " + e.Message, e.StackTrace, LogType.Exception); }
     }
 
@@ -68,7 +65,6 @@ namespace UnityEngine
     public class AsyncOperation : YieldInstruction
     {
         public bool isDone { get; internal set; }
-        public float progress { get { return isDone ? 1f : 0f; } }
     }
 
     public class TextAsset : Object
@@ -80,36 +76,23 @@ namespace UnityEngine
     public static class Resources
     {
         static readonly Dictionary<string, Object> cache = new Dictionary<string, Object>();
-        static readonly Dictionary<string, Type> kinds = new Dictionary<string, Type>
-        {
-            { ".txt", typeof(TextAsset) }, { ".json", typeof(TextAsset) }, { ".bytes", typeof(TextAsset) }, { ".xml", typeof(TextAsset) },
-            { ".png", typeof(Texture2D) }, { ".jpg", typeof(Texture2D) }, { ".mat", typeof(Material) },
-            { ".wav", typeof(AudioClip) }, { ".ogg", typeof(AudioClip) }, { ".mp3", typeof(AudioClip) },
-        };
 
         public static Object Load(string path) { return Load(path, typeof(Object)); }
         public static T Load<T>(string path) where T : Object { return Load(path, typeof(T)) as T; }
-        // A file under the Resources folder decides the asset's type by its extension; anything else is a
+        // A .txt or .json file under the Resources folder is a TextAsset; anything else is a
         // blank placeholder of the asked type (a GameObject when the type is Object).
         public static Object Load(string path, Type type)
         {
             string key = path + "|" + type.FullName;
             Object o;
             if (cache.TryGetValue(key, out o) && o != null) return o;
-            string dir = Path.GetDirectoryName(Path.Combine(Application.resources, path));
-            string file = Directory.Exists(dir) ? Array.Find(Directory.GetFiles(dir, Path.GetFileName(path) + ".*"), f => kinds.ContainsKey(Path.GetExtension(f).ToLowerInvariant()) && type.IsAssignableFrom(kinds[Path.GetExtension(f).ToLowerInvariant()])) : null;
-            if (file != null)
-            {
-                Type kind = kinds[Path.GetExtension(file).ToLowerInvariant()];
-                o = kind == typeof(TextAsset) ? new TextAsset { text = File.ReadAllText(file) } : Scene.Asset(kind, "");
-            }
+            string file = Path.Combine(Application.resources, path);
+            file = type.IsAssignableFrom(typeof(TextAsset)) ? Array.Find(new[] { file + ".txt", file + ".json" }, File.Exists) : null;
+            if (file != null) o = new TextAsset { text = File.ReadAllText(file) };
             else if (type == typeof(Object) || type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type))
             {
                 GameObject go = new GameObject(path, true);
-                string prefix = "";
-                foreach (string p in Scene.prefabs.Keys) if (path.StartsWith(p) && p.Length >= prefix.Length) prefix = p;
-                if (Scene.prefabs.ContainsKey(prefix)) foreach (Type t in Scene.prefabs[prefix]) Scene.Add(go, t, true);
-                o = type == typeof(Object) || type == typeof(GameObject) ? go : go.GetComponent(type) ?? Scene.Add(go, type, true);
+                o = type == typeof(Object) || type == typeof(GameObject) ? go : Scene.Add(go, type, true);
             }
             else o = Scene.Asset(type, path);
             if (o != null) o.name = Path.GetFileName(path);
@@ -141,9 +124,8 @@ namespace UnityEngine
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
     public sealed class RequireComponent : Attribute
     {
-        public Type m_Type0, m_Type1;
+        public Type m_Type0;
         public RequireComponent(Type requiredComponent) { m_Type0 = requiredComponent; }
-        public RequireComponent(Type requiredComponent, Type requiredComponent2) { m_Type0 = requiredComponent; m_Type1 = requiredComponent2; }
     }
 
     public static class SleepTimeout { public const int NeverSleep = -1; public const int SystemSetting = -2; }
@@ -160,7 +142,7 @@ namespace UnityEngine
         public static int systemMemorySize { get { return 2048; } }
     }
 
-    public enum KeyCode { None = 0, Escape = 27 }
+    public enum KeyCode { Escape = 27 }
     public static class Input
     {
         public static bool GetKey(KeyCode key) { return false; }

@@ -11,9 +11,7 @@ namespace UnityEngine
         internal bool activeSelfFlag = true, keep, asset;
         Transform m_transform;
         public int layer;
-        public string tag = "Untagged";
 
-        public GameObject() : this("New Game Object") { }
         public GameObject(string name) : this(name, false) { }
         internal GameObject(string name, bool asset)
         {
@@ -39,10 +37,6 @@ namespace UnityEngine
             activeSelfFlag = value;
             Scene.ActiveChanged(this, was);
         }
-
-        public Collider collider { get { return GetComponent<Collider>(); } }
-        public Rigidbody rigidbody { get { return GetComponent<Rigidbody>(); } }
-        public AudioSource audio { get { return GetComponent<AudioSource>(); } }
 
         public static GameObject Find(string name)
         {
@@ -109,20 +103,8 @@ namespace UnityEngine
             return null;
         }
 
-        public void SendMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
-        {
-            if (!Scene.Send(this, methodName, value) && options == SendMessageOptions.RequireReceiver)
-                Debug.LogError("SendMessage " + methodName + " has no receiver!");
-        }
-        public void SendMessage(string methodName, SendMessageOptions options) { SendMessage(methodName, null, options); }
-        public void BroadcastMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
-        {
-            bool any = false;
-            foreach (Transform t in m_transform.Walk().ToArray()) any |= Scene.Send(t.gameObject, methodName, value);
-            if (!any && options == SendMessageOptions.RequireReceiver) Debug.LogError("BroadcastMessage " + methodName + " has no receiver!");
-        }
-        public void BroadcastMessage(string methodName, SendMessageOptions options) { BroadcastMessage(methodName, null, options); }
+        public void SendMessage(string methodName, SendMessageOptions options) { Scene.Send(this, methodName); }
     }
 
-    public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
+    public enum SendMessageOptions { DontRequireReceiver = 1 }
 }

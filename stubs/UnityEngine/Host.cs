@@ -2,8 +2,7 @@
 // RunFrame runs one frame of 1/30 s: pending level loads, Start, Update, coroutines, LateUpdate,
 // end-of-frame coroutines, destroys; then time advances. RegisterLevel names the MonoBehaviour that
 // Application.LoadLevel*(name) puts on the placeholder scene's root; AddSceneComponent adds a component
-// as a scene would (null Object fields get blank children); RegisterPrefab names the components that a
-// Resources.Load placeholder under a path prefix carries. ResourcesPath / PersistentDataPath set the folders.
+// as a scene would (null Object fields get blank children). ResourcesPath / PersistentDataPath set the folders.
 // Reset destroys every object at once (kept ones too) and drops pending loads, destroys and coroutines.
 using System;
 
@@ -14,7 +13,6 @@ namespace UnityEngine
         public static void RunFrame() { Scene.RunFrame(); }
         public static void Reset() { Scene.Reset(); }
         public static void RegisterLevel(string name, Type monoBehaviour) { Scene.levels[name] = monoBehaviour; }
-        public static void RegisterPrefab(string pathPrefix, params Type[] components) { Scene.prefabs[pathPrefix] = components; }
         public static Component AddSceneComponent(GameObject go, Type type) { return Scene.Add(go, type, true); }
         public static string ResourcesPath { get { return Application.resources; } set { Application.resources = value; } }
         public static string PersistentDataPath { get { return Application.persistent; } set { Application.persistent = value; } }

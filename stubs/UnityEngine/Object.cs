@@ -1,5 +1,4 @@
 // Stands in for the Unity engine: Object, Component, Behaviour, MonoBehaviour.
-using System;
 using System.Collections;
 using System.Collections.Generic;
 
@@ -28,7 +27,6 @@ namespace UnityEngine
         public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) { return Scene.Clone(original, position, rotation); }
         public static void Destroy(Object obj) { Destroy(obj, 0f); }
         public static void Destroy(Object obj, float t) { if (obj != null) Scene.ScheduleDestroy(obj, t); }
-        public static void DestroyImmediate(Object obj) { if (obj != null) Scene.DestroyNow(obj); }
         public static void DontDestroyOnLoad(Object target)
         {
             GameObject go = target is Component ? ((Component)target).gameObject : target as GameObject;
@@ -43,21 +41,13 @@ namespace UnityEngine
         public GameObject gameObject { get { return m_go; } }
         public Transform transform { get { return m_go.transform; } }
         public override string name { get { return m_go.name; } set { m_go.name = value; } }
-        public string tag { get { return m_go.tag; } set { m_go.tag = value; } }
         public Collider collider { get { return GetComponent<Collider>(); } }
-        public Rigidbody rigidbody { get { return GetComponent<Rigidbody>(); } }
-        public AudioSource audio { get { return GetComponent<AudioSource>(); } }
 
         public T GetComponent<T>() where T : class { return m_go.GetComponent<T>(); }
-        public Component GetComponent(Type type) { return m_go.GetComponent(type); }
         public Component GetComponent(string type) { return m_go.GetComponent(type); }
         public T GetComponentInChildren<T>() where T : class { return m_go.GetComponentInChildren<T>(); }
         public T[] GetComponentsInChildren<T>(bool includeInactive = false) where T : class { return m_go.GetComponentsInChildren<T>(includeInactive); }
         public T GetComponentInParent<T>() where T : class { return m_go.GetComponentInParent<T>(); }
-        public T[] GetComponents<T>() where T : class { return m_go.GetComponents<T>(); }
-        public void SendMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) { m_go.SendMessage(methodName, value, options); }
-        public void SendMessage(string methodName, SendMessageOptions options) { m_go.SendMessage(methodName, null, options); }
-        public void BroadcastMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) { m_go.BroadcastMessage(methodName, value, options); }
     }
 
     public class Behaviour : Component
@@ -81,14 +71,11 @@ namespace UnityEngine
         internal readonly List<Scene.Routine> routines = new List<Scene.Routine>();
 
         public Coroutine StartCoroutine(IEnumerator routine) { return Scene.StartRoutine(this, routine, null); }
-        public Coroutine StartCoroutine(string methodName, object value = null)
+        public Coroutine StartCoroutine(string methodName)
         {
-            object r = Scene.Call(this, methodName, value, true);
+            object r = Scene.Call(this, methodName, true);
             return r is IEnumerator ? Scene.StartRoutine(this, (IEnumerator)r, methodName) : null;
         }
         public void StopCoroutine(string methodName) { foreach (Scene.Routine r in routines.ToArray()) if (r.method == methodName) r.Stop(); }
-        public void StopCoroutine(IEnumerator routine) { foreach (Scene.Routine r in routines.ToArray()) if (r.root == routine) r.Stop(); }
-        public void StopCoroutine(Coroutine routine) { if (routine != null && routine.routine != null) routine.routine.Stop(); }
-        public void StopAllCoroutines() { foreach (Scene.Routine r in routines.ToArray()) r.Stop(); }
     }
 }

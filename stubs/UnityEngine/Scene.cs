@@ -14,7 +14,6 @@ namespace UnityEngine
         static readonly List<KeyValuePair<Object, float>> pendingDestroy = new List<KeyValuePair<Object, float>>();
         static readonly Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo>();
         internal static readonly Dictionary<string, Type> levels = new Dictionary<string, Type>();
-        internal static readonly Dictionary<string, Type[]> prefabs = new Dictionary<string, Type[]>();
         internal static readonly List<KeyValuePair<AsyncOperation, Action>> loads = new List<KeyValuePair<AsyncOperation, Action>>();
 
         // ---- messages ----
@@ -32,13 +31,13 @@ namespace UnityEngine
         }
 
         // Calls a message method by name; a coroutine-shaped message (IEnumerator) is started unless raw.
-        internal static object Call(Component c, string name, object arg = null, bool raw = false)
+        internal static object Call(Component c, string name, bool raw = false)
         {
             MethodInfo m = Find(c.GetType(), name);
             if (m == null) return null;
             try
             {
-                object[] args = m.GetParameters().Length == 0 ? null : new[] { arg };
+                object[] args = m.GetParameters().Length == 0 ? null : new object[1];
                 object r = m.Invoke(c, args);
                 if (!raw && r is IEnumerator && c is MonoBehaviour) StartRoutine((MonoBehaviour)c, (IEnumerator)r, name);
                 return r;
@@ -48,13 +47,11 @@ namespace UnityEngine
             return null;
         }
 
-        internal static bool Send(GameObject go, string name, object arg)
+        internal static void Send(GameObject go, string name)
         {
-            if (!go.activeInHierarchy) return false;
-            bool any = false;
+            if (!go.activeInHierarchy) return;
             foreach (Component c in go.components.ToArray())
-                if (c is MonoBehaviour && !c.destroyed && Find(c.GetType(), name) != null) { any = true; Call(c, name, arg); }
-            return any;
+                if (c is MonoBehaviour && !c.destroyed) Call(c, name);
         }
 
         // ---- components and activation ----
@@ -72,8 +69,7 @@ namespace UnityEngine
         internal static Component Add(GameObject go, Type type, bool fill, int depth = 0, List<Type> chain = null)
         {
             foreach (RequireComponent rc in type.GetCustomAttributes(typeof(RequireComponent), true))
-                foreach (Type r in new[] { rc.m_Type0, rc.m_Type1 })
-                    if (r != null && go.GetComponent(r) == null) Add(go, r, fill, depth, chain);
+                if (go.GetComponent(rc.m_Type0) == null) Add(go, rc.m_Type0, fill, depth, chain);
             if (type == typeof(Transform)) return go.transform;
             Component c = (Component)Activator.CreateInstance(type, true);
             c.m_go = go;
@@ -202,7 +198,7 @@ namespace UnityEngine
         {
             GameObject go = new GameObject(src.name);
             go.activeSelfFlag = parent == null ? src.activeSelfFlag : false;
-            go.layer = src.layer; go.tag = src.tag;
+            go.layer = src.layer;
             Transform s = src.transform, d = go.transform;
             if (parent != null) d.SetParent(parent, false);
             d.localPosition = s.localPosition; d.localRotation = s.localRotation; d.localScale = s.localScale;
@@ -315,13 +311,11 @@ namespace UnityEngine
         internal class Routine
         {
             public MonoBehaviour owner;
-            public IEnumerator root;
             public string method;
             public readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
             public object waiting;
             public float until;
             public bool done;
-            public Coroutine handle;
             public int frame;
             public void Stop() { done = true; owner.routines.Remove(this); }
         }
@@ -335,13 +329,12 @@ namespace UnityEngine
                 Debug.LogError("Coroutine couldn't be started because the game object '" + mb.name + "' is inactive!");
                 return null;
             }
-            Routine r = new Routine { owner = mb, root = e, method = method };
-            r.handle = new Coroutine { routine = r };
+            Routine r = new Routine { owner = mb, method = method };
             r.stack.Push(e);
             mb.routines.Add(r);
             routines.Add(r);
             Step(r);
-            return r.handle;
+            return new Coroutine { routine = r };
         }
 
         static bool Ready(Routine r, bool endOfFrame)

@@ -1,11 +1,9 @@
 // Stands in for the Unity engine: Transform (hierarchy; local and world position, rotation, scale).
-using System;
-using System.Collections;
 using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public class Transform : Component, IEnumerable
+    public class Transform : Component
     {
         Transform m_parent;
         internal readonly List<Transform> children = new List<Transform>();
@@ -16,7 +14,6 @@ namespace UnityEngine
         internal Transform() { }
 
         public Transform parent { get { return m_parent; } set { SetParent(value, true); } }
-        public void SetParent(Transform p) { SetParent(p, true); }
         public void SetParent(Transform p, bool worldPositionStays)
         {
             if (p == m_parent) return;
@@ -40,8 +37,6 @@ namespace UnityEngine
         public Transform root { get { Transform t = this; while (t.m_parent != null) t = t.m_parent; return t; } }
         public int childCount { get { return children.Count; } }
         public Transform GetChild(int index) { return children[index]; }
-        public IEnumerator GetEnumerator() { return children.ToArray().GetEnumerator(); }
-        public bool IsChildOf(Transform p) { for (Transform t = this; t != null; t = t.m_parent) if (t == p) return true; return false; }
         public Transform Find(string name)
         {
             Transform t = this;

@@ -8,13 +8,8 @@ namespace pdata
     /// </summary>
     public class UnionListData
     {
-        public int MemberNum;
         public string Name;
-        public string CreatorName;
         public string CreatorPid;
-        public int CreatorVIP;
-        public string PubNote;
-        public string UnionId;
         public int TotalAct;
         public string ViceCreator;
         public List<string> Elders = new List<string>();

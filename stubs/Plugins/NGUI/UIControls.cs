@@ -58,7 +58,7 @@ public class UIScrollBar : MonoBehaviour
 
 public class UIGrid : MonoBehaviour
 {
-    public enum Arrangement { Horizontal, Vertical }
+    public enum Arrangement { Horizontal }
 
     public Arrangement arrangement = Arrangement.Horizontal;
     public int maxPerLine;
@@ -66,7 +66,6 @@ public class UIGrid : MonoBehaviour
     public float cellHeight = 200f;
     public bool repositionNow;
     public bool sorted;
-    public bool hideInactive = true;
     bool mStarted;
 
     void Start() { mStarted = true; Reposition(); }
@@ -84,15 +83,13 @@ public class UIGrid : MonoBehaviour
         for (int i = 0; i < transform.childCount; ++i)
         {
             Transform t = transform.GetChild(i);
-            if (!hideInactive || t.gameObject.activeSelf) list.Add(t);
+            if (t.gameObject.activeSelf) list.Add(t);
         }
         if (sorted) list.Sort((a, b) => string.Compare(a.name, b.name));
         int x = 0, y = 0;
         foreach (Transform t in list)
         {
-            float z = t.localPosition.z;
-            t.localPosition = arrangement == Arrangement.Horizontal
-                ? new Vector3(cellWidth * x, -cellHeight * y, z) : new Vector3(cellWidth * y, -cellHeight * x, z);
+            t.localPosition = new Vector3(cellWidth * x, -cellHeight * y, t.localPosition.z);
             if (++x >= maxPerLine && maxPerLine > 0) { x = 0; ++y; }
         }
     }

@@ -38,10 +38,6 @@ public class UIEventListener : MonoBehaviour
 
 public static class NGUITools
 {
-    static Func<int, string> sLocalText;
-
-    // The project's localisation hook: labels whose prefab names a text code (UILabel.localTextID) get its text.
-    public static void SetLocalTextDelegate(Func<int, string> localText) { sLocalText = localText; }
-
-    internal static string GetLocalText(int code) { return sLocalText != null ? sLocalText(code) : code.ToString(); }
+    // The project's localisation hook for labels whose prefab names a text code; no prefab here names one.
+    public static void SetLocalTextDelegate(Func<int, string> localText) { }
 }

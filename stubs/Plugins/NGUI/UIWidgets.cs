@@ -6,7 +6,7 @@ using UnityEngine;
 
 public class UIWidget : MonoBehaviour
 {
-    public enum Pivot { TopLeft, Top, TopRight, Left, Center, Right, BottomLeft, Bottom, BottomRight }
+    public enum Pivot { Left, Center }
 
     public Color color { get; set; } = Color.white;
     public float alpha { get { return color.a; } set { Color c = color; c.a = value; color = c; } }
@@ -33,9 +33,6 @@ public class UILabel : UIWidget
     string mText = "";
     UIColorType mColorType;
 
-    // Set in the prefab: a LocalText code that Start turns into the text (see NGUITools.SetLocalTextDelegate).
-    public int localTextID;
-
     public string text { get { return mText; } set { mText = value ?? ""; } }
     public int lineWidth { get; set; }
 
@@ -56,11 +53,6 @@ public class UILabel : UIWidget
             Vector2 em = UIFont.Measure(Regex.Replace(mText, @"\[([0-9a-fA-F]{6}|-)\]", ""), lineWidth > 0 ? lineWidth / s.x : float.MaxValue);
             return new Vector2(em.x * s.x, em.y * s.y);
         }
-    }
-
-    void Start()
-    {
-        if (localTextID != 0) text = NGUITools.GetLocalText(localTextID);
     }
 
     public static Color ParseColorType(UIColorType type)
