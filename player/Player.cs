@@ -95,7 +95,7 @@ public static class Player
             case "show": return Show();
             case "tap":
             case "type":
-                GameObject go = words.Length > 1 ? GameObject.Find(words[1]) : null;
+                GameObject go = words.Length > 1 ? Host.Peek(() => GameObject.Find(words[1])) : null;
                 if (go == null) return "no active object named " + (words.Length > 1 ? words[1] : "") + "\n";
                 if (words[0] == "tap")
                 {
@@ -111,7 +111,8 @@ public static class Player
     }
 
     /// <summary>The open windows with their active labels' text and buttons, then the prompts.</summary>
-    public static string Show()
+    public static string Show() { return Host.Peek(ShowNow); }
+    static string ShowNow()
     {
         StringBuilder sb = new StringBuilder();
         GUIManager gui = Singleton<Globals>.Instance.MGUIManager;

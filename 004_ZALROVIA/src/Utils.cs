@@ -130,12 +130,17 @@ public static class Utils
     /// </summary>
     public static Transform FindChildByName(Transform _trans, string _name)
     {
+        return FindDescendant(_trans, _name) ?? _trans.Find(_name);
+    }
+
+    static Transform FindDescendant(Transform _trans, string _name)
+    {
         for (int i = 0; i < _trans.childCount; ++i)
         {
             Transform t_child = _trans.GetChild(i);
             if (t_child.name == _name)
                 return t_child;
-            t_child = FindChildByName(t_child, _name);
+            t_child = FindDescendant(t_child, _name);
             if (t_child != null)
                 return t_child;
         }

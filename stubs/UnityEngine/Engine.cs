@@ -91,7 +91,7 @@ namespace UnityEngine
             if (file != null) o = new TextAsset { text = File.ReadAllText(file) };
             else if (type == typeof(Object) || type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type))
             {
-                GameObject go = new GameObject(path, true);
+                GameObject go = new GameObject(path, true) { placeholder = true };
                 o = type == typeof(Object) || type == typeof(GameObject) ? go : Scene.Add(go, type, true);
             }
             else o = Scene.Asset(type, path);

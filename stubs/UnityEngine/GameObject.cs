@@ -8,7 +8,8 @@ namespace UnityEngine
     public sealed class GameObject : Object
     {
         internal readonly List<Component> components = new List<Component>();
-        internal bool activeSelfFlag = true, keep, asset;
+        // placeholder: made by the stand-in for a scene or prefab, so lookups in it find what they ask (Scene.Materialize)
+        internal bool activeSelfFlag = true, keep, asset, placeholder;
         Transform m_transform;
         public int layer;
 
@@ -70,7 +71,7 @@ namespace UnityEngine
         public Component GetComponent(Type type)
         {
             foreach (Component c in components) if (!c.destroyed && type.IsInstanceOfType(c)) return c;
-            return null;
+            return Scene.Materialize(this, type, false);
         }
         public Component GetComponent(string type)
         {
@@ -84,26 +85,35 @@ namespace UnityEngine
             foreach (Transform t in m_transform.Walk())
             {
                 if (!t.gameObject.activeInHierarchy) continue;
-                Component c = t.gameObject.GetComponent(type);
+                Component c = t.gameObject.Peek(type);
                 if (c != null) return c;
             }
+            return Scene.Materialize(this, type, true);
+        }
+        internal Component Peek(Type type)
+        {
+            foreach (Component c in components) if (!c.destroyed && type.IsInstanceOfType(c)) return c;
             return null;
         }
         public T[] GetComponentsInChildren<T>(bool includeInactive = false) where T : class
         {
-            return m_transform.Walk().Where(t => includeInactive || t.gameObject.activeInHierarchy).SelectMany(t => t.gameObject.GetComponents<T>()).ToArray();
+            T[] found = m_transform.Walk().Where(t => includeInactive || t.gameObject.activeInHierarchy).SelectMany(t => t.gameObject.GetComponents<T>()).ToArray();
+            if (found.Length == 0 && Scene.Materialize(this, typeof(T), true, Scene.Several) != null) return GetComponentsInChildren<T>(includeInactive);
+            return found;
         }
+        // A placeholder scene holds the component asked for at its root.
         public T GetComponentInParent<T>() where T : class
         {
             for (Transform t = m_transform; t != null; t = t.parent)
             {
-                T c = t.gameObject.GetComponent<T>();
+                T c = t.gameObject.Peek(typeof(T)) as T;
                 if (c != null) return c;
             }
-            return null;
+            return Scene.Materialize(m_transform.root.gameObject, typeof(T), false) as T;
         }
 
         public void SendMessage(string methodName, SendMessageOptions options) { Scene.Send(this, methodName); }
+        public void SendMessage(string methodName, object value) { Scene.Send(this, methodName, value); }
     }
 
     public enum SendMessageOptions { DontRequireReceiver = 1 }

@@ -11,6 +11,12 @@ namespace UnityEngine
     public static class Host
     {
         public static void RunFrame() { Scene.RunFrame(); }
+        // Runs a look at the scene that adds nothing to placeholders (what the host shows the user).
+        public static T Peek<T>(Func<T> look)
+        {
+            Scene.peeking = true;
+            try { return look(); } finally { Scene.peeking = false; }
+        }
         public static void Reset() { Scene.Reset(); }
         public static void RegisterLevel(string name, Type monoBehaviour) { Scene.levels[name] = monoBehaviour; }
         public static Component AddSceneComponent(GameObject go, Type type) { return Scene.Add(go, type, true); }

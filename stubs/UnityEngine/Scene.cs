@@ -31,13 +31,13 @@ namespace UnityEngine
         }
 
         // Calls a message method by name; a coroutine-shaped message (IEnumerator) is started unless raw.
-        internal static object Call(Component c, string name, bool raw = false)
+        internal static object Call(Component c, string name, bool raw = false, object value = null)
         {
             MethodInfo m = Find(c.GetType(), name);
             if (m == null) return null;
             try
             {
-                object[] args = m.GetParameters().Length == 0 ? null : new object[1];
+                object[] args = m.GetParameters().Length == 0 ? null : new object[] { value };
                 object r = m.Invoke(c, args);
                 if (!raw && r is IEnumerator && c is MonoBehaviour) StartRoutine((MonoBehaviour)c, (IEnumerator)r, name);
                 return r;
@@ -47,11 +47,11 @@ namespace UnityEngine
             return null;
         }
 
-        internal static void Send(GameObject go, string name)
+        internal static void Send(GameObject go, string name, object value = null)
         {
             if (!go.activeInHierarchy) return;
             foreach (Component c in go.components.ToArray())
-                if (c is MonoBehaviour && !c.destroyed) Call(c, name);
+                if (c is MonoBehaviour && !c.destroyed) Call(c, name, false, value);
         }
 
         // ---- components and activation ----
@@ -112,6 +112,43 @@ namespace UnityEngine
             return true;
         }
 
+        // ---- placeholder lookups: a placeholder scene or prefab holds what the scripts look up in it ----
+        internal const int Several = 3;
+        internal static bool peeking;
+        static int s_materializing;
+        static bool Materializable(GameObject go)
+        {
+            return go.placeholder && !go.destroyed && !peeking && s_materializing < 8;
+        }
+        // A missing component of the kind asked: on the object itself, or on new children (count of them).
+        internal static Component Materialize(GameObject go, Type type, bool child, int count = 1)
+        {
+            if (!Materializable(go) || !typeof(Component).IsAssignableFrom(type) || type.IsAbstract || type == typeof(Transform)) return null;
+            s_materializing++;
+            try
+            {
+                if (!child) return Add(go, type, true, 1);
+                Component first = null;
+                for (int i = 0; i < count; i++)
+                {
+                    GameObject c = new GameObject(count > 1 ? type.Name + i : type.Name, go.asset) { placeholder = true };
+                    c.transform.SetParent(go.transform, false);
+                    Component added = Add(c, type, true, 1);
+                    if (first == null) first = added;
+                }
+                return first;
+            }
+            finally { s_materializing--; }
+        }
+        // A child looked up by name that the placeholder does not hold yet.
+        internal static Transform MaterializeChild(GameObject go, string name)
+        {
+            if (!Materializable(go) || name.Length == 0 || name == "..") return null;
+            GameObject c = new GameObject(name, go.asset) { placeholder = true };
+            c.transform.SetParent(go.transform, false);
+            return c.transform;
+        }
+
         // ---- placeholder wiring: null Object fields get blank children ----
         const int MaxFillDepth = 4;
         static void Fill(Component c, int depth, List<Type> chain)
@@ -143,7 +180,7 @@ namespace UnityEngine
             {
                 // A field named as a prefab holds an asset, which is not live in the scene.
                 bool prefab = name.Contains("Prefab");
-                GameObject go = new GameObject(name, owner.gameObject.asset || prefab);
+                GameObject go = new GameObject(name, owner.gameObject.asset || prefab) { placeholder = true };
                 if (!prefab) go.transform.SetParent(owner.transform, false);
                 if (t == typeof(Object) || t == typeof(GameObject)) return go;
                 Type ct = t.IsAbstract ? null : t;
@@ -199,6 +236,7 @@ namespace UnityEngine
             GameObject go = new GameObject(src.name);
             go.activeSelfFlag = parent == null ? src.activeSelfFlag : false;
             go.layer = src.layer;
+            go.placeholder = src.placeholder;
             Transform s = src.transform, d = go.transform;
             if (parent != null) d.SetParent(parent, false);
             d.localPosition = s.localPosition; d.localRotation = s.localRotation; d.localScale = s.localScale;
@@ -302,7 +340,7 @@ namespace UnityEngine
             }
             Type t;
             if (!levels.TryGetValue(name, out t)) t = FindType(name, typeof(MonoBehaviour));
-            GameObject root = new GameObject(name);
+            GameObject root = new GameObject(name) { placeholder = true };
             if (t != null) Add(root, t, true);
             else Debug.LogWarning("LoadLevel: no MonoBehaviour for level " + name);
         }

@@ -44,6 +44,7 @@ namespace UnityEngine
             {
                 Transform next = null;
                 foreach (Transform c in t.children) if (c.name == part) { next = c; break; }
+                if (next == null) next = Scene.MaterializeChild(t.gameObject, part);
                 if (next == null) return null;
                 t = next;
             }
