@@ -3,38 +3,9 @@ using System.IO;
 using UnityEngine;
 using Xunit;
 
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
-// The first job, driven as the player drives it: the server stand-in on an ephemeral loopback port,
-// the Start scene built by the player's own code, frames run, then taps and typed text.
-public class LoginJobTests : IDisposable
+// The login jobs: register (J3), e-mail login (J1), and the recharge that billing leaves unpaid (J104).
+public class LoginJobTests : PlayerSession
 {
-    readonly GameServer.Server m_server = new GameServer.Server();
-
-    public LoginJobTests()
-    {
-        m_server.Start(0, 0);
-        Environment.SetEnvironmentVariable("ZALROVIA_LOGIN_SERVER", "127.0.0.1:" + m_server.LoginPort);
-        Host.Reset();
-        Player.Boot(Path.Combine(Path.GetTempPath(), "zalrovia-" + Guid.NewGuid().ToString("N")));
-        Assert.True(Until(() => Player.Show().Contains("window GUILogin")), Player.Show());
-    }
-
-    public void Dispose()
-    {
-        Host.Reset();
-        m_server.Stop();
-    }
-
-    // Runs frames until the condition holds, for at most ten seconds of frames.
-    static bool Until(Func<bool> _done)
-    {
-        for (int i = 0; i < 300 && !_done(); i++) Player.Frames(1);
-        return _done();
-    }
-
-    static void Do(string _command) { Assert.Equal("", Player.Run(_command)); }
-
     [Fact]
     public void RegisterThenEnterTheMainWindowWithTheServersPlayer()
     {
@@ -72,24 +43,6 @@ public class LoginJobTests : IDisposable
         Do("tap LoginGame");
         Assert.True(Until(() => Player.Show().Contains("window GUIMain")), Player.Show());
         Assert.Contains("label NameText: known", Player.Show());
-    }
-
-    // What the server stand-in prints (a line for each request it gets) while _act and its frames run.
-    static string ServerLines(Action _act, int _frames)
-    {
-        StringWriter log = new StringWriter();
-        TextWriter console = Console.Out;
-        Console.SetOut(TextWriter.Synchronized(log));
-        try
-        {
-            _act();
-            Player.Frames(_frames);
-        }
-        finally
-        {
-            Console.SetOut(console);
-        }
-        return log.ToString();
     }
 
     [Fact]
