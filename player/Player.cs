@@ -64,6 +64,9 @@ public static class Player
         Host.RegisterLevel("DuelLevel", typeof(DuelScene));
         Host.RegisterLevel("FakePKLevel", typeof(FakePKLevel));
         for (int i = 1; i <= 3; i++) Host.RegisterLevel("UnionFLevel" + i, typeof(UnionFScene));
+        // GUIDaily's scene holds five recharge slots and the "more" slot, and a share item for each site.
+        Host.SetSeveral(typeof(RechargeItem), 6);
+        Host.SetSeveral(typeof(DailyRecvItem), 5);
         foreach (CopyConfig copy in ConfigBase.GetConfigList<CopyConfig>().Values)
             if (!string.IsNullOrEmpty(copy.loadLevel))
                 Host.RegisterLevel(copy.loadLevel, copy.loadLevel.StartsWith("City") ? typeof(CityScene) : typeof(FightScene));

@@ -63,6 +63,9 @@ namespace GameServer
                 case C2GS_Equipment r: return Equip(_conn, p, r);
                 case C2GS_HireHero r: return Hire(_conn, p, r);
                 case C2GS_RegenTiLi r: return RegenTiLi(_conn, p, r);
+                case C2GS_FinishTask r: return FinishTask(_conn, p, r);
+                case C2GS_DailyRecv r: return DailyRecv(_conn, p, r);
+                case C2GS_RecvPCode r: return RecvPCode(_conn, p, r);
                 case C2GS_DeleteAccountInfo r: t_account.Player = NewPlayer(p.Username, t_account.Pwd); break;
             }
             return DefaultReply(_req);
@@ -183,6 +186,7 @@ namespace GameServer
                     p.CopyList.Add(t_done);
                 }
                 t_done.CompleteStyle = CopyComplete.result_success;
+                CopyTasks(_conn, p, t_fight[0]);
                 t_done.Score = Math.Max(t_done.Score, t_reply.FinalScore);
                 foreach (IGrouping<int, int> t_picked in _req.PickItems.GroupBy(i => i))
                 {

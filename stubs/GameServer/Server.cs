@@ -104,6 +104,7 @@ namespace GameServer
             {
                 Account t_account = new Account { Pwd = _pwd, Player = NewPlayer(_name, _pwd) };
                 m_accounts[_name] = t_account;
+                t_account.Player.Pcode = (100000 + m_accounts.Count).ToString();
                 return t_account;
             }
         }

@@ -98,7 +98,7 @@ namespace UnityEngine
         public T[] GetComponentsInChildren<T>(bool includeInactive = false) where T : class
         {
             T[] found = m_transform.Walk().Where(t => includeInactive || t.gameObject.activeInHierarchy).SelectMany(t => t.gameObject.GetComponents<T>()).ToArray();
-            if (found.Length == 0 && Scene.Materialize(this, typeof(T), true, Scene.Several) != null) return GetComponentsInChildren<T>(includeInactive);
+            if (found.Length == 0 && Scene.Materialize(this, typeof(T), true, Scene.SeveralOf(typeof(T))) != null) return GetComponentsInChildren<T>(includeInactive);
             return found;
         }
         // A placeholder scene holds the component asked for at its root.

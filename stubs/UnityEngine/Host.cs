@@ -19,6 +19,8 @@ namespace UnityEngine
         }
         public static void Reset() { Scene.Reset(); }
         public static void RegisterLevel(string name, Type monoBehaviour) { Scene.levels[name] = monoBehaviour; }
+        // A placeholder asked for several of this component holds count of them (as the scene file does).
+        public static void SetSeveral(Type component, int count) { Scene.several[component] = count; }
         public static Component AddSceneComponent(GameObject go, Type type) { return Scene.Add(go, type, true); }
         public static string ResourcesPath { get { return Application.resources; } set { Application.resources = value; } }
         public static string PersistentDataPath { get { return Application.persistent; } set { Application.persistent = value; } }

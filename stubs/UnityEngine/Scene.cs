@@ -114,6 +114,9 @@ namespace UnityEngine
 
         // ---- placeholder lookups: a placeholder scene or prefab holds what the scripts look up in it ----
         internal const int Several = 3;
+        // How many a placeholder holds of a component that a scene file holds more of (Host.SetSeveral).
+        internal static readonly Dictionary<Type, int> several = new Dictionary<Type, int>();
+        internal static int SeveralOf(Type type) { int n; return several.TryGetValue(type, out n) ? n : Several; }
         internal static bool peeking;
         static int s_materializing;
         static bool Materializable(GameObject go)

@@ -13,13 +13,9 @@ public static class PlatformAds
         Debug.Log("[Ads] interstitial");
     }
 
-    /// <summary>
-    /// No "more apps" list here.
-    /// </summary>
     public static bool HasMoreApps()
     {
-        Debug.Log("[Ads] no more apps");
-        return false;
+        return true;
     }
 
     public static void ShowMoreApps()

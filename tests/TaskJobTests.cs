@@ -1,0 +1,125 @@
+using System;
+using UnityEngine;
+using Xunit;
+
+// Tasks, daily reward, VIP, share, promotion code, more apps and the newbie guide (J102-J109).
+public class TaskJobTests : PlayerSession
+{
+    // Logs in an account of the server stand-in whose player _change set up first.
+    void Enter(string _email, Action<proto.PlayerEntry> _change)
+    {
+        GameServer.Account account = m_server.AddAccount(_email, "secret1");
+        lock (m_server.Sync) _change(account.Player);
+        Do("type LoginUsername " + _email);
+        Do("type LoginPwd secret1");
+        Do("tap LoginGame");
+        Assert.True(Until(() => Player.Show().Contains("window GUIMain")), Player.Show());
+    }
+
+    proto.PlayerEntry ServerPlayer(string _email)
+    {
+        lock (m_server.Sync) return m_server.Accounts[_email].Player;
+    }
+
+    static pdata.PlayerEntry ClientPlayer()
+    {
+        return Singleton<GameDataManager>.Instance.GetClientData<pdata.PlayerEntry>();
+    }
+
+    [Fact]
+    public void TheDailyRewardIsTakenOnceADay()
+    {
+        Register("daily@example.com");
+        int gold = ClientPlayer().Gold;
+        Do("tap TaskBtn");
+        Assert.True(Until(() => Player.Show().Contains("label Desc: " + LocalText.GetString(3200, 1, "100 "))), Player.Show());
+
+        Do("tap DoneBtn");
+        Assert.True(Until(() => ClientPlayer().Gold == gold + 100), Player.Show());
+        Assert.Contains(": " + Utils.GetCommaString(gold + 100), Player.Show());
+        Assert.Equal(gold + 100, ServerPlayer("daily@example.com").Gold);
+        Assert.True(ServerPlayer("daily@example.com").DailyList[0].RecvTime > DateTimeOffset.UtcNow.ToUnixTimeSeconds());
+        Assert.True(Until(() => !Player.Show().Contains("button DoneBtn")), Player.Show());
+    }
+
+    [Fact]
+    public void TheVipTableOpensAtThePlayersLevelAndStepsThroughTheLevels()
+    {
+        Enter("vip@example.com", p => { p.Vip = 2; p.Recharge = 1500; });
+        Do("tap GoldAddBtn");
+        Assert.True(Until(() => Player.Show().Contains("window GUIDaily")), Player.Show());
+        Do("tap CheckVIPBtn");
+        Player.Frames(2);
+        string screen = Player.Show();
+        Assert.Contains("label VIPNoteTitle: " + LocalText.GetString(3241, UILabel.GetVipColorTagStr(2) + "VIP2[-]"), screen);
+        Assert.Contains("Max stamina: " + ClientPlayer().TiLiConfig[2].Max, screen);
+        Assert.Contains("Recharged: $15", screen);
+
+        Do("tap VIPRightBtn");
+        Player.Frames(2);
+        Assert.Contains("VIP3[-] benefits", Player.Show());
+        Assert.Contains("Max stamina: " + ClientPlayer().TiLiConfig[3].Max, Player.Show());
+    }
+
+    [Fact]
+    public void AShareOpensItsPageWhenReadyAndOtherwiseSaysNotYet()
+    {
+        Enter("share@example.com", p => p.DailyList[0].RecvTime = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds() + 3600);
+        Do("tap GoldAddBtn");
+        Assert.True(Until(() => Player.Show().Contains("window GUIDaily")), Player.Show());
+        Do("tap RechargeItem5");
+        Player.Frames(2);
+
+        string lines = ServerLines(() => Do("tap DailyRecvItem0"), 2);
+        Assert.Contains("prompt " + LocalText.GetString(3207), Player.Show());
+        Assert.DoesNotContain("[Url]", lines);
+        Assert.Contains("[Url] http://answer.example?pid=share@example.com&t=share&s=tw&plat=", ServerLines(() => Do("tap DailyRecvItem1"), 2));
+    }
+
+    [Fact]
+    public void AnotherPlayersPromotionCodeIsBoundOnceForItsRewardAndAWrongOneIsRefused()
+    {
+        GameServer.Account friend = m_server.AddAccount("friend@example.com", "secret1");
+        Register("promo@example.com");
+        int gold = ClientPlayer().Gold;
+        Do("tap PromotionBtn");
+        Assert.True(Until(() => Player.Show().Contains("label MyPromoCode: " + LocalText.GetString(6302, ClientPlayer().Pcode))), Player.Show());
+
+        Do("type InputPromoCode 999");
+        Do("tap BindBtn");
+        Assert.True(Until(() => Player.Show().Contains("label m_promptText: " + LocalText.GetString(6306))), Player.Show());
+        Assert.Contains("C2GS_RecvPCode", ServerLines(() => Do("tap m_confirmBtn"), 30));
+        Assert.Equal("", ServerPlayer("promo@example.com").Rpcode);
+
+        Do("type InputPromoCode " + friend.Player.Pcode);
+        Do("tap BindBtn");
+        Player.Frames(2);
+        Do("tap m_confirmBtn");
+        Assert.True(Until(() => ClientPlayer().Gold == gold + 200), Player.Show());
+        Assert.Contains("prompt " + LocalText.GetString(6308, friend.Player.Pcode, Utils.GetVipColorName(0, friend.Player.PlayerName), "200 [FFD200]Gold[-]"), Player.Show());
+        Assert.Contains("label BindPromoCodeText: " + LocalText.GetString(6304, friend.Player.Pcode, Utils.GetVipColorName(0, friend.Player.PlayerName)), Player.Show());
+        Assert.Equal(gold + 200, ServerPlayer("promo@example.com").Gold);
+        Assert.Equal(friend.Player.Pcode, ServerPlayer("promo@example.com").Rpcode);
+    }
+
+    [Fact]
+    public void AnEmptyPromotionCodeShowsThePromptAndSendsNothing()
+    {
+        Register("empty@example.com");
+        Do("tap PromotionBtn");
+        Assert.True(Until(() => Player.Show().Contains("window GUIPromotion")), Player.Show());
+        string lines = ServerLines(() => Do("tap BindBtn"), 15);
+        Assert.Contains("prompt " + LocalText.GetString(6309), Player.Show());
+        Assert.DoesNotContain("window GUIDialog", Player.Show());
+        Assert.DoesNotContain("C2GS_", lines);
+    }
+
+    [Fact]
+    public void TheTaskWindowsMoreAppsButtonOpensTheList()
+    {
+        Register("apps@example.com");
+        Do("tap TaskBtn");
+        Assert.True(Until(() => Player.Show().Contains("window GUITask")), Player.Show());
+        Assert.Contains("[Ads] more apps", ServerLines(() => Do("tap MoreAppsBtn"), 1));
+    }
+}
