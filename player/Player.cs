@@ -48,6 +48,41 @@ public class StartLevel : MonoBehaviour
     }
 }
 
+/// <summary>The "MainLevel" scene: the map's camera above the ground, a castle for each copy of the main line
+/// (its hero and elite copies beside it, as the copy ids number them) and the special buildings, apart on
+/// the ground, with colliders on the castle layer that taps reach; then MainScene.</summary>
+public class MainLevel : MonoBehaviour
+{
+    const int CastleLayer = 12;
+
+    void Awake()
+    {
+        gameObject.SetActive(false);
+        Camera.main.transform.position = new Vector3(0f, 400f, -400f);
+        Camera.main.transform.eulerAngles = new Vector3(45f, 0f, 0f);
+        List<Transform> sites = new List<Transform>();
+        foreach (int id in ConfigBase.GetConfigList<CopyConfig>().Keys)
+        {
+            if (id >= 100) continue;
+            CastleAttr castle = (CastleAttr)Host.AddSceneComponent(Host.AddSceneObject(transform, "Castle" + id), typeof(CastleAttr));
+            castle.CastleCopyID = id;
+            castle.CastleHeroCopyID = 100 + id;
+            castle.CastleIronCopyID = 200 + id;
+            sites.Add(castle.transform);
+        }
+        MainScene scene = (MainScene)Host.AddSceneComponent(gameObject, typeof(MainScene));
+        sites.AddRange(new[] { scene.ChestCastle.transform, scene.UnionFight.transform, scene.DuelField.transform });
+        for (int i = 0; i < sites.Count; i++)
+        {
+            sites[i].position = new Vector3(-500f + 150f * (i % 8), 0f, 150f * (i / 8));
+            sites[i].localScale = Vector3.one * 60f;
+            sites[i].gameObject.layer = CastleLayer;
+            sites[i].gameObject.AddComponent<BoxCollider>();
+        }
+        gameObject.SetActive(true);
+    }
+}
+
 public static class Player
 {
     public const string Commands = "tap NAME | type NAME TEXT | show | wait N | quit";
@@ -59,7 +94,7 @@ public static class Player
         Host.PersistentDataPath = dataDir;
         Directory.CreateDirectory(dataDir);
         Host.RegisterLevel("Start", typeof(StartLevel));
-        Host.RegisterLevel("MainLevel", typeof(MainScene));
+        Host.RegisterLevel("MainLevel", typeof(MainLevel));
         Host.RegisterLevel("ArenaLevel", typeof(ArenaScene));
         Host.RegisterLevel("DuelLevel", typeof(DuelScene));
         Host.RegisterLevel("FakePKLevel", typeof(FakePKLevel));
@@ -99,7 +134,12 @@ public static class Player
                 if (go == null) return "no active object named " + (words.Length > 1 ? words[1] : "") + "\n";
                 if (words[0] == "tap")
                 {
-                    go.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
+                    Collider collider = go.GetComponent<Collider>();
+                    AbsScene scene = AbsScene.GetInstance<AbsScene>();
+                    // A scene object without an OnClick receiver is tapped on the map, at its point on the screen.
+                    if (collider != null && scene != null && !Host.Receives(go, "OnClick"))
+                        scene.gameObject.SendMessage("OnTap", new TapGesture { Position = Camera.main.WorldToScreenPoint(collider.bounds.center) });
+                    else go.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
                     return "";
                 }
                 UIInput input = go.GetComponentInChildren<UIInput>();
@@ -128,6 +168,12 @@ public static class Player
             foreach (UIEventListener e in w.GetComponentsInChildren<UIEventListener>())
                 if (e.onClick != null) buttons.Add(e.gameObject);
             foreach (GameObject b in buttons) sb.Append("  button ").Append(b.name).Append('\n');
+        }
+        foreach (GameObject o in Host.Objects())
+        {
+            Collider c = o.GetComponent<Collider>();
+            if (c != null && c.enabled && o.activeInHierarchy && o.GetComponentInParent<GUIWindow>() == null)
+                sb.Append("object ").Append(o.name).Append(" layer ").Append(o.layer).Append('\n');
         }
         foreach (CenterTextPrompt p in gui.GetComponentsInChildren<CenterTextPrompt>())
             if (p.Text != null) sb.Append("prompt ").Append(p.Text.text).Append('\n');

@@ -1,36 +1,83 @@
 // Stands in for the Unity engine: physics, camera, rendering, audio and animation keep their values; nothing is hit or drawn.
 using System;
+using System.Collections.Generic;
 
 namespace UnityEngine
 {
     public struct Ray
     {
-        public Vector3 origin;
-        public Ray(Vector3 origin, Vector3 direction) { this.origin = origin; }
+        public Vector3 origin, direction;
+        public Ray(Vector3 origin, Vector3 direction) { this.origin = origin; this.direction = direction.normalized; }
+        public Vector3 GetPoint(float distance) { return origin + direction * distance; }
     }
     public struct RaycastHit
     {
         public Collider collider { get; set; }
         public Vector3 point { get; set; }
+        public float distance { get; set; }
     }
     [Flags] public enum CollisionFlags { None = 0, Sides = 1, Below = 4 }
 
-    // No colliding geometry exists, so every cast misses.
+    // Casts test the bounds of the active, enabled colliders on the layers of the mask; the nearest hit counts.
     public static class Physics
     {
         public const int DefaultRaycastLayers = -5;
-        public static bool Raycast(Ray ray, out RaycastHit hit, float distance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers) { hit = default(RaycastHit); return false; }
-        public static bool Raycast(Ray ray, float distance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers) { return false; }
-        public static bool Raycast(Vector3 origin, Vector3 direction, float distance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers) { return false; }
-        public static bool SphereCast(Ray ray, float radius, float distance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers) { return false; }
-        public static bool SphereCast(Vector3 origin, float radius, Vector3 direction, out RaycastHit hit, float distance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers) { hit = default(RaycastHit); return false; }
-        public static RaycastHit[] SphereCastAll(Ray ray, float radius, float distance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers) { return new RaycastHit[0]; }
+        public static bool Raycast(Ray ray, out RaycastHit hit, float distance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers) { return Cast(ray, 0f, distance, layerMask, out hit); }
+        public static bool Raycast(Ray ray, float distance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers) { RaycastHit hit; return Cast(ray, 0f, distance, layerMask, out hit); }
+        public static bool Raycast(Vector3 origin, Vector3 direction, float distance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers) { return Raycast(new Ray(origin, direction), distance, layerMask); }
+        public static bool SphereCast(Ray ray, float radius, float distance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers) { RaycastHit hit; return Cast(ray, radius, distance, layerMask, out hit); }
+        public static bool SphereCast(Vector3 origin, float radius, Vector3 direction, out RaycastHit hit, float distance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers) { return Cast(new Ray(origin, direction), radius, distance, layerMask, out hit); }
+        public static RaycastHit[] SphereCastAll(Ray ray, float radius, float distance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers)
+        {
+            List<RaycastHit> hits = new List<RaycastHit>();
+            foreach (Collider c in Colliders(layerMask))
+            {
+                float t;
+                if (Enter(ray, c.bounds, radius, out t) && t <= distance) hits.Add(new RaycastHit { collider = c, point = ray.GetPoint(t), distance = t });
+            }
+            return hits.ToArray();
+        }
+
+        static IEnumerable<Collider> Colliders(int layerMask)
+        {
+            foreach (GameObject go in Scene.objects.ToArray())
+                if (go.activeInHierarchy && (layerMask & (1 << go.layer)) != 0)
+                    foreach (Component c in go.components)
+                        if (c is Collider && !c.destroyed && ((Collider)c).enabled) yield return (Collider)c;
+        }
+        static bool Cast(Ray ray, float radius, float distance, int layerMask, out RaycastHit hit)
+        {
+            hit = default(RaycastHit);
+            float best = distance;
+            foreach (Collider c in Colliders(layerMask))
+            {
+                float t;
+                if (Enter(ray, c.bounds, radius, out t) && t <= best) { best = t; hit = new RaycastHit { collider = c, point = ray.GetPoint(t), distance = t }; }
+            }
+            return hit.collider != null;
+        }
+        // Where the ray enters the box grown by radius (slab test); from inside the box, at 0.
+        static bool Enter(Ray ray, Bounds b, float radius, out float t)
+        {
+            Vector3 min = b.min - Vector3.one * radius, max = b.max + Vector3.one * radius;
+            float near = 0f, far = float.PositiveInfinity;
+            for (int i = 0; i < 3; i++)
+            {
+                float o = ray.origin[i], d = ray.direction[i];
+                if (Math.Abs(d) < 1e-6f) { if (o < min[i] || o > max[i]) { t = 0; return false; } continue; }
+                float t1 = (min[i] - o) / d, t2 = (max[i] - o) / d;
+                near = Math.Max(near, Math.Min(t1, t2));
+                far = Math.Min(far, Math.Max(t1, t2));
+            }
+            t = near;
+            return near <= far;
+        }
     }
 
     public class Collider : Component
     {
         public bool enabled = true;
-        public virtual Bounds bounds { get { return new Bounds(transform.position, Vector3.zero); } }
+        public virtual Bounds bounds { get { return new Bounds(transform.position, transform.lossyScale); } }
     }
     public class BoxCollider : Collider
     {
@@ -69,7 +116,8 @@ namespace UnityEngine
         public RenderTexture targetTexture;
         public int pixelWidth { get { return targetTexture != null ? targetTexture.width : Screen.width; } }
         public int pixelHeight { get { return targetTexture != null ? targetTexture.height : Screen.height; } }
-        public Ray ScreenPointToRay(Vector3 p) { return new Ray(transform.position, transform.forward); }
+        // The view is orthographic, a pixel to a unit, centred on the camera: the inverse of WorldToScreenPoint.
+        public Ray ScreenPointToRay(Vector3 p) { return new Ray(transform.TransformPoint(new Vector3(p.x - pixelWidth / 2f, p.y - pixelHeight / 2f, 0f)), transform.forward); }
         public Vector3 WorldToScreenPoint(Vector3 p)
         {
             Vector3 l = transform.InverseTransformPoint(p);

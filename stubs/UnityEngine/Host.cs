@@ -20,6 +20,16 @@ namespace UnityEngine
         public static void Reset() { Scene.Reset(); }
         public static void RegisterLevel(string name, Type monoBehaviour) { Scene.levels[name] = monoBehaviour; }
         public static Component AddSceneComponent(GameObject go, Type type) { return Scene.Add(go, type, true); }
+        // A scene's object under parent, answering lookups as a placeholder does.
+        public static GameObject AddSceneObject(Transform parent, string name)
+        {
+            GameObject go = new GameObject(name) { placeholder = true };
+            go.transform.SetParent(parent, false);
+            return go;
+        }
+        public static GameObject[] Objects() { return Scene.objects.ToArray(); }
+        // Whether a script on the object takes the message.
+        public static bool Receives(GameObject go, string message) { return go.components.Exists(c => c is MonoBehaviour && Scene.Receives(c, message)); }
         public static string ResourcesPath { get { return Application.resources; } set { Application.resources = value; } }
         public static string PersistentDataPath { get { return Application.persistent; } set { Application.persistent = value; } }
     }

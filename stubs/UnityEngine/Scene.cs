@@ -30,6 +30,8 @@ namespace UnityEngine
             return m;
         }
 
+        internal static bool Receives(Component c, string name) { return Find(c.GetType(), name) != null; }
+
         // Calls a message method by name; a coroutine-shaped message (IEnumerator) is started unless raw.
         internal static object Call(Component c, string name, bool raw = false, object value = null)
         {
@@ -113,7 +115,7 @@ namespace UnityEngine
         }
 
         // ---- placeholder lookups: a placeholder scene or prefab holds what the scripts look up in it ----
-        internal const int Several = 3;
+        internal const int Several = 6;
         internal static bool peeking;
         static int s_materializing;
         static bool Materializable(GameObject go)
@@ -150,29 +152,44 @@ namespace UnityEngine
         }
 
         // ---- placeholder wiring: null Object fields get blank children ----
-        const int MaxFillDepth = 4;
+        const int MaxFillDepth = 4, FillCount = Several;
         static void Fill(Component c, int depth, List<Type> chain)
         {
             if (depth >= MaxFillDepth) return;
-            chain = new List<Type>(chain) { c.GetType() };
+            FillFields(c, c, depth, new List<Type>(chain) { c.GetType() });
+        }
+        // target is the component or a [Serializable] class inside it, which a scene serializes inline.
+        static void FillFields(object target, Component c, int depth, List<Type> chain)
+        {
             // [HideInInspector] fields are set by scripts, not wired in a scene
-            foreach (FieldInfo f in SerializedFields(c.GetType()).Where(x => !x.IsDefined(typeof(HideInInspector), true)))
+            foreach (FieldInfo f in SerializedFields(target.GetType()).Where(x => !x.IsDefined(typeof(HideInInspector), true)))
             {
                 Type ft = f.FieldType, et = ft.IsArray ? ft.GetElementType()
                     : ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>) ? ft.GetGenericArguments()[0] : null;
                 Type t = et ?? ft;
+                object cur = f.GetValue(target);
+                if (Inline(t) && et == null)
+                {
+                    if (cur == null) f.SetValue(target, cur = Activator.CreateInstance(t, true));
+                    FillFields(cur, c, depth, chain);
+                    continue;
+                }
                 if (!typeof(Object).IsAssignableFrom(t) || chain.Count(x => x == t) >= 2) continue;
-                object cur = f.GetValue(c);
                 if (et == null ? cur as Object != null : cur != null) continue;
-                if (et == null) { f.SetValue(c, Blank(c, f.Name, t, depth, chain)); continue; }
-                IList list = ft.IsArray ? Array.CreateInstance(et, 3) : (IList)Activator.CreateInstance(ft);
-                for (int i = 0; i < 3; i++)
+                if (et == null) { f.SetValue(target, Blank(c, f.Name, t, depth, chain)); continue; }
+                IList list = ft.IsArray ? Array.CreateInstance(et, FillCount) : (IList)Activator.CreateInstance(ft);
+                for (int i = 0; i < FillCount; i++)
                 {
                     Object o = Blank(c, f.Name + i, t, depth, chain);
                     if (ft.IsArray) list[i] = o; else list.Add(o);
                 }
-                f.SetValue(c, list);
+                f.SetValue(target, list);
             }
+        }
+        static bool Inline(Type t)
+        {
+            return t.IsClass && t.IsSerializable && !typeof(Object).IsAssignableFrom(t) && t.Assembly != typeof(object).Assembly
+                && !typeof(Delegate).IsAssignableFrom(t) && t.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null;
         }
         static Object Blank(Component owner, string name, Type t, int depth, List<Type> chain)
         {

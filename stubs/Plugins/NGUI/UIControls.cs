@@ -61,7 +61,8 @@ public class UIGrid : MonoBehaviour
     public enum Arrangement { Horizontal }
 
     public Arrangement arrangement = Arrangement.Horizontal;
-    public int maxPerLine;
+    // the scenes' grids hold five a line (GUIFightHero counts its rows so); 0 would be one unbroken line
+    public int maxPerLine = 5;
     public float cellWidth = 200f;
     public float cellHeight = 200f;
     public bool repositionNow;
