@@ -86,6 +86,8 @@ public class MainLevel : MonoBehaviour
 public static class Player
 {
     public const string Commands = "tap NAME | type NAME TEXT | show | wait N | quit";
+    static GameObject s_lastTap;
+    static float s_lastTapTime;
 
     /// <summary>Sets the folders, registers the levels and loads the Start scene.</summary>
     public static void Boot(string dataDir)
@@ -130,7 +132,8 @@ public static class Player
             case "show": return Show();
             case "tap":
             case "type":
-                GameObject go = words.Length > 1 ? Host.Peek(() => GameObject.Find(words[1])) : null;
+                GameObject go = words.Length < 2 ? null : words[1].Contains("#")
+                    ? Host.Peek(Buttons).Find(b => b.Key == words[1]).Value : Host.Peek(() => GameObject.Find(words[1]));
                 if (go == null) return "no active object named " + (words.Length > 1 ? words[1] : "") + "\n";
                 if (words[0] == "tap")
                 {
@@ -139,7 +142,14 @@ public static class Player
                     // A scene object without an OnClick receiver is tapped on the map, at its point on the screen.
                     if (collider != null && scene != null && !Host.Receives(go, "OnClick"))
                         scene.gameObject.SendMessage("OnTap", new TapGesture { Position = Camera.main.WorldToScreenPoint(collider.bounds.center) });
-                    else go.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
+                    else
+                    {
+                        go.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
+                        // a second tap on it within a quarter second is NGUI's double click
+                        if (go == s_lastTap && Time.time - s_lastTapTime < 0.25f) go.SendMessage("OnDoubleClick", SendMessageOptions.DontRequireReceiver);
+                    }
+                    s_lastTap = go;
+                    s_lastTapTime = Time.time;
                     return "";
                 }
                 UIInput input = go.GetComponentInChildren<UIInput>();
@@ -157,17 +167,15 @@ public static class Player
         StringBuilder sb = new StringBuilder();
         GUIManager gui = Singleton<Globals>.Instance.MGUIManager;
         if (gui == null) return "";
+        List<KeyValuePair<string, GameObject>> buttons = Buttons();
         foreach (GUIWindow w in gui.GetGUIWindowList())
         {
             if (w == null || !w.gameObject.activeInHierarchy) continue;
             sb.Append("window ").Append(w.GetType().Name).Append('\n');
             foreach (UILabel l in w.GetComponentsInChildren<UILabel>())
                 if (!string.IsNullOrEmpty(l.text)) sb.Append("  label ").Append(l.name).Append(": ").Append(l.text).Append('\n');
-            HashSet<GameObject> buttons = new HashSet<GameObject>();
-            foreach (UIButton b in w.GetComponentsInChildren<UIButton>()) buttons.Add(b.gameObject);
-            foreach (UIEventListener e in w.GetComponentsInChildren<UIEventListener>())
-                if (e.onClick != null) buttons.Add(e.gameObject);
-            foreach (GameObject b in buttons) sb.Append("  button ").Append(b.name).Append('\n');
+            foreach (KeyValuePair<string, GameObject> b in buttons)
+                if (b.Value.GetComponentInParent<GUIWindow>() == w) sb.Append("  button ").Append(b.Key).Append('\n');
         }
         foreach (GameObject o in Host.Objects())
         {
@@ -178,6 +186,28 @@ public static class Player
         foreach (CenterTextPrompt p in gui.GetComponentsInChildren<CenterTextPrompt>())
             if (p.Text != null) sb.Append("prompt ").Append(p.Text.text).Append('\n');
         return sb.ToString();
+    }
+
+    // The open windows' buttons in the order show lists them; a name met again is NAME#2, NAME#3, ...
+    static List<KeyValuePair<string, GameObject>> Buttons()
+    {
+        List<KeyValuePair<string, GameObject>> list = new List<KeyValuePair<string, GameObject>>();
+        Dictionary<string, int> seen = new Dictionary<string, int>();
+        foreach (GUIWindow w in Singleton<Globals>.Instance.MGUIManager.GetGUIWindowList())
+        {
+            if (w == null || !w.gameObject.activeInHierarchy) continue;
+            List<GameObject> found = new List<GameObject>();
+            foreach (UIButton b in w.GetComponentsInChildren<UIButton>()) found.Add(b.gameObject);
+            foreach (UIEventListener e in w.GetComponentsInChildren<UIEventListener>())
+                if (e.onClick != null && !found.Contains(e.gameObject)) found.Add(e.gameObject);
+            foreach (GameObject b in found)
+            {
+                int n;
+                seen[b.name] = n = seen.TryGetValue(b.name, out n) ? n + 1 : 1;
+                list.Add(new KeyValuePair<string, GameObject>(n == 1 ? b.name : b.name + "#" + n, b));
+            }
+        }
+        return list;
     }
 
     public static void Main(string[] args)
