@@ -48,9 +48,46 @@ public class StartLevel : MonoBehaviour
     }
 }
 
+/// <summary>The "MainLevel" scene: the map's camera above the ground, a castle for each copy of the main line
+/// (its hero and elite copies beside it, as the copy ids number them) and the special buildings, apart on
+/// the ground, with colliders on the castle layer that taps reach; then MainScene.</summary>
+public class MainLevel : MonoBehaviour
+{
+    const int CastleLayer = 12;
+
+    void Awake()
+    {
+        gameObject.SetActive(false);
+        Camera.main.transform.position = new Vector3(0f, 400f, -400f);
+        Camera.main.transform.eulerAngles = new Vector3(45f, 0f, 0f);
+        List<Transform> sites = new List<Transform>();
+        foreach (int id in ConfigBase.GetConfigList<CopyConfig>().Keys)
+        {
+            if (id >= 100) continue;
+            CastleAttr castle = (CastleAttr)Host.AddSceneComponent(Host.AddSceneObject(transform, "Castle" + id), typeof(CastleAttr));
+            castle.CastleCopyID = id;
+            castle.CastleHeroCopyID = 100 + id;
+            castle.CastleIronCopyID = 200 + id;
+            sites.Add(castle.transform);
+        }
+        MainScene scene = (MainScene)Host.AddSceneComponent(gameObject, typeof(MainScene));
+        sites.AddRange(new[] { scene.ChestCastle.transform, scene.UnionFight.transform, scene.DuelField.transform });
+        for (int i = 0; i < sites.Count; i++)
+        {
+            sites[i].position = new Vector3(-500f + 150f * (i % 8), 0f, 150f * (i / 8));
+            sites[i].localScale = Vector3.one * 60f;
+            sites[i].gameObject.layer = CastleLayer;
+            sites[i].gameObject.AddComponent<BoxCollider>();
+        }
+        gameObject.SetActive(true);
+    }
+}
+
 public static class Player
 {
     public const string Commands = "tap NAME | type NAME TEXT | show | wait N | quit";
+    static GameObject s_lastTap;
+    static float s_lastTapTime;
 
     /// <summary>Sets the folders, registers the levels and loads the Start scene.</summary>
     public static void Boot(string dataDir)
@@ -59,14 +96,11 @@ public static class Player
         Host.PersistentDataPath = dataDir;
         Directory.CreateDirectory(dataDir);
         Host.RegisterLevel("Start", typeof(StartLevel));
-        Host.RegisterLevel("MainLevel", typeof(MainScene));
+        Host.RegisterLevel("MainLevel", typeof(MainLevel));
         Host.RegisterLevel("ArenaLevel", typeof(ArenaScene));
         Host.RegisterLevel("DuelLevel", typeof(DuelScene));
         Host.RegisterLevel("FakePKLevel", typeof(FakePKLevel));
         for (int i = 1; i <= 3; i++) Host.RegisterLevel("UnionFLevel" + i, typeof(UnionFScene));
-        // GUIDaily's scene holds five recharge slots and the "more" slot, and a share item for each site.
-        Host.SetSeveral(typeof(RechargeItem), 6);
-        Host.SetSeveral(typeof(DailyRecvItem), 5);
         foreach (CopyConfig copy in ConfigBase.GetConfigList<CopyConfig>().Values)
             if (!string.IsNullOrEmpty(copy.loadLevel))
                 Host.RegisterLevel(copy.loadLevel, copy.loadLevel.StartsWith("City") ? typeof(CityScene) : typeof(FightScene));
@@ -98,11 +132,24 @@ public static class Player
             case "show": return Show();
             case "tap":
             case "type":
-                GameObject go = words.Length > 1 ? Host.Peek(() => GameObject.Find(words[1])) : null;
+                GameObject go = words.Length < 2 ? null : words[1].Contains("#")
+                    ? Host.Peek(Buttons).Find(b => b.Key == words[1]).Value : Host.Peek(() => GameObject.Find(words[1]));
                 if (go == null) return "no active object named " + (words.Length > 1 ? words[1] : "") + "\n";
                 if (words[0] == "tap")
                 {
-                    go.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
+                    Collider collider = go.GetComponent<Collider>();
+                    AbsScene scene = AbsScene.GetInstance<AbsScene>();
+                    // A scene object without an OnClick receiver is tapped on the map, at its point on the screen.
+                    if (collider != null && scene != null && !Host.Receives(go, "OnClick"))
+                        scene.gameObject.SendMessage("OnTap", new TapGesture { Position = Camera.main.WorldToScreenPoint(collider.bounds.center) });
+                    else
+                    {
+                        go.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
+                        // a second tap on it within a quarter second is NGUI's double click
+                        if (go == s_lastTap && Time.time - s_lastTapTime < 0.25f) go.SendMessage("OnDoubleClick", SendMessageOptions.DontRequireReceiver);
+                    }
+                    s_lastTap = go;
+                    s_lastTapTime = Time.time;
                     return "";
                 }
                 UIInput input = go.GetComponentInChildren<UIInput>();
@@ -120,21 +167,47 @@ public static class Player
         StringBuilder sb = new StringBuilder();
         GUIManager gui = Singleton<Globals>.Instance.MGUIManager;
         if (gui == null) return "";
+        List<KeyValuePair<string, GameObject>> buttons = Buttons();
         foreach (GUIWindow w in gui.GetGUIWindowList())
         {
             if (w == null || !w.gameObject.activeInHierarchy) continue;
             sb.Append("window ").Append(w.GetType().Name).Append('\n');
             foreach (UILabel l in w.GetComponentsInChildren<UILabel>())
                 if (!string.IsNullOrEmpty(l.text)) sb.Append("  label ").Append(l.name).Append(": ").Append(l.text).Append('\n');
-            HashSet<GameObject> buttons = new HashSet<GameObject>();
-            foreach (UIButton b in w.GetComponentsInChildren<UIButton>()) buttons.Add(b.gameObject);
-            foreach (UIEventListener e in w.GetComponentsInChildren<UIEventListener>())
-                if (e.onClick != null) buttons.Add(e.gameObject);
-            foreach (GameObject b in buttons) sb.Append("  button ").Append(b.name).Append('\n');
+            foreach (KeyValuePair<string, GameObject> b in buttons)
+                if (b.Value.GetComponentInParent<GUIWindow>() == w) sb.Append("  button ").Append(b.Key).Append('\n');
+        }
+        foreach (GameObject o in Host.Objects())
+        {
+            Collider c = o.GetComponent<Collider>();
+            if (c != null && c.enabled && o.activeInHierarchy && o.GetComponentInParent<GUIWindow>() == null)
+                sb.Append("object ").Append(o.name).Append(" layer ").Append(o.layer).Append('\n');
         }
         foreach (CenterTextPrompt p in gui.GetComponentsInChildren<CenterTextPrompt>())
             if (p.Text != null) sb.Append("prompt ").Append(p.Text.text).Append('\n');
         return sb.ToString();
+    }
+
+    // The open windows' buttons in the order show lists them; a name met again is NAME#2, NAME#3, ...
+    static List<KeyValuePair<string, GameObject>> Buttons()
+    {
+        List<KeyValuePair<string, GameObject>> list = new List<KeyValuePair<string, GameObject>>();
+        Dictionary<string, int> seen = new Dictionary<string, int>();
+        foreach (GUIWindow w in Singleton<Globals>.Instance.MGUIManager.GetGUIWindowList())
+        {
+            if (w == null || !w.gameObject.activeInHierarchy) continue;
+            List<GameObject> found = new List<GameObject>();
+            foreach (UIButton b in w.GetComponentsInChildren<UIButton>()) found.Add(b.gameObject);
+            foreach (UIEventListener e in w.GetComponentsInChildren<UIEventListener>())
+                if (e.onClick != null && !found.Contains(e.gameObject)) found.Add(e.gameObject);
+            foreach (GameObject b in found)
+            {
+                int n;
+                seen[b.name] = n = seen.TryGetValue(b.name, out n) ? n + 1 : 1;
+                list.Add(new KeyValuePair<string, GameObject>(n == 1 ? b.name : b.name + "#" + n, b));
+            }
+        }
+        return list;
     }
 
     public static void Main(string[] args)
