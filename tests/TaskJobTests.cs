@@ -122,4 +122,34 @@ public class TaskJobTests : PlayerSession
         Assert.True(Until(() => Player.Show().Contains("window GUITask")), Player.Show());
         Assert.Contains("[Ads] more apps", ServerLines(() => Do("tap MoreAppsBtn"), 1));
     }
+
+    [Fact]
+    public void ANewPlayerLeavingTheHeroesIsGuidedToTheCastleAndIntoTheCopy()
+    {
+        Register("guide@example.com");
+        Do("tap HerosBtn");
+        Assert.True(Until(() => Player.Show().Contains("window GUIPackageHero")), Player.Show());
+        Do("tap GUIPackageHero/FormCloseButton");
+        Assert.True(Until(() => Player.Show().Contains("label TextPrompt: " + LocalText.GetString(2120))), Player.Show());
+        Assert.Equal(1 << 4, ServerPlayer("guide@example.com").NewbieIndex);
+
+        Do("tap Castle1");
+        Assert.True(Until(() => Player.Show().Contains("label TextPrompt: " + LocalText.GetString(2124))), Player.Show());
+        Assert.Contains("window GUIFightHero", Player.Show());
+        string lines = ServerLines(() => Do("tap EnterCopyBtn"), 2);
+        Assert.Contains("C2GS_Newbie", lines);
+        Assert.Contains("C2GS_EnterCopy", lines);
+        Assert.Null(GameObject.Find("TeachUnit_EnterCopy"));
+    }
+
+    [Fact]
+    public void AGuideStepAlreadySavedDoesNotRunAgain()
+    {
+        Enter("guided@example.com", p => p.NewbieIndex = 1 << 4);
+        Do("tap HerosBtn");
+        Assert.True(Until(() => Player.Show().Contains("window GUIPackageHero")), Player.Show());
+        string lines = ServerLines(() => Do("tap GUIPackageHero/FormCloseButton"), 15);
+        Assert.DoesNotContain("window GUINewbie", Player.Show());
+        Assert.DoesNotContain("C2GS_Newbie", lines);
+    }
 }

@@ -65,9 +65,9 @@ public class GUINewbie : GUIWindow
         if (m_maskAniTimer < MaskAniTime)
         {
             m_maskAniTimer += Time.deltaTime;
-            // On the last frame the timer passes MaskAniTime. The rect is not resized to full size
+            // On the last frame the timer reaches MaskAniTime. The rect is not resized to full size
             // here, so the text is placed against the final target rect.
-            if (m_maskAniTimer > MaskAniTime)
+            if (m_maskAniTimer >= MaskAniTime)
             {
                 ReposTextPrompt(m_maskRectPos, m_maskRectSize, m_maskTextPrompt);     
             }

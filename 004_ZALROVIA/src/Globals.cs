@@ -44,6 +44,7 @@ public class Globals : Singleton<Globals> {
             MAudioManager.EnableAudio = GameConst.EnableMusic;
 
             MEmptyTeach = m_startObject.AddComponent<TeachUnit_Empty>();
+            UIEventListener.onAnyClick = delegate(GameObject _go) { GUINewbie.GetTeachUnit().WidgetClicked(_go); };
 
             // The login and game server connections share one reconnect handler.
             MGSNetManager.SetReconnectEvent(ReconnectEvent);

@@ -14,6 +14,8 @@ public class UIEventListener : MonoBehaviour
     public BoolDelegate onHover;
     public BoolDelegate onPress;
     public VectorDelegate onDrag;
+    // Every tap on a listened object is also handed here; the game sets it for its newbie guide.
+    public static VoidDelegate onAnyClick;
 
     // A disabled button's object gets no touch.
     bool Live()
@@ -22,7 +24,12 @@ public class UIEventListener : MonoBehaviour
         return b == null || b.isEnabled;
     }
 
-    void OnClick() { if (onClick != null && Live()) onClick(gameObject); }
+    void OnClick()
+    {
+        if (!Live()) return;
+        if (onAnyClick != null) onAnyClick(gameObject);
+        if (onClick != null) onClick(gameObject);
+    }
     void OnDoubleClick() { if (onDoubleClick != null && Live()) onDoubleClick(gameObject); }
     void OnHover(bool isOver) { if (onHover != null && Live()) onHover(gameObject, isOver); }
     void OnPress(bool isPressed) { if (onPress != null && Live()) onPress(gameObject, isPressed); }
