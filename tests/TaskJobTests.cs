@@ -27,6 +27,26 @@ public class TaskJobTests : PlayerSession
     }
 
     [Fact]
+    public void AFinishedTaskGivesItsRewardAndLeavesTheList()
+    {
+        Enter("tasks@example.com", p =>
+        {
+            p.TaskProgress[(int)proto.TaskType.CopyTask] = 3;
+            p.DailyList[0].RecvTime = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds() + 3600;
+        });
+        int gold = ClientPlayer().Gold;
+        string task = LocalText.GetString(3221, 3, 3, "100 [FFD200]Gold[-]");
+        Do("tap TaskBtn");
+        Assert.True(Until(() => Player.Show().Contains("label Desc: " + task)), Player.Show());
+
+        Do("tap DoneBtn");
+        Assert.True(Until(() => ClientPlayer().Gold == gold + 100), Player.Show());
+        Assert.True(Until(() => !Player.Show().Contains(task)), Player.Show());
+        Assert.Equal(gold + 100, ServerPlayer("tasks@example.com").Gold);
+        Assert.Equal(-1, ServerPlayer("tasks@example.com").TaskProgress[(int)proto.TaskType.CopyTask]);
+    }
+
+    [Fact]
     public void TheDailyRewardIsTakenOnceADay()
     {
         Register("daily@example.com");
