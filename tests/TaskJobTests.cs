@@ -163,6 +163,23 @@ public class TaskJobTests : PlayerSession
     }
 
     [Fact]
+    public void ExtraItemsOnTheMapStartTheGuideToTheirCastle()
+    {
+        Enter("extra@example.com", p =>
+        {
+            p.ExCopyId = 0;
+            p.ExItems.Add(new proto.ExItemsData { Gold = 10 });
+        });
+        Assert.True(Until(() => Player.Show().Contains("label TextPrompt: " + LocalText.GetString(2162))), Player.Show());
+        Assert.Equal(1 << 12, ServerPlayer("extra@example.com").NewbieIndex);
+        Do("tap MaskLeft");
+        Assert.True(Until(() => Player.Show().Contains("label TextPrompt: " + LocalText.GetString(2157))), Player.Show());
+        Do("tap Castle0");
+        Assert.True(Until(() => Player.Show().Contains("label TextPrompt: " + LocalText.GetString(2129))), Player.Show());
+        Assert.Contains("button CopyMenuCity", Player.Show());
+    }
+
+    [Fact]
     public void AGuideStepAlreadySavedDoesNotRunAgain()
     {
         Enter("guided@example.com", p => p.NewbieIndex = 1 << 4);
