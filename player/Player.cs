@@ -50,7 +50,7 @@ public class StartLevel : MonoBehaviour
 
 public static class Player
 {
-    public const string Commands = "tap NAME | type NAME TEXT | show | wait N | quit";
+    public const string Commands = "tap NAME | type NAME TEXT | key NAME | show | wait N | quit";
 
     /// <summary>Sets the folders, registers the levels and loads the Start scene.</summary>
     public static void Boot(string dataDir)
@@ -93,6 +93,11 @@ public static class Player
                 Frames(words.Length > 1 ? int.Parse(words[1]) : 1);
                 return "";
             case "show": return Show();
+            case "key":
+                KeyCode key;
+                if (words.Length < 2 || !Enum.TryParse(words[1], true, out key)) return "keys: " + string.Join(", ", Enum.GetNames(typeof(KeyCode))) + "\n";
+                Host.PressKey(key);
+                return "";
             case "tap":
             case "type":
                 GameObject go = words.Length > 1 ? Host.Peek(() => GameObject.Find(words[1])) : null;
@@ -146,7 +151,7 @@ public static class Player
         }) { IsBackground = true }.Start();
         Boot(dataDir);
         Console.WriteLine("ZALROVIA started; commands: " + Commands);
-        while (true)
+        while (!Host.QuitRequested)
         {
             string line;
             if (lines.TryTake(out line))
@@ -158,6 +163,6 @@ public static class Player
             else if (lines.IsCompleted) break;
             Frames(1);
         }
-        Singleton<Globals>.Instance.QuitGame();
+        if (!Host.QuitRequested) Singleton<Globals>.Instance.QuitGame();
     }
 }

@@ -20,7 +20,13 @@ public class NativeProxy : MonoBehaviour
     public static int[] RechargeGoldValues = { 60, 320, 680, 1400, 3600 };
     public static int[] RechargeVipValue = { 0, 100, 1000, 3000, 5000, 10000, 20000, 50000, 100000, 200000, 500000 };
 
-    public string PlatformUid { get; private set; }
+    /// <summary>
+    /// The native account signed in; the sign-in service keeps it across a game reset until Logout.
+    /// </summary>
+    public string PlatformUid
+    {
+        get { return PlatformSignIn.Uid; }
+    }
 
     public static NativeProxy LoadPlatformProxy(GameObject _startObject)
     {
@@ -76,7 +82,6 @@ public class NativeProxy : MonoBehaviour
         {
             if (_signedIn)
             {
-                PlatformUid = _uid;
                 _onSignedIn();
             }
         });
@@ -88,7 +93,6 @@ public class NativeProxy : MonoBehaviour
     public bool Logout()
     {
         PlatformSignIn.SignOut();
-        PlatformUid = null;
         GameConst.LoginSuccTime = 0;
         GameConst.WriteSettingFile();
         return true;

@@ -63,7 +63,10 @@ namespace GameServer
                 case C2GS_Equipment r: return Equip(_conn, p, r);
                 case C2GS_HireHero r: return Hire(_conn, p, r);
                 case C2GS_RegenTiLi r: return RegenTiLi(_conn, p, r);
-                case C2GS_DeleteAccountInfo r: t_account.Player = NewPlayer(p.Username, t_account.Pwd); break;
+                case C2GS_DeleteAccountInfo r:
+                    t_account.Player = NewPlayer(p.Pid, t_account.Pwd);
+                    t_account.Player.Username = p.Username;
+                    break;
             }
             return DefaultReply(_req);
         }

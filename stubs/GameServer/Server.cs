@@ -22,6 +22,8 @@ namespace GameServer
     public class Account
     {
         public string Pwd;
+        // The native account (platform uid) of a quick login; its player has no username until bound.
+        public string Uid;
         public string Session;
         public PlayerEntry Player;
         // FightCopyRecord -> { copy id, reward ratio } of each copy entered and not yet ended.
@@ -94,6 +96,15 @@ namespace GameServer
             {
                 foreach (Conn t_conn in m_conns) t_conn.Client.Close();
                 m_conns.Clear();
+            }
+        }
+
+        /// <summary>Closes the game connections of the account named _name, as a dropped network would.</summary>
+        public void Drop(string _name)
+        {
+            lock (m_lock)
+            {
+                foreach (Conn t_conn in m_conns.Where(c => c.Game && c.Account == m_accounts[_name])) t_conn.Client.Close();
             }
         }
 
@@ -274,12 +285,20 @@ namespace GameServer
         LS2C_Login Login(C2LS_Login _req)
         {
             LS2C_Login t_reply = new LS2C_Login { note = "", ad = "", username = _req.username, pwd = _req.pwd };
-            Account t_account;
-            if (!m_accounts.TryGetValue(_req.username, out t_account))
+            // Without a name it is the native account's login: its account, made on the first one.
+            bool t_native = string.IsNullOrEmpty(_req.username) && !string.IsNullOrEmpty(_req.uid);
+            Account t_account = t_native ? m_accounts.Values.FirstOrDefault(a => a.Uid == _req.uid) : null;
+            if (t_native && t_account == null)
+            {
+                t_account = AddAccount(_req.uid, "");
+                t_account.Uid = _req.uid;
+                t_account.Player.Username = "";
+            }
+            if (t_account == null && !m_accounts.TryGetValue(_req.username ?? "", out t_account))
             {
                 t_reply.status = LoginStatus.UsernameError;
             }
-            else if (t_account.Pwd != _req.pwd)
+            else if (!t_native && t_account.Pwd != _req.pwd)
             {
                 t_reply.status = LoginStatus.PwdError;
             }
@@ -296,8 +315,17 @@ namespace GameServer
         LS2C_Register Register(C2LS_Register _req)
         {
             LS2C_Register t_reply = new LS2C_Register { username = _req.username, pwd = _req.pwd };
+            // A native account without a name (a guest) gets the name: the e-mail is bound to it.
+            Account t_guest = m_accounts.Values.FirstOrDefault(a => !string.IsNullOrEmpty(_req.uid) && a.Uid == _req.uid && a.Player.Username == "");
             if (m_accounts.ContainsKey(_req.username)) t_reply.ErrorCode = 1;
-            else AddAccount(_req.username, _req.pwd);
+            else if (t_guest == null) AddAccount(_req.username, _req.pwd);
+            else
+            {
+                m_accounts.Remove(t_guest.Uid);
+                m_accounts[_req.username] = t_guest;
+                t_guest.Pwd = t_guest.Player.Pwd = _req.pwd;
+                t_guest.Player.Username = _req.username;
+            }
             return t_reply;
         }
 

@@ -1,4 +1,5 @@
 // Stands in for the Unity engine: Time, Debug, Application, Resources, coroutine yields, attributes, Screen, Input.
+// Application.Quit only records that the game asked to quit (Host.QuitRequested).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -47,7 +48,8 @@ namespace UnityEngine
         public static bool isPlaying { get { return true; } }
         public static SystemLanguage systemLanguage { get { return SystemLanguage.English; } }
         public static int targetFrameRate { get; set; }
-        public static void Quit() { }
+        internal static bool quit;
+        public static void Quit() { quit = true; }
         public static void LoadLevel(string name) { Scene.LoadLevel(name, false); }
         public static AsyncOperation LoadLevelAsync(string name) { return Scene.LoadLevel(name, false); }
         public static AsyncOperation LoadLevelAdditiveAsync(string name) { return Scene.LoadLevel(name, true); }
@@ -145,7 +147,10 @@ namespace UnityEngine
     public enum KeyCode { Escape = 27 }
     public static class Input
     {
-        public static bool GetKey(KeyCode key) { return false; }
+        internal static KeyCode pressed;
+        internal static int pressedFrame = -1;
+        // a key the host pressed is down for the one frame that runs next
+        public static bool GetKey(KeyCode key) { return key == pressed && pressedFrame == Time.frameCount; }
         public static bool GetMouseButton(int button) { return false; }
         public static Vector3 mousePosition { get { return Vector3.zero; } }
         public static bool GetMouseButtonDown(int button) { return false; }

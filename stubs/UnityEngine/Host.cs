@@ -4,6 +4,7 @@
 // Application.LoadLevel*(name) puts on the placeholder scene's root; AddSceneComponent adds a component
 // as a scene would (null Object fields get blank children). ResourcesPath / PersistentDataPath set the folders.
 // Reset destroys every object at once (kept ones too) and drops pending loads, destroys and coroutines.
+// PressKey holds a key down for one frame; QuitRequested tells whether the game called Application.Quit.
 using System;
 
 namespace UnityEngine
@@ -17,7 +18,10 @@ namespace UnityEngine
             Scene.peeking = true;
             try { return look(); } finally { Scene.peeking = false; }
         }
-        public static void Reset() { Scene.Reset(); }
+        public static void Reset() { Scene.Reset(); Application.quit = false; }
+        // Holds key down for the next frame only.
+        public static void PressKey(KeyCode key) { Input.pressed = key; Input.pressedFrame = Time.frameCount; }
+        public static bool QuitRequested { get { return Application.quit; } }
         public static void RegisterLevel(string name, Type monoBehaviour) { Scene.levels[name] = monoBehaviour; }
         public static Component AddSceneComponent(GameObject go, Type type) { return Scene.Add(go, type, true); }
         public static string ResourcesPath { get { return Application.resources; } set { Application.resources = value; } }

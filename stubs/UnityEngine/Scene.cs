@@ -431,6 +431,8 @@ namespace UnityEngine
 
         internal static void RunFrame()
         {
+            // what the host's taps destroyed goes before a level load, as it would inside a frame
+            DestroyDue();
             foreach (KeyValuePair<AsyncOperation, Action> l in loads.ToArray())
             {
                 loads.Remove(l);
@@ -447,9 +449,13 @@ namespace UnityEngine
             RunRoutines(false);
             foreach (Behaviour b in behaviours.ToArray()) if (b.started && Live(b)) Call(b, "LateUpdate");
             RunRoutines(true);
+            DestroyDue();
+            Time.Advance();
+        }
+        static void DestroyDue()
+        {
             foreach (KeyValuePair<Object, float> d in pendingDestroy.ToArray())
                 if (d.Value <= Time.time) { pendingDestroy.Remove(d); DestroyNow(d.Key); }
-            Time.Advance();
         }
     }
 }

@@ -1,20 +1,34 @@
-// Stands in for the platform's native sign-in service. There is no native account here.
+// Stands in for the platform's native sign-in service. The account is this device's: an id made on
+// the first sign-in and kept in the persistent data folder, so the next start signs in as the same.
 using System;
+using System.IO;
 using UnityEngine;
 
 public static class PlatformSignIn
 {
     /// <summary>
-    /// Reports the result as (signed in, uid): always no account.
+    /// The id signed in, or null when signed out.
+    /// </summary>
+    public static string Uid { get; private set; }
+
+    /// <summary>
+    /// Reports the result as (signed in, uid).
     /// </summary>
     public static void SignIn(Action<bool, string> _result)
     {
-        Debug.Log("[SignIn] no native account");
-        _result(false, null);
+        string t_file = Path.Combine(Application.persistentDataPath, "device.id");
+        if (!File.Exists(t_file))
+        {
+            File.WriteAllText(t_file, Guid.NewGuid().ToString("N").Substring(0, 12));
+        }
+        Uid = File.ReadAllText(t_file);
+        Debug.Log("[SignIn] signed in as " + Uid);
+        _result(true, Uid);
     }
 
     public static void SignOut()
     {
+        Uid = null;
         Debug.Log("[SignIn] signed out");
     }
 }
