@@ -80,7 +80,8 @@ public class AccountJobTests : PlayerSession
         Do("type LoginUsername Known@Example.com");
         Do("tap LoginFindPwd");
         Confirm(LocalText.GetString(618, "known@example.com"));
-        Assert.True(Until(() => Shows("label m_promptText: " + LocalText.GetString(619))), Player.Show());
+        // On loopback the answer comes while the first dialog still closes, so it shows there.
+        Confirm(LocalText.GetString(619));
         Assert.Equal("", login.LoginUsername.text);
     }
 

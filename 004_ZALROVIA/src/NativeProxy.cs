@@ -78,7 +78,7 @@ public class NativeProxy : MonoBehaviour
 
     public void LoginNative(iTween.EventDelegate _onSignedIn)
     {
-        PlatformSignIn.SignIn((bool _signedIn, string _uid) =>
+        PlatformSignIn.SignIn((bool _signedIn) =>
         {
             if (_signedIn)
             {

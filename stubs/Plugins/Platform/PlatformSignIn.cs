@@ -12,9 +12,9 @@ public static class PlatformSignIn
     public static string Uid { get; private set; }
 
     /// <summary>
-    /// Reports the result as (signed in, uid).
+    /// Signs in as this device and reports whether that worked.
     /// </summary>
-    public static void SignIn(Action<bool, string> _result)
+    public static void SignIn(Action<bool> _result)
     {
         string t_file = Path.Combine(Application.persistentDataPath, "device.id");
         if (!File.Exists(t_file))
@@ -23,7 +23,7 @@ public static class PlatformSignIn
         }
         Uid = File.ReadAllText(t_file);
         Debug.Log("[SignIn] signed in as " + Uid);
-        _result(true, Uid);
+        _result(true);
     }
 
     public static void SignOut()
