@@ -97,7 +97,7 @@ public class TaskJobTests : PlayerSession
     }
 
     [Fact]
-    public void AnotherPlayersPromotionCodeIsBoundOnceForItsRewardAndAWrongOneIsRefused()
+    public void AnotherPlayersPromotionCodeIsBoundForItsRewardAndAWrongOneIsRefused()
     {
         GameServer.Account friend = m_server.AddAccount("friend@example.com", "secret1");
         Register("promo@example.com");
@@ -105,21 +105,29 @@ public class TaskJobTests : PlayerSession
         Do("tap PromotionBtn");
         Assert.True(Until(() => Player.Show().Contains("label MyPromoCode: " + LocalText.GetString(6302, ClientPlayer().Pcode))), Player.Show());
 
-        Do("type InputPromoCode 999");
-        Do("tap BindBtn");
-        Assert.True(Until(() => Player.Show().Contains("label m_promptText: " + LocalText.GetString(6306))), Player.Show());
-        Assert.Contains("C2GS_RecvPCode", ServerLines(() => Do("tap m_confirmBtn"), 30));
+        proto.GS2C_RecvPCode before = Singleton<GameDataManager>.Instance.GetServerData<proto.GS2C_RecvPCode>();
+        Bind("999");
+        Assert.True(Until(() => Singleton<GameDataManager>.Instance.GetServerData<proto.GS2C_RecvPCode>() != before), Player.Show());
+        Assert.Equal(1, Singleton<GameDataManager>.Instance.GetServerData<proto.GS2C_RecvPCode>().ErrorCode);
         Assert.Equal("", ServerPlayer("promo@example.com").Rpcode);
 
-        Do("type InputPromoCode " + friend.Player.Pcode);
-        Do("tap BindBtn");
-        Player.Frames(2);
-        Do("tap m_confirmBtn");
+        Bind(friend.Player.Pcode);
         Assert.True(Until(() => ClientPlayer().Gold == gold + 200), Player.Show());
         Assert.Contains("prompt " + LocalText.GetString(6308, friend.Player.Pcode, Utils.GetVipColorName(0, friend.Player.PlayerName), "200 [FFD200]Gold[-]"), Player.Show());
         Assert.Contains("label BindPromoCodeText: " + LocalText.GetString(6304, friend.Player.Pcode, Utils.GetVipColorName(0, friend.Player.PlayerName)), Player.Show());
         Assert.Equal(gold + 200, ServerPlayer("promo@example.com").Gold);
         Assert.Equal(friend.Player.Pcode, ServerPlayer("promo@example.com").Rpcode);
+    }
+
+    // Types the code, binds it and, once the dialog has opened (0.4 s), says yes to 6306.
+    void Bind(string _code)
+    {
+        Do("type InputPromoCode " + _code);
+        Do("tap BindBtn");
+        Assert.True(Until(() => Player.Show().Contains("label m_promptText: " + LocalText.GetString(6306))), Player.Show());
+        Player.Frames(13);
+        Do("tap m_confirmBtn");
+        Assert.True(Until(() => !Player.Show().Contains("window GUIDialog")), Player.Show());
     }
 
     [Fact]
@@ -156,10 +164,13 @@ public class TaskJobTests : PlayerSession
         Do("tap Castle1");
         Assert.True(Until(() => Player.Show().Contains("label TextPrompt: " + LocalText.GetString(2124))), Player.Show());
         Assert.Contains("window GUIFightHero", Player.Show());
-        string lines = ServerLines(() => Do("tap EnterCopyBtn"), 2);
-        Assert.Contains("C2GS_Newbie", lines);
+        string lines = ServerLines(() =>
+        {
+            Do("tap EnterCopyBtn");
+            Assert.True(Until(() => GameObject.Find("TeachUnit_EnterCopy") == null), Player.Show());
+        }, 10);
         Assert.Contains("C2GS_EnterCopy", lines);
-        Assert.Null(GameObject.Find("TeachUnit_EnterCopy"));
+        Assert.Contains("C2GS_Newbie", lines);
     }
 
     [Fact]

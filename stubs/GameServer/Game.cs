@@ -66,7 +66,10 @@ namespace GameServer
                 case C2GS_FinishTask r: return FinishTask(_conn, p, r);
                 case C2GS_DailyRecv r: return DailyRecv(_conn, p, r);
                 case C2GS_RecvPCode r: return RecvPCode(_conn, p, r);
-                case C2GS_DeleteAccountInfo r: t_account.Player = NewPlayer(p.Username, t_account.Pwd); break;
+                case C2GS_DeleteAccountInfo r:
+                    t_account.Player = NewPlayer(p.Pid, t_account.Pwd);
+                    t_account.Player.Username = p.Username;
+                    break;
             }
             return DefaultReply(_req);
         }
