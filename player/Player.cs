@@ -66,7 +66,8 @@ public static class Player
         for (int i = 1; i <= 3; i++) Host.RegisterLevel("UnionFLevel" + i, typeof(UnionFScene));
         foreach (CopyConfig copy in ConfigBase.GetConfigList<CopyConfig>().Values)
             if (!string.IsNullOrEmpty(copy.loadLevel))
-                Host.RegisterLevel(copy.loadLevel, copy.loadLevel.StartsWith("City") ? typeof(CityScene) : typeof(FightScene));
+                Host.RegisterLevel(copy.loadLevel, typeof(CopyLevel));
+        foreach (string folder in new[] { "MiniMapBG", "ShortCopyPicBG", "HeroBodyMat" }) Host.RegisterResourceFolder(folder, typeof(Texture2D));
         Application.LoadLevel("Start");
         Host.RunFrame();
     }

@@ -91,7 +91,7 @@ namespace GameServer
             }
             foreach (JsonNode t_wave in Arr(t_copy["waves"]))
             {
-                EnemyWave t_enemies = new EnemyWave { HoldTime = 30, DelayTime = 60 };
+                EnemyWave t_enemies = new EnemyWave { HoldTime = 3, DelayTime = 10 };
                 foreach (JsonNode t_group in Arr(t_wave["enemies"]))
                 {
                     EnemyData t_data = new EnemyData { ComeOutTime = 3 };

@@ -150,7 +150,8 @@ public class iTween : MonoBehaviour
 
     void Update()
     {
-        if (m_stopped) return;
+        // a copy made by Instantiate holds no tween (its state is not serialized)
+        if (m_stopped || m_args == null) return;
         if (!m_started) { m_started = true; Begin(); }
         if (m_percent < 1f)
         {

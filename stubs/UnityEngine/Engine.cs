@@ -76,8 +76,13 @@ namespace UnityEngine
     public static class Resources
     {
         static readonly Dictionary<string, Object> cache = new Dictionary<string, Object>();
+        internal static readonly Dictionary<string, Type> folders = new Dictionary<string, Type>();
 
-        public static Object Load(string path) { return Load(path, typeof(Object)); }
+        public static Object Load(string path)
+        {
+            Type t;
+            return Load(path, folders.TryGetValue(Path.GetDirectoryName(path), out t) ? t : typeof(Object));
+        }
         public static T Load<T>(string path) where T : Object { return Load(path, typeof(T)) as T; }
         // A .txt or .json file under the Resources folder is a TextAsset; anything else is a
         // blank placeholder of the asked type (a GameObject when the type is Object).

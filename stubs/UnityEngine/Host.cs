@@ -2,7 +2,8 @@
 // RunFrame runs one frame of 1/30 s: pending level loads, Start, Update, coroutines, LateUpdate,
 // end-of-frame coroutines, destroys; then time advances. RegisterLevel names the MonoBehaviour that
 // Application.LoadLevel*(name) puts on the placeholder scene's root; AddSceneComponent adds a component
-// as a scene would (null Object fields get blank children). ResourcesPath / PersistentDataPath set the folders.
+// as a scene would (null Object fields get blank children). RegisterResourceFolder names the kind of
+// asset that Resources.Load(path) without a type finds in a folder (a GameObject elsewhere). ResourcesPath / PersistentDataPath set the folders.
 // Reset destroys every object at once (kept ones too) and drops pending loads, destroys and coroutines.
 using System;
 
@@ -19,6 +20,7 @@ namespace UnityEngine
         }
         public static void Reset() { Scene.Reset(); }
         public static void RegisterLevel(string name, Type monoBehaviour) { Scene.levels[name] = monoBehaviour; }
+        public static void RegisterResourceFolder(string folder, Type assetType) { Resources.folders[folder] = assetType; }
         public static Component AddSceneComponent(GameObject go, Type type) { return Scene.Add(go, type, true); }
         public static string ResourcesPath { get { return Application.resources; } set { Application.resources = value; } }
         public static string PersistentDataPath { get { return Application.persistent; } set { Application.persistent = value; } }

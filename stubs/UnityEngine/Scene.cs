@@ -76,6 +76,8 @@ namespace UnityEngine
             go.components.Add(c);
             if (c is Behaviour) behaviours.Add((Behaviour)c);
             if (fill) Fill(c, depth, chain ?? new List<Type>());
+            // a placeholder's animation holds a blank clip, as a model's would
+            if (fill && c is Animation) ((Animation)c).clip = new AnimationClip { name = "clip" };
             if (go.activeInHierarchy) Wake(c);
             return c;
         }
@@ -127,7 +129,8 @@ namespace UnityEngine
             s_materializing++;
             try
             {
-                if (!child) return Add(go, type, true, 1);
+                // a part of a unit does not get the unit's own component (a weapon looks it up in its parents)
+                if (!child) return HeldAbove(go, type) ? null : Add(go, type, true, 1);
                 Component first = null;
                 for (int i = 0; i < count; i++)
                 {
@@ -139,6 +142,11 @@ namespace UnityEngine
                 return first;
             }
             finally { s_materializing--; }
+        }
+        static bool HeldAbove(GameObject go, Type type)
+        {
+            for (Transform t = go.transform.parent; t != null; t = t.parent) if (t.gameObject.Peek(type) != null) return true;
+            return false;
         }
         // A child looked up by name that the placeholder does not hold yet.
         internal static Transform MaterializeChild(GameObject go, string name)
@@ -427,6 +435,11 @@ namespace UnityEngine
         }
 
         // ---- one frame ----
+        // destroyed already (say in its Awake) and gone at the end of this frame: it does not start
+        static bool Doomed(Behaviour b)
+        {
+            return pendingDestroy.Exists(d => d.Value <= Time.time && (ReferenceEquals(d.Key, b) || ReferenceEquals(d.Key, b.gameObject)));
+        }
         static bool Live(Behaviour b) { return !b.destroyed && b.enabled && b.gameObject.activeInHierarchy; }
 
         internal static void RunFrame()
@@ -441,7 +454,7 @@ namespace UnityEngine
             {
                 any = false;
                 foreach (Behaviour b in behaviours.ToArray())
-                    if (!b.started && b.awoken && Live(b)) { b.started = true; any = true; Call(b, "Start"); }
+                    if (!b.started && b.awoken && Live(b) && !Doomed(b)) { b.started = true; any = true; Call(b, "Start"); }
             }
             foreach (Behaviour b in behaviours.ToArray()) if (b.started && Live(b)) Call(b, "Update");
             RunRoutines(false);
