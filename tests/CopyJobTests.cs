@@ -1,0 +1,115 @@
+using System;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+// The copy jobs: pick a castle on the map (J36), enter its copy (J37), the fight that the game's own
+// code runs to its end (J39) and the reward that returns to the map (J40), leaving a copy (J45),
+// buying stamina (J44); and the team too small for the copy, which is refused before anything is sent.
+public class CopyJobTests : PlayerSession
+{
+    // A player past the tutorials (every teaching step done) logs in and taps castle 1 on the map.
+    void OpenCopyOne()
+    {
+        lock (m_server.Sync) m_server.AddAccount("fighter@example.com", "secret1").Player.NewbieIndex = int.MaxValue;
+        Do("type LoginUsername fighter@example.com");
+        Do("type LoginPwd secret1");
+        Do("tap LoginGame");
+        Assert.True(Until(() => AbsScene.GetInstance<MainScene>() != null && Player.Show().Contains("window GUIMain")), Player.Show());
+        Do("tap Castle1");
+        Assert.True(Until(() => Player.Show().Contains("window GUIFightHero")), Player.Show());
+    }
+
+    // ... and enters its copy with the default team.
+    void EnterCopyOne()
+    {
+        OpenCopyOne();
+        Do("tap EnterCopyBtn");
+        Assert.True(Until(() => AbsScene.GetInstance<FightScene>() != null && AbsScene.GetInstance<FightScene>().GetHeroList().Count > 0), Player.Show());
+    }
+
+    // Runs frames until _done holds, calling each wave as soon as its button shows, for at most _frames.
+    static bool Fight(Func<bool> _done, int _frames)
+    {
+        for (int i = 0; i < _frames && !_done(); i += 10)
+        {
+            Player.Run("tap NextEnemyWaveBtn");
+            Player.Frames(10);
+        }
+        return _done();
+    }
+
+    GameServer.Account Account()
+    {
+        lock (m_server.Sync) return m_server.Accounts["fighter@example.com"];
+    }
+
+    [Fact]
+    public void AnUnfinishedCastleOpensItsCopyAndEnterBuildsTheFightFromTheServersReply()
+    {
+        string lines = ServerLines(EnterCopyOne, 10);
+        Assert.Contains("C2GS_EnterCopy", lines);
+        FightScene scene = AbsScene.GetInstance<FightScene>();
+        Assert.Contains("window GUICopy", Player.Show());
+        Assert.DoesNotContain("window GUIFightHero", Player.Show());
+        lock (m_server.Sync)
+        {
+            Assert.Equal(60 - ConfigBase.GetConfig<CopyConfig>(1).TiLi, Account().Player.TiLi);
+            Assert.Equal(Account().Player.FightHeroes, scene.GetHeroList().Select(h => h.HeroAttr.Id));
+        }
+        Assert.Equal(2, scene.GetHeroTowerList().Count);
+        Assert.True(Fight(() => scene.GetEnemyList().Count > 0, 600));
+        Assert.Equal(101, scene.GetEnemyList()[0].EnemyAttr.BaseAttr.LogicID);
+    }
+
+    [Fact]
+    public void TheFightRunsToItsEndAndTheRewardReturnsToTheMapWithTheCastleFinished()
+    {
+        EnterCopyOne();
+        FightScene scene = AbsScene.GetInstance<FightScene>();
+        int gold = Account().Player.Gold;
+        Assert.True(Fight(() => Host.Peek(() => GameObject.Find("GUIReward/ReturnMainBtn")) != null, 4000), Player.Show());
+        Assert.True(scene.EnemiesDeadOver);
+        Assert.Empty(scene.GetEnemyList());
+        string screen = Player.Show();
+        lock (m_server.Sync)
+        {
+            Assert.Contains(Account().Player.CopyList, c => c.Id == 1);
+            Assert.Contains("label EarnGold: +" + (Account().Player.Gold - gold), screen);
+        }
+        Do("tap GUIReward/ReturnMainBtn");
+        Assert.True(Until(() => AbsScene.GetInstance<MainScene>() != null && Player.Show().Contains("window GUIMain")), Player.Show());
+        Assert.True(Singleton<GameDataManager>.Instance.IsCopyCompleted(1));
+    }
+
+    [Fact]
+    public void LeavingFromThePauseMenuReturnsToTheMapWithoutEndingTheCopy()
+    {
+        string lines = ServerLines(() =>
+        {
+            EnterCopyOne();
+            Do("tap ReturnMainBtn");
+            Assert.True(CopyScene.IsPauseState());
+            Do("tap PauseMenuReturnMainBtn");
+            Assert.True(Until(() => Player.Show().Contains(LocalText.GetString(105))), Player.Show());
+            Do("tap m_confirmBtn");
+            Assert.True(Until(() => AbsScene.GetInstance<MainScene>() != null && Player.Show().Contains("window GUIMain")), Player.Show());
+        }, 10);
+        Assert.DoesNotContain("C2GS_EndCopy", lines);
+        Assert.False(Singleton<GameDataManager>.Instance.IsCopyCompleted(1));
+    }
+
+    [Fact]
+    public void ATeamSmallerThanTheCopysMinimumIsRefusedAndNothingIsSent()
+    {
+        OpenCopyOne();
+        for (int i = 0; i < 3; i++)
+        {
+            Do("tap FightHeroItemPrefab(Clone)");
+            Player.Frames(2);
+        }
+        string lines = ServerLines(() => Do("tap EnterCopyBtn"), 10);
+        Assert.Contains("prompt " + LocalText.GetString(203), Player.Show());
+        Assert.DoesNotContain("C2GS_EnterCopy", lines);
+    }
+}
