@@ -174,7 +174,7 @@ public class TaskJobTests : PlayerSession
     }
 
     [Fact]
-    public void ExtraItemsOnTheMapStartTheGuideToTheirCastle()
+    public void ExtraItemsOnTheMapGuideThePlayerToTheCitysMerchant()
     {
         Enter("extra@example.com", p =>
         {
@@ -187,7 +187,17 @@ public class TaskJobTests : PlayerSession
         Assert.True(Until(() => Player.Show().Contains("label TextPrompt: " + LocalText.GetString(2157))), Player.Show());
         Do("tap Castle0");
         Assert.True(Until(() => Player.Show().Contains("label TextPrompt: " + LocalText.GetString(2129))), Player.Show());
-        Assert.Contains("button CopyMenuCity", Player.Show());
+        Do("tap CopyMenuCity");
+        Assert.True(Until(() => Player.Show().Contains("label TextPrompt: " + LocalText.GetString(2163))), Player.Show());
+        Do("tap NPC600");
+        Assert.True(Until(() => Player.Show().Contains("label TextPrompt: " + LocalText.GetString(2164))), Player.Show());
+        Assert.Contains("window GUIExMerchant", Player.Show());
+        string lines = ServerLines(() =>
+        {
+            Do("tap MaskLeft");
+            Assert.True(Until(() => !Player.Show().Contains("window GUINewbie")), Player.Show());
+        }, 10);
+        Assert.Contains("C2GS_Newbie", lines);
     }
 
     [Fact]
