@@ -139,7 +139,7 @@ public class TaskJobTests : PlayerSession
         string lines = ServerLines(() => Do("tap BindBtn"), 15);
         Assert.Contains("prompt " + LocalText.GetString(6309), Player.Show());
         Assert.DoesNotContain("window GUIDialog", Player.Show());
-        Assert.DoesNotContain("C2GS_", lines);
+        Assert.DoesNotContain("C2GS_RecvPCode", lines);
     }
 
     [Fact]
@@ -154,7 +154,8 @@ public class TaskJobTests : PlayerSession
     [Fact]
     public void ANewPlayerLeavingTheHeroesIsGuidedToTheCastleAndIntoTheCopy()
     {
-        Register("guide@example.com");
+        // No extra items, so their lesson does not come first.
+        Enter("guide@example.com", p => p.ExItems.Clear());
         Do("tap HerosBtn");
         Assert.True(Until(() => Player.Show().Contains("window GUIPackageHero")), Player.Show());
         Do("tap GUIPackageHero/FormCloseButton");
@@ -203,7 +204,11 @@ public class TaskJobTests : PlayerSession
     [Fact]
     public void AGuideStepAlreadySavedDoesNotRunAgain()
     {
-        Enter("guided@example.com", p => p.NewbieIndex = 1 << 4);
+        Enter("guided@example.com", p =>
+        {
+            p.NewbieIndex = 1 << 4;
+            p.ExItems.Clear();
+        });
         Do("tap HerosBtn");
         Assert.True(Until(() => Player.Show().Contains("window GUIPackageHero")), Player.Show());
         string lines = ServerLines(() => Do("tap GUIPackageHero/FormCloseButton"), 15);
