@@ -51,6 +51,8 @@ public class StartLevel : MonoBehaviour
 public static class Player
 {
     public const string Commands = "tap NAME | type NAME TEXT | show | wait N | quit";
+    static GameObject s_lastTap;
+    static float s_lastTapTime;
 
     /// <summary>Sets the folders, registers the levels and loads the Start scene.</summary>
     public static void Boot(string dataDir)
@@ -100,6 +102,11 @@ public static class Player
                 if (words[0] == "tap")
                 {
                     go.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
+                    // As NGUI's touch: a second tap on the object within 0.25 s is a double click too.
+                    if (go == s_lastTap && Time.realtimeSinceStartup < s_lastTapTime + 0.25f)
+                        go.SendMessage("OnDoubleClick", SendMessageOptions.DontRequireReceiver);
+                    s_lastTap = go;
+                    s_lastTapTime = Time.realtimeSinceStartup;
                     return "";
                 }
                 UIInput input = go.GetComponentInChildren<UIInput>();

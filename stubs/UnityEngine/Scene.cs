@@ -124,6 +124,8 @@ namespace UnityEngine
         internal static Component Materialize(GameObject go, Type type, bool child, int count = 1)
         {
             if (!Materializable(go) || !typeof(Component).IsAssignableFrom(type) || type.IsAbstract || type == typeof(Transform)) return null;
+            // a running tween is only ever started by iTween's own calls: asking for one asks whether one runs
+            if (type.Name == "iTween") return null;
             s_materializing++;
             try
             {
@@ -151,6 +153,8 @@ namespace UnityEngine
 
         // ---- placeholder wiring: null Object fields get blank children ----
         const int MaxFillDepth = 4;
+        // an array or list gets four (GUISetting.Languages: one button a locale it offers)
+        const int Wired = 4;
         static void Fill(Component c, int depth, List<Type> chain)
         {
             if (depth >= MaxFillDepth) return;
@@ -165,8 +169,8 @@ namespace UnityEngine
                 object cur = f.GetValue(c);
                 if (et == null ? cur as Object != null : cur != null) continue;
                 if (et == null) { f.SetValue(c, Blank(c, f.Name, t, depth, chain)); continue; }
-                IList list = ft.IsArray ? Array.CreateInstance(et, 3) : (IList)Activator.CreateInstance(ft);
-                for (int i = 0; i < 3; i++)
+                IList list = ft.IsArray ? Array.CreateInstance(et, Wired) : (IList)Activator.CreateInstance(ft);
+                for (int i = 0; i < Wired; i++)
                 {
                     Object o = Blank(c, f.Name + i, t, depth, chain);
                     if (ft.IsArray) list[i] = o; else list.Add(o);
@@ -429,8 +433,16 @@ namespace UnityEngine
         // ---- one frame ----
         static bool Live(Behaviour b) { return !b.destroyed && b.enabled && b.gameObject.activeInHierarchy; }
 
+        static void DestroyDue()
+        {
+            foreach (KeyValuePair<Object, float> d in pendingDestroy.ToArray())
+                if (d.Value <= Time.time) { pendingDestroy.Remove(d); DestroyNow(d.Key); }
+        }
+
         internal static void RunFrame()
         {
+            // a Destroy from a tap between frames ends with the frame it came in, before a level load it queued
+            DestroyDue();
             foreach (KeyValuePair<AsyncOperation, Action> l in loads.ToArray())
             {
                 loads.Remove(l);
@@ -447,8 +459,7 @@ namespace UnityEngine
             RunRoutines(false);
             foreach (Behaviour b in behaviours.ToArray()) if (b.started && Live(b)) Call(b, "LateUpdate");
             RunRoutines(true);
-            foreach (KeyValuePair<Object, float> d in pendingDestroy.ToArray())
-                if (d.Value <= Time.time) { pendingDestroy.Remove(d); DestroyNow(d.Key); }
+            DestroyDue();
             Time.Advance();
         }
     }
