@@ -77,9 +77,24 @@ namespace UnityEngine
             c.m_go = go;
             go.components.Add(c);
             if (c is Behaviour) behaviours.Add((Behaviour)c);
-            if (fill) Fill(c, depth, chain ?? new List<Type>());
-            if (go.activeInHierarchy) Wake(c);
+            s_filling++;
+            try { if (fill) Fill(c, depth, chain ?? new List<Type>()); }
+            finally { s_filling--; }
+            if (go.activeInHierarchy) s_unwoken.Add(c);
+            WakeBuilt();
             return c;
+        }
+
+        // As a scene's objects wake once the whole scene is read, the parts a fill adds wake (in the
+        // order they were added) when the outermost fill is done, so each one finds all its siblings.
+        static int s_filling;
+        static readonly List<Component> s_unwoken = new List<Component>();
+        static void WakeBuilt()
+        {
+            if (s_filling > 0) return;
+            Component[] built = s_unwoken.ToArray();
+            s_unwoken.Clear();
+            foreach (Component b in built) if (b.gameObject.activeInHierarchy) Wake(b);
         }
 
         static void Wake(Component c)
@@ -133,13 +148,19 @@ namespace UnityEngine
             {
                 if (!child) return Add(go, type, true, 1);
                 Component first = null;
-                for (int i = 0; i < count; i++)
+                s_filling++;
+                try
                 {
-                    GameObject c = new GameObject(count > 1 ? type.Name + i : type.Name, go.asset) { placeholder = true };
-                    c.transform.SetParent(go.transform, false);
-                    Component added = Add(c, type, true, 1);
-                    if (first == null) first = added;
+                    for (int i = 0; i < count; i++)
+                    {
+                        GameObject c = new GameObject(count > 1 ? type.Name + i : type.Name, go.asset) { placeholder = true };
+                        c.transform.SetParent(go.transform, false);
+                        Component added = Add(c, type, true, 1);
+                        if (first == null) first = added;
+                    }
                 }
+                finally { s_filling--; }
+                WakeBuilt();
                 return first;
             }
             finally { s_materializing--; }

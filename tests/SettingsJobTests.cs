@@ -1,0 +1,191 @@
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+// The settings and views: music (J13), vibrate (J14), UI language (J15), the chat language tab (J16) and
+// panel (J17), help pages (J18), hero, item and enemy info (J19).
+public class SettingsJobTests : PlayerSession, IDisposable
+{
+    static GUIManager Gui { get { return Singleton<Globals>.Instance.MGUIManager; } }
+
+    // The settings live in statics that the next start reads only from its own file: put them back.
+    public new void Dispose()
+    {
+        GameConst.EnableMusic = GameConst.EnableVibrate = true;
+        GameConst.SelectedLocalCode = GameConst.SelectedWorldChannelTabIdx = -1;
+        LocalText.SetLocal(LocalText.Local.en_us);
+        base.Dispose();
+    }
+
+    void OpenSettings()
+    {
+        Register("settings" + Guid.NewGuid().ToString("N").Substring(0, 6) + "@example.com");
+        Do("tap SettingBtn");
+        Assert.True(Until(() => Gui.GetGUIWindow<GUISetting>() != null), Player.Show());
+        Player.Frames(15);
+    }
+
+    void CloseSettings()
+    {
+        Do("tap GUISetting/Background");
+        Assert.True(Until(() => Gui.GetGUIWindow<GUISetting>() == null), Player.Show());
+    }
+
+    string[] SettingsFile() { return File.ReadAllLines(Host.PersistentDataPath + "/settings.txt"); }
+
+    [Fact]
+    public void MusicOffMutesAtOnceIsSavedOnCloseAndStaysOffAtTheNextStart()
+    {
+        OpenSettings();
+        Do("tap MusicBtn");
+        Assert.Equal("music_stop", Gui.GetGUIWindow<GUISetting>().MusicBtn.spriteName);
+        Assert.False(Singleton<Globals>.Instance.MAudioManager.EnableAudio);
+        CloseSettings();
+
+        GameConst.EnableMusic = true;
+        Host.Reset();
+        Player.Boot(Host.PersistentDataPath);
+        Assert.True(Until(() => Player.Show().Contains("window GUIMain")), Player.Show());
+        Assert.False(Singleton<Globals>.Instance.MAudioManager.EnableAudio);
+        Do("tap SettingBtn");
+        Assert.True(Until(() => Gui.GetGUIWindow<GUISetting>() != null), Player.Show());
+        Assert.Equal("music_stop", Gui.GetGUIWindow<GUISetting>().MusicBtn.spriteName);
+    }
+
+    [Fact]
+    public void VibrateOffIsWrittenToTheSettingsFileOnClose()
+    {
+        OpenSettings();
+        Do("tap VibrateBtn");
+        Assert.Equal("vibrate_stop", Gui.GetGUIWindow<GUISetting>().VibrateBtn.spriteName);
+        CloseSettings();
+        Assert.Equal(new[] { "6", "True", "False" }, SettingsFile()[0..3]);
+    }
+
+    [Fact]
+    public void AnotherLanguageAsksToRestartAndTheGameComesBackInIt()
+    {
+        OpenSettings();
+        Do("tap GUISetting/Languages3");
+        CloseSettings();
+        Assert.True(Until(() => Player.Show().Contains("m_promptText: " + LocalText.GetString(182))), Player.Show());
+        Do("tap m_confirmBtn");
+        Assert.True(Until(() => LocalText.CurrLocale == LocalText.Local.vi && Gui != null && Gui.GetGUIWindow<GUIMain>() != null), Player.Show());
+
+        Do("tap SettingBtn");
+        Assert.True(Until(() => Gui.GetGUIWindow<GUISetting>() != null), Player.Show());
+        Assert.Contains(": Đổi mật khẩu", Player.Show());
+        Assert.Equal("4", SettingsFile()[3]);
+    }
+
+    [Fact]
+    public void ClosingWithTheSameLanguageAsksNothingAndDoesNotRestart()
+    {
+        OpenSettings();
+        string lines = ServerLines(() =>
+        {
+            Do("tap GUISetting/Languages1");
+            CloseSettings();
+        }, 30);
+        Assert.DoesNotContain(LocalText.GetString(182), Player.Show());
+        Assert.DoesNotContain("C2LS_", lines);
+        Assert.Equal(LocalText.Local.en_us, LocalText.CurrLocale);
+    }
+
+    [Fact]
+    public void AWorldChatLanguageTabShowsThatLanguagesLinesAndIsKept()
+    {
+        Register("tabs@example.com");
+        GUIMain main = Gui.GetGUIWindow<GUIMain>();
+        Do("tap GUIMain/Languages2");
+        Assert.True(main.WorldChatChannelArea[2].gameObject.activeSelf);
+        Assert.False(main.WorldChatChannelArea[0].gameObject.activeSelf);
+        Assert.Equal("2", SettingsFile()[^1]);
+
+        Do("type ChatInputText hello in tab two");
+        Do("tap ChatSendBtn");
+        Assert.True(Until(() => Player.Show().Contains("hello in tab two")), Player.Show());
+        Do("tap GUIMain/Languages0");
+        Assert.DoesNotContain("hello in tab two", Player.Show());
+    }
+
+    [Fact]
+    public void TheChatPanelOpensOnTheTabWithNewLinesAndEachTabShowsItsChannel()
+    {
+        Register("panel@example.com");
+        GUIMain main = Gui.GetGUIWindow<GUIMain>();
+        Do("tap ChatChannelTabs2");
+        Do("type ChatInputText anyone here");
+        Do("tap ChatSendBtn");
+        Assert.True(Until(() => Player.Show().Contains("label Number: 1")), Player.Show());
+
+        Do("tap ChatAreaSwitchBtn");
+        Assert.True(Until(() => main.ChatAreaParentPanel.GetComponent<iTween>() == null && main.ChatAreaParentPanel.localPosition.x < -504), Player.Show());
+        Assert.True(main.ChatChannelParent[0].activeSelf && main.LanguageParent.activeSelf);
+        Assert.False(main.ChatChannelParent[2].activeSelf);
+        Assert.DoesNotContain("label Number: 1", Player.Show());
+
+        Do("tap ChatChannelTabs1");
+        Assert.True(main.ChatChannelParent[1].activeSelf);
+        Assert.False(main.ChatChannelParent[0].activeSelf || main.LanguageParent.activeSelf || main.ChatInputParent.activeSelf);
+        Do("tap ChatAreaSwitchBtn");
+        Assert.True(Until(() => main.ChatAreaParentPanel.GetComponent<iTween>() == null && main.ChatAreaParentPanel.localPosition.x > -1), Player.Show());
+    }
+
+    [Fact]
+    public void TheHelpButtonsOpenTheAnswerPageForThisPlayer()
+    {
+        Register("help@example.com");
+        string pid = Singleton<GameDataManager>.Instance.GetClientData<pdata.PlayerEntry>().Pid;
+        Assert.Contains("http://answer.example?pid=" + pid, ServerLines(() => Do("tap HelpBtn"), 1));
+        Do("tap FindFriendsBtn");
+        Assert.True(Until(() => Gui.GetGUIWindow<GUIRank>() != null), Player.Show());
+        Assert.Contains("http://answer.example?pid=" + pid, ServerLines(() => Do("tap FormHelpButton"), 1));
+    }
+
+    [Fact]
+    public void ADoubleTapOnAHeroOrAnItemShowsItsConfigValues()
+    {
+        Register("info@example.com");
+        pdata.PlayerEntry player = Singleton<GameDataManager>.Instance.GetClientData<pdata.PlayerEntry>();
+        Do("tap HerosBtn");
+        Assert.True(Until(() => Player.Show().Contains("button HeroListItemPrefab(Clone)")), Player.Show());
+        HeroListItem first = Gui.GetGUIWindow<GUIPackageHero>().GetComponentInChildren<HeroListItem>();
+        HeroConfig hero = ConfigBase.GetConfig<HeroConfig>(first.HeroData.Attrs.BaseAttr.LogicID);
+        Do("tap HeroListItemPrefab(Clone)");
+        Do("tap HeroListItemPrefab(Clone)");
+        Assert.True(Until(() => Player.Show().Contains("window GUIChaInfo")), Player.Show());
+        string screen = Player.Show();
+        Assert.Contains(LocalText.GetString(hero.Name), screen);
+        Assert.Contains(LocalText.GetString(hero.Desc), screen);
+        Assert.Contains(LocalText.GetString(1124) + first.HeroData.Attrs.BaseAttr.HP, screen);
+
+        Do("tap BigBg");
+        Assert.True(Until(() => Gui.GetGUIWindow<GUIChaInfo>() == null), Player.Show());
+        PackageItemSlot slot = Array.Find(Gui.GetGUIWindow<GUIPackageHero>().GetComponentsInChildren<PackageItemSlot>(),
+            s => s.ItemData != null && s.name == "HeroItemSlotPrefab(Clone)");
+        SkillConfig item = ConfigBase.GetConfig<SkillConfig>(ConfigBase.GetConfig<ItemConfig>(slot.ItemData.LogicID).Skill);
+        Do("tap HeroItemSlotPrefab(Clone)");
+        Do("tap HeroItemSlotPrefab(Clone)");
+        Assert.True(Until(() => Player.Show().Contains("window GUIItemInfo")), Player.Show());
+        Assert.Contains(LocalText.GetString(item.Name), Player.Show());
+        Assert.Contains(LocalText.GetString(item.Desc), Player.Show());
+    }
+
+    [Fact]
+    public void AnEnemyOfTheStageShowsItsMonsterValues()
+    {
+        Register("enemy@example.com");
+        Do("tap Castle1");
+        Assert.True(Until(() => Player.Show().Contains("button EnemyHeaderPrefab(Clone)")), Player.Show());
+        UIListItem header = Array.Find(Gui.GetGUIWindow<GUIFightHero>().GetComponentsInChildren<UIListItem>(), i => i.name == "EnemyHeaderPrefab(Clone)");
+        MonsterConfig monster = ConfigBase.GetConfig<MonsterConfig>((int)header.Data);
+        Do("tap EnemyHeaderPrefab(Clone)");
+        Assert.True(Until(() => Player.Show().Contains("window GUIChaInfo")), Player.Show());
+        string screen = Player.Show();
+        Assert.Contains("label NameLabel: " + LocalText.GetString(monster.Name), screen);
+        Assert.Contains(LocalText.GetString(monster.Desc), screen);
+        Assert.Contains(LocalText.GetString(1124) + monster.HP, screen);
+    }
+}
