@@ -469,15 +469,9 @@ namespace UnityEngine
         // ---- one frame ----
         static bool Live(Behaviour b) { return !b.destroyed && b.enabled && b.gameObject.activeInHierarchy; }
 
-        static void DestroyDue()
-        {
-            foreach (KeyValuePair<Object, float> d in pendingDestroy.ToArray())
-                if (d.Value <= Time.time) { pendingDestroy.Remove(d); DestroyNow(d.Key); }
-        }
-
         internal static void RunFrame()
         {
-            // a Destroy from a tap between frames ends with the frame it came in, before a level load it queued
+            // what the host's taps destroyed goes before a level load, as it would inside a frame
             DestroyDue();
             foreach (KeyValuePair<AsyncOperation, Action> l in loads.ToArray())
             {
@@ -497,6 +491,11 @@ namespace UnityEngine
             RunRoutines(true);
             DestroyDue();
             Time.Advance();
+        }
+        static void DestroyDue()
+        {
+            foreach (KeyValuePair<Object, float> d in pendingDestroy.ToArray())
+                if (d.Value <= Time.time) { pendingDestroy.Remove(d); DestroyNow(d.Key); }
         }
     }
 }
