@@ -4,7 +4,7 @@ using UnityEngine;
 using Xunit;
 
 // The settings and views: music (J13), vibrate (J14), UI language (J15), the chat language tab (J16) and
-// panel (J17), help pages (J18), hero, item and enemy info (J19).
+// panel (J17), help pages (J18), hero, item and enemy info (J19), the story movie and its skip (J20).
 public class SettingsJobTests : PlayerSession, IDisposable
 {
     static GUIManager Gui { get { return Singleton<Globals>.Instance.MGUIManager; } }
@@ -187,5 +187,26 @@ public class SettingsJobTests : PlayerSession, IDisposable
         Assert.Contains("label NameLabel: " + LocalText.GetString(monster.Name), screen);
         Assert.Contains(LocalText.GetString(monster.Desc), screen);
         Assert.Contains(LocalText.GetString(1124) + monster.HP, screen);
+    }
+
+    [Fact]
+    public void TheFirstStagesOpeningMoviePlaysItsLinesAndSkipStartsTheFight()
+    {
+        Register("movie@example.com");
+        Do("tap Castle0");
+        Player.Frames(15);
+        Do("tap CopyMenuFightBtns0");
+        Assert.True(Until(() => Player.Show().Contains("button EnterCopyBtn")), Player.Show());
+        Do("tap EnterCopyBtn");
+        MovieConfig movie = ConfigBase.GetConfig<MovieConfig>(ConfigBase.GetConfig<CopyConfig>(0).movie.Find(m => m.name == "CopyStart").movieId);
+        string line = LocalText.GetString(System.Convert.ToInt32(movie.script[0].param["text"]));
+        // the line is typed out, ten letters a second
+        Assert.True(Until(() => Player.Show().Contains("label DialogText: " + line.Substring(0, 10))), Player.Show());
+        Assert.False(Gui.GetGUIWindow<GUICopy>().IsVisible);
+        Assert.Empty(AbsScene.GetInstance<FightScene>().GetHeroList());
+
+        Do("tap EscapeBtn");
+        Assert.True(Until(() => Gui.GetGUIWindow<GUISceneMovie>() == null && Gui.GetGUIWindow<GUICopy>().IsVisible), Player.Show());
+        Assert.NotEmpty(AbsScene.GetInstance<FightScene>().GetHeroList());
     }
 }
