@@ -4,7 +4,8 @@ using UnityEngine;
 using Xunit;
 
 // The settings and views: music (J13), vibrate (J14), UI language (J15), the chat language tab (J16) and
-// panel (J17), help pages (J18), hero, item and enemy info (J19), the story movie and its skip (J20).
+// panel (J17), help pages (J18), hero, item and enemy info (J19), the story movie and its skip (J20), the
+// replay of a fight report (J21).
 public class SettingsJobTests : PlayerSession, IDisposable
 {
     static GUIManager Gui { get { return Singleton<Globals>.Instance.MGUIManager; } }
@@ -30,6 +31,13 @@ public class SettingsJobTests : PlayerSession, IDisposable
     {
         Do("tap GUISetting/Background");
         Assert.True(Until(() => Gui.GetGUIWindow<GUISetting>() == null), Player.Show());
+    }
+
+    // Frames of what plays on this machine alone (a replay): no reply to wait for, so no pause between them.
+    static bool Played(Func<bool> _done)
+    {
+        for (int i = 0; i < 1800 && !_done(); i++) Host.RunFrame();
+        return _done();
     }
 
     string[] SettingsFile() { return File.ReadAllLines(Host.PersistentDataPath + "/settings.txt"); }
@@ -208,5 +216,39 @@ public class SettingsJobTests : PlayerSession, IDisposable
         Do("tap EscapeBtn");
         Assert.True(Until(() => Gui.GetGUIWindow<GUISceneMovie>() == null && Gui.GetGUIWindow<GUICopy>().IsVisible), Player.Show());
         Assert.NotEmpty(AbsScene.GetInstance<FightScene>().GetHeroList());
+    }
+
+    [Fact]
+    public void AFightReportMailReplaysTheFightAndShowsItsResult()
+    {
+        GameServer.Account rival = m_server.AddAccount("rival@example.com", "secret1");
+        GameServer.Account mine = m_server.AddAccount("replay@example.com", "secret1");
+        lock (m_server.Sync)
+        {
+            // the report an arena fight leaves: our three heroes attacked the rival's first one
+            proto.Mail mail = new proto.Mail { MailID = "m_report", From = rival.Player.Pid, FromName = rival.Player.PlayerName,
+                To = mine.Player.Pid, Date = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds(), Type = proto.MailType.ArenaMail,
+                Title = new proto.LocalText { Text = new proto.LocalTextParam { TextCode = 2024 } },
+                Message = new proto.LocalText { Text = new proto.LocalTextParam { Text = rival.Player.PlayerName } } };
+            mail.GrabEnemies.AddRange(mine.Player.Heroes);
+            mail.GuardHeroes.Add(rival.Player.Heroes[0]);
+            mine.Player.Mails.Add(mail);
+        }
+        Do("type LoginUsername replay@example.com");
+        Do("type LoginPwd secret1");
+        Do("tap LoginGame");
+        Assert.True(Until(() => Player.Show().Contains("window GUIMain")), Player.Show());
+        Do("tap MailBtn");
+        Assert.True(Until(() => Player.Show().Contains("button MailListItemPrefab(Clone)")), Player.Show());
+        Do("tap MailListItemPrefab(Clone)");
+        Assert.Contains("label UILabel0: " + LocalText.GetString(7412), Player.Show());
+        Do("tap OperationBtn");
+        Assert.True(Until(() => Player.Show().Contains("m_promptText: " + LocalText.GetString(260))), Player.Show());
+        Do("tap m_confirmBtn");
+        Assert.True(Played(() => Player.Show().Contains("label GrabPlayerName: " + LocalText.GetString(259))), Player.Show());
+        Assert.True(Played(() => Gui.GetGUIWindow<GUIGrabResult>() != null), Player.Show());
+        Assert.Equal(3, Gui.GetGUIWindow<GUIGrabResult>().GrabType);
+        Assert.Equal(proto.EndCopyResult.ECOPY_RESULT_VICTORY, FakePKLevel.GetFakePKData().result);
+        Assert.True(Played(() => Player.Show().Contains("label HPText: 0%")), Player.Show());
     }
 }
