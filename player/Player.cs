@@ -181,7 +181,14 @@ public static class Player
             foreach (UILabel l in w.GetComponentsInChildren<UILabel>())
                 if (!string.IsNullOrEmpty(l.text)) sb.Append("  label ").Append(l.name).Append(": ").Append(l.text).Append('\n');
             foreach (KeyValuePair<string, GameObject> b in buttons)
-                if (b.Value.GetComponentInParent<GUIWindow>() == w) sb.Append("  button ").Append(b.Key).Append('\n');
+            {
+                if (b.Value.GetComponentInParent<GUIWindow>() != w) continue;
+                sb.Append("  button ").Append(b.Key);
+                // the picture the game put on the button (a toggle's state)
+                UISprite sprite = b.Value.GetComponent<UISprite>();
+                if (sprite != null && !string.IsNullOrEmpty(sprite.spriteName)) sb.Append(" sprite ").Append(sprite.spriteName);
+                sb.Append('\n');
+            }
         }
         foreach (GameObject o in Host.Objects())
         {

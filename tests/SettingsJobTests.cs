@@ -47,7 +47,7 @@ public class SettingsJobTests : PlayerSession, IDisposable
     {
         OpenSettings();
         Do("tap MusicBtn");
-        Assert.Equal("music_stop", Gui.GetGUIWindow<GUISetting>().MusicBtn.spriteName);
+        Assert.Contains("button MusicBtn sprite music_stop", Player.Show());
         Assert.False(Singleton<Globals>.Instance.MAudioManager.EnableAudio);
         CloseSettings();
 
@@ -57,8 +57,7 @@ public class SettingsJobTests : PlayerSession, IDisposable
         Assert.True(Until(() => Player.Show().Contains("window GUIMain")), Player.Show());
         Assert.False(Singleton<Globals>.Instance.MAudioManager.EnableAudio);
         Do("tap SettingBtn");
-        Assert.True(Until(() => Gui.GetGUIWindow<GUISetting>() != null), Player.Show());
-        Assert.Equal("music_stop", Gui.GetGUIWindow<GUISetting>().MusicBtn.spriteName);
+        Assert.True(Until(() => Player.Show().Contains("button MusicBtn sprite music_stop")), Player.Show());
     }
 
     [Fact]
@@ -66,7 +65,7 @@ public class SettingsJobTests : PlayerSession, IDisposable
     {
         OpenSettings();
         Do("tap VibrateBtn");
-        Assert.Equal("vibrate_stop", Gui.GetGUIWindow<GUISetting>().VibrateBtn.spriteName);
+        Assert.Contains("button VibrateBtn sprite vibrate_stop", Player.Show());
         CloseSettings();
         Assert.Equal(new[] { "6", "True", "False" }, SettingsFile()[0..3]);
     }
