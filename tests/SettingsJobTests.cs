@@ -21,9 +21,10 @@ public class SettingsJobTests : PlayerSession, IDisposable
 
     void OpenSettings()
     {
-        Register("settings" + Guid.NewGuid().ToString("N").Substring(0, 6) + "@example.com");
+        Register("settings@example.com");
         Do("tap SettingBtn");
         Assert.True(Until(() => Gui.GetGUIWindow<GUISetting>() != null), Player.Show());
+        // it scales in for 0.4 s, and a tap on its backdrop closes it only after that
         Player.Frames(15);
     }
 
