@@ -85,7 +85,7 @@ public class MainLevel : MonoBehaviour
 
 public static class Player
 {
-    public const string Commands = "tap NAME | type NAME TEXT | key NAME | show | wait N | quit";
+    public const string Commands = "tap NAME | type NAME TEXT | key NAME | press | show | wait N | quit";
     static GameObject s_lastTap;
     static float s_lastTapTime;
 
@@ -131,6 +131,9 @@ public static class Player
                 Frames(words.Length > 1 ? int.Parse(words[1]) : 1);
                 return "";
             case "show": return Show();
+            case "press":
+                Host.Touch();
+                return "";
             case "key":
                 KeyCode key;
                 if (words.Length < 2 || !Enum.TryParse(words[1], true, out key)) return "keys: " + string.Join(", ", Enum.GetNames(typeof(KeyCode))) + "\n";

@@ -207,10 +207,16 @@ public class SettingsJobTests : PlayerSession, IDisposable
         Assert.True(Until(() => Player.Show().Contains("button EnterCopyBtn")), Player.Show());
         Do("tap EnterCopyBtn");
         MovieConfig movie = ConfigBase.GetConfig<MovieConfig>(ConfigBase.GetConfig<CopyConfig>(0).movie.Find(m => m.name == "CopyStart").movieId);
-        string line = LocalText.GetString(System.Convert.ToInt32(movie.script[0].param["text"]));
-        // the line is typed out, ten letters a second
-        Assert.True(Until(() => Player.Show().Contains("label DialogText: " + line.Substring(0, 10))), Player.Show());
+        string first = LocalText.GetString(System.Convert.ToInt32(movie.script[0].param["text"]));
+        string second = LocalText.GetString(System.Convert.ToInt32(movie.script[1].param["text"]));
+        // a line is typed out, ten letters a second; a touch of the screen shows all of it, the next one goes on
+        Assert.True(Until(() => Player.Show().Contains("label DialogText: " + first.Substring(0, 10))), Player.Show());
         Assert.False(Gui.GetGUIWindow<GUICopy>().IsVisible);
+        Do("press");
+        Player.Frames(1);
+        Assert.Contains("label DialogText: " + first + "\n", Player.Show());
+        Do("press");
+        Assert.True(Until(() => Player.Show().Contains("label DialogText: " + second.Substring(0, 3))), Player.Show());
         Assert.Empty(AbsScene.GetInstance<FightScene>().GetHeroList());
 
         Do("tap EscapeBtn");

@@ -156,9 +156,11 @@ namespace UnityEngine
         internal static int pressedFrame = -1;
         // a key the host pressed is down for the one frame that runs next
         public static bool GetKey(KeyCode key) { return key == pressed && pressedFrame == Time.frameCount; }
-        public static bool GetMouseButton(int button) { return false; }
+        // a touch of the screen the host made is down and up in the one frame that runs next
+        internal static int touchedFrame = -1;
+        public static bool GetMouseButton(int button) { return button == 0 && touchedFrame == Time.frameCount; }
         public static Vector3 mousePosition { get { return Vector3.zero; } }
-        public static bool GetMouseButtonDown(int button) { return false; }
-        public static bool GetMouseButtonUp(int button) { return false; }
+        public static bool GetMouseButtonDown(int button) { return GetMouseButton(button); }
+        public static bool GetMouseButtonUp(int button) { return GetMouseButton(button); }
     }
 }

@@ -5,7 +5,7 @@
 // as a scene would (null Object fields get blank children). RegisterResourceFolder names the kind of
 // asset that Resources.Load(path) without a type finds in a folder (a GameObject elsewhere). ResourcesPath / PersistentDataPath set the folders.
 // Reset destroys every object at once (kept ones too) and drops pending loads, destroys and coroutines.
-// PressKey holds a key down for one frame; QuitRequested tells whether the game called Application.Quit.
+// PressKey holds a key down for one frame, Touch the screen (no object on it); QuitRequested tells whether the game called Application.Quit.
 using System;
 
 namespace UnityEngine
@@ -22,6 +22,7 @@ namespace UnityEngine
         public static void Reset() { Scene.Reset(); Application.quit = false; }
         // Holds key down for the next frame only.
         public static void PressKey(KeyCode key) { Input.pressed = key; Input.pressedFrame = Time.frameCount; }
+        public static void Touch() { Input.touchedFrame = Time.frameCount; }
         public static bool QuitRequested { get { return Application.quit; } }
         public static void RegisterLevel(string name, Type monoBehaviour) { Scene.levels[name] = monoBehaviour; }
         public static void RegisterResourceFolder(string folder, Type assetType) { Resources.folders[folder] = assetType; }
