@@ -77,11 +77,26 @@ namespace UnityEngine
             c.m_go = go;
             go.components.Add(c);
             if (c is Behaviour) behaviours.Add((Behaviour)c);
-            if (fill) Fill(c, depth, chain ?? new List<Type>());
+            s_filling++;
+            try { if (fill) Fill(c, depth, chain ?? new List<Type>()); }
+            finally { s_filling--; }
             // a placeholder's animation holds a blank clip, as a model's would
             if (fill && c is Animation) ((Animation)c).clip = new AnimationClip { name = "clip" };
-            if (go.activeInHierarchy) Wake(c);
+            if (go.activeInHierarchy) s_unwoken.Add(c);
+            WakeBuilt();
             return c;
+        }
+
+        // As a scene's objects wake once the whole scene is read, the parts a fill adds wake (in the
+        // order they were added) when the outermost fill is done, so each one finds all its siblings.
+        static int s_filling;
+        static readonly List<Component> s_unwoken = new List<Component>();
+        static void WakeBuilt()
+        {
+            if (s_filling > 0) return;
+            Component[] built = s_unwoken.ToArray();
+            s_unwoken.Clear();
+            foreach (Component b in built) if (b.gameObject.activeInHierarchy) Wake(b);
         }
 
         static void Wake(Component c)
@@ -128,19 +143,27 @@ namespace UnityEngine
         internal static Component Materialize(GameObject go, Type type, bool child, int count = 1)
         {
             if (!Materializable(go) || !typeof(Component).IsAssignableFrom(type) || type.IsAbstract || type == typeof(Transform)) return null;
+            // a running tween is only ever started by iTween's own calls: asking for one asks whether one runs
+            if (type.Name == "iTween") return null;
             s_materializing++;
             try
             {
                 // a part of a unit does not get the unit's own component (a weapon looks it up in its parents)
                 if (!child) return HeldAbove(go, type) ? null : Add(go, type, true, 1);
                 Component first = null;
-                for (int i = 0; i < count; i++)
+                s_filling++;
+                try
                 {
-                    GameObject c = new GameObject(count > 1 ? type.Name + i : type.Name, go.asset) { placeholder = true };
-                    c.transform.SetParent(go.transform, false);
-                    Component added = Add(c, type, true, 1);
-                    if (first == null) first = added;
+                    for (int i = 0; i < count; i++)
+                    {
+                        GameObject c = new GameObject(count > 1 ? type.Name + i : type.Name, go.asset) { placeholder = true };
+                        c.transform.SetParent(go.transform, false);
+                        Component added = Add(c, type, true, 1);
+                        if (first == null) first = added;
+                    }
                 }
+                finally { s_filling--; }
+                WakeBuilt();
                 return first;
             }
             finally { s_materializing--; }
