@@ -49,7 +49,7 @@ public class TaskJobTests : PlayerSession
     [Fact]
     public void TheDailyRewardIsTakenOnceADay()
     {
-        Register("daily@example.com");
+        Enter("daily@example.com", p => p.DailyList[0].RecvTime = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds() - 60);
         int gold = ClientPlayer().Gold;
         Do("tap TaskBtn");
         Assert.True(Until(() => Player.Show().Contains("label Desc: " + LocalText.GetString(3200, 1, "100 "))), Player.Show());
