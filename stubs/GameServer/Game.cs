@@ -69,6 +69,7 @@ namespace GameServer
                 case C2GS_DeleteAccountInfo r:
                     t_account.Player = NewPlayer(p.Pid, t_account.Pwd);
                     t_account.Player.Username = p.Username;
+                    t_account.Player.Pcode = p.Pcode;
                     break;
             }
             return DefaultReply(_req);
