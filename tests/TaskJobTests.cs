@@ -29,11 +29,7 @@ public class TaskJobTests : PlayerSession
     [Fact]
     public void AFinishedTaskGivesItsRewardAndLeavesTheList()
     {
-        Enter("tasks@example.com", p =>
-        {
-            p.TaskProgress[(int)proto.TaskType.CopyTask] = 3;
-            p.DailyList[0].RecvTime = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds() + 3600;
-        });
+        Enter("tasks@example.com", p => p.TaskProgress[(int)proto.TaskType.CopyTask] = 3);
         int gold = ClientPlayer().Gold;
         string task = LocalText.GetString(3221, 3, 3, "100 [FFD200]Gold[-]");
         Do("tap TaskBtn");
