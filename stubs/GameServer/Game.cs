@@ -62,6 +62,12 @@ namespace GameServer
                 case C2GS_BuySellItem r: return BuySell(_conn, p, r);
                 case C2GS_Equipment r: return Equip(_conn, p, r);
                 case C2GS_HireHero r: return Hire(_conn, p, r);
+                case C2GS_ReinforceItem r: return Reinforce(_conn, p, r);
+                case C2GS_ComposeItem r: return Compose(_conn, p, r);
+                case C2GS_UpgradeHeroSkill r: return UpgradeSkill(_conn, p, r);
+                case C2GS_ResetSkillPoint r: return ResetSkills(_conn, p, r);
+                case C2GS_ChangeHeroName r: return Rename(_conn, p, r);
+                case C2GS_EmbedItem r: return Embed(_conn, p, r);
                 case C2GS_RegenTiLi r: return RegenTiLi(_conn, p, r);
                 case C2GS_DeleteAccountInfo r: t_account.Player = NewPlayer(p.Username, t_account.Pwd); break;
             }
@@ -392,8 +398,15 @@ namespace GameServer
                 }
                 else if (t_type == ItemTypeEnum.Medal)
                 {
-                    ++t_hero.Step;
-                    Send(_conn, RemoveItem(p, t_item, _req.Num));
+                    // TypeParam "hero|n0,n1,...": the medals the hero's next step takes.
+                    string[] t_medal = ((string)Cfg("Item", t_item.LogicID)["TypeParam"]).Split('|');
+                    int[] t_need = t_medal[1].Split(',').Select(int.Parse).ToArray();
+                    if (int.Parse(t_medal[0]) != t_hero.Attrs.BaseAttr.LogicID || t_hero.Step >= t_need.Length || t_item.OverlayNum < t_need[t_hero.Step])
+                    {
+                        t_reply.ErrorCode = 1;
+                        return t_reply;
+                    }
+                    Send(_conn, RemoveItem(p, t_item, t_need[t_hero.Step++]));
                 }
                 else
                 {
