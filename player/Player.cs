@@ -50,7 +50,7 @@ public class StartLevel : MonoBehaviour
 
 public static class Player
 {
-    public const string Commands = "tap NAME[#N] | type NAME[#N] TEXT | show | wait N | quit";
+    public const string Commands = "tap NAME | type NAME TEXT | show | wait N | quit";
 
     /// <summary>Sets the folders, registers the levels and loads the Start scene.</summary>
     public static void Boot(string dataDir)
@@ -95,7 +95,7 @@ public static class Player
             case "show": return Show();
             case "tap":
             case "type":
-                GameObject go = words.Length > 1 ? Host.Peek(() => Find(words[1])) : null;
+                GameObject go = words.Length > 1 ? Host.Peek(() => GameObject.Find(words[1])) : null;
                 if (go == null) return "no active object named " + (words.Length > 1 ? words[1] : "") + "\n";
                 if (words[0] == "tap")
                 {
@@ -108,21 +108,6 @@ public static class Player
                 return "";
         }
         return "commands: " + Commands + "\n";
-    }
-
-    // NAME#N is the Nth active object of that name in the open windows, in the order show lists them.
-    static GameObject Find(string name)
-    {
-        int hash = name.LastIndexOf('#'), n;
-        if (hash < 0 || !int.TryParse(name.Substring(hash + 1), out n)) return GameObject.Find(name);
-        name = name.Substring(0, hash);
-        foreach (GUIWindow w in Singleton<Globals>.Instance.MGUIManager.GetGUIWindowList())
-        {
-            if (w == null || !w.gameObject.activeInHierarchy) continue;
-            foreach (Transform t in w.GetComponentsInChildren<Transform>())
-                if (t.name == name && --n == 0) return t.gameObject;
-        }
-        return null;
     }
 
     /// <summary>The open windows with their active labels' text and buttons, then the prompts.</summary>
