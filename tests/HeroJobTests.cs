@@ -38,7 +38,7 @@ public class HeroJobTests : PlayerSession
     {
         foreach (string t_name in _names)
         {
-            Do("tap " + (char.IsDigit(t_name[0]) ? "HeroItemSlotPrefab(Clone)#" + t_name : t_name));
+            Do("tap " + (t_name == "1" ? "HeroItemSlotPrefab(Clone)" : char.IsDigit(t_name[0]) ? "HeroItemSlotPrefab(Clone)#" + t_name : t_name));
             Player.Frames(3);
         }
     }
@@ -157,7 +157,7 @@ public class HeroJobTests : PlayerSession
     public void UpgradingASkillSpendsTheHerosPoint()
     {
         OpenHeroes();
-        Taps("RadioBtns1", "SkillIconPrefab(Clone)#1", "UpdateSkillUpdateBtn", "UpdateSkillConfirmBtn");
+        Taps("RadioBtns1", "SkillIconPrefab(Clone)", "UpdateSkillUpdateBtn", "UpdateSkillConfirmBtn");
         Assert.True(Server(p => p.Heroes[0].SkillPoint == 0 && p.Heroes[0].Skill[0].Level == 2), Player.Show());
         Assert.True(Until(() => Client.Heroes[0].Skill[0].Level == 2));
     }
