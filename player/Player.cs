@@ -101,6 +101,7 @@ public static class Player
         Host.RegisterLevel("DuelLevel", typeof(DuelScene));
         Host.RegisterLevel("FakePKLevel", typeof(FakePKLevel));
         for (int i = 1; i <= 3; i++) Host.RegisterLevel("UnionFLevel" + i, typeof(UnionFScene));
+        Host.RegisterLevel("GUISmith", typeof(SmithLevel));
         foreach (CopyConfig copy in ConfigBase.GetConfigList<CopyConfig>().Values)
             if (!string.IsNullOrEmpty(copy.loadLevel))
                 Host.RegisterLevel(copy.loadLevel, copy.loadLevel.StartsWith("City") ? typeof(CityScene) : typeof(FightScene));
