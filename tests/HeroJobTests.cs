@@ -193,7 +193,9 @@ public class HeroJobTests : PlayerSession
         Taps("HireHeroBtn");
         Confirm();
         Assert.True(Server(p => p.Heroes.Count == 4 && p.Gold == 1000), Player.Show());
-        Assert.True(Until(() => Client.Heroes.Any(h => h.Attrs.BaseAttr.LogicID == 1004)));
+        // After the hero's movie, the heroes window opens on the new hero.
+        Assert.True(Open<GUIPackageHero>(), Player.Show());
+        Assert.True(Until(() => Gui.GetGUIWindow<GUIPackageHero>().SelectedHeroItem?.HeroData.Attrs.BaseAttr.LogicID == 1004), Player.Show());
     }
 
     [Fact]
