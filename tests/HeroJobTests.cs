@@ -29,7 +29,14 @@ public class HeroJobTests : PlayerSession
 
     void OpenNpc(int _npcId)
     {
-        Register(Email);
+        if (!m_server.Accounts.ContainsKey(Email)) Register(Email);
+        else
+        {
+            Do("type LoginUsername " + Email);
+            Do("type LoginPwd secret1");
+            Do("tap LoginGame");
+            Assert.True(Open<GUIMain>(), Player.Show());
+        }
         Host.RegisterLevel("CityC", typeof(CityScene));
         Singleton<Globals>.Instance.CurrCityCastleId = 0;
         Singleton<Globals>.Instance.MSceneLoadManager.ChangeScene("CityC", null);
@@ -201,6 +208,13 @@ public class HeroJobTests : PlayerSession
     [Fact]
     public void ResettingSkillPointsGivesThemBackForGold()
     {
+        // A player whose priest reached level 3 and spent two points on its skill.
+        lock (m_server.Sync)
+        {
+            proto.Hero t_priest = m_server.AddAccount(Email, "secret1").Player.Heroes[1];
+            t_priest.Attrs.Level = 3;
+            t_priest.Skill[0].Level = 3;
+        }
         OpenNpc(400);
         Assert.True(Open<GUIResetSkill>(), Player.Show());
         Taps("HeroListItemPrefab(Clone)#2", "ResetConfirmBtn");
