@@ -27,6 +27,7 @@ public class HeroJobTests : PlayerSession
         Player.Frames(3);
     }
 
+    // Into the city of the first castle (its menu's city button), then a tap on the NPC.
     void OpenNpc(int _npcId)
     {
         if (!m_server.Accounts.ContainsKey(Email)) Register(Email);
@@ -37,6 +38,8 @@ public class HeroJobTests : PlayerSession
             Do("tap LoginGame");
             Assert.True(Open<GUIMain>(), Player.Show());
         }
+        // Until the city's scene holds its NPCs (the D jobs), the city is entered as the castle
+        // menu does it and the NPC click is sent as a tap on it sends it.
         Host.RegisterLevel("CityC", typeof(CityScene));
         Singleton<Globals>.Instance.CurrCityCastleId = 0;
         Singleton<Globals>.Instance.MSceneLoadManager.ChangeScene("CityC", null);
@@ -264,11 +267,12 @@ public class HeroJobTests : PlayerSession
     public void SellingAnItemToTheMerchantRaisesTheGold()
     {
         OpenNpc(100);
-        Assert.True(Open<GUIMerchant>(), Player.Show());
+        Assert.True(Until(() => Player.Show().Contains("button SellItemBtn")), Player.Show());
         Taps("SellItemBtn");
         // The package slides in over 0.7 s.
         Player.Frames(25);
-        Taps("8", "SellItemBtn");
+        // The merchant's 8 goods come first, then the package: its 8th item, the iron sword.
+        Taps("16", "SellItemBtn");
         Confirm();
         Assert.True(Server(p => p.Gold == 2010 && !p.PackageList.Any(i => i.Id == "i2")), Player.Show());
         Assert.True(Until(() => Client.Gold == 2010));
