@@ -4,7 +4,7 @@ using UnityEngine;
 using Xunit;
 
 // The heroes and items jobs (J22-J35): GUIPackageHero from GUIMain's heroes button, and the city's
-// hotel, smith, trainer and merchant windows, opened by the NPC click request the city sends.
+// hotel, smith, trainer and merchant windows, reached by a tap on the NPC in the first castle's city.
 // The seed player's package, as the window sorts it: 1 exp scroll x5, 2 break crystal x10,
 // 3 sword plan, 4 medal x12, 5 fire stone, 6 chain mail, 7 steel blade Lv.10, 8 iron sword,
 // 9 leather armor, 10 wooden sword.
@@ -38,14 +38,14 @@ public class HeroJobTests : PlayerSession
             Do("tap LoginGame");
             Assert.True(Open<GUIMain>(), Player.Show());
         }
-        // Until the city's scene holds its NPCs (the D jobs), the city is entered as the castle
-        // menu does it and the NPC click is sent as a tap on it sends it.
-        Host.RegisterLevel("CityC", typeof(CityScene));
-        Singleton<Globals>.Instance.CurrCityCastleId = 0;
-        Singleton<Globals>.Instance.MSceneLoadManager.ChangeScene("CityC", null);
-        Assert.True(Until(() => AbsScene.GetInstance<CityScene>() != null));
-        Player.Frames(5);
-        Singleton<NetSender>.Instance.Request_C2GS_NPCClick(_npcId, 0);
+        Assert.True(Until(() => Player.Show().Contains("object Castle0")), Player.Show());
+        Do("tap Castle0");
+        Assert.True(Until(() => Player.Show().Contains("button CopyMenuCity")), Player.Show());
+        // The menu opens over a second.
+        Player.Frames(30);
+        Do("tap CopyMenuCity");
+        Assert.True(Until(() => Player.Show().Contains("object NPC" + _npcId)), Player.Show());
+        Do("tap NPC" + _npcId);
     }
 
     // Taps the Nth package item (numbered as in the class comment) and then the buttons.
@@ -263,7 +263,7 @@ public class HeroJobTests : PlayerSession
             && p.Gold == 1900), Player.Show());
     }
 
-    [Fact(Skip = "the merchant finds its NPC in the city scene")]
+    [Fact]
     public void SellingAnItemToTheMerchantRaisesTheGold()
     {
         OpenNpc(100);
