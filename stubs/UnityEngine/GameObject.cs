@@ -10,6 +10,7 @@ namespace UnityEngine
         internal readonly List<Component> components = new List<Component>();
         // placeholder: made by the stand-in for a scene or prefab, so lookups in it find what they ask (Scene.Materialize)
         internal bool activeSelfFlag = true, keep, asset, placeholder;
+        internal Type levelKind; // on a level's root: the base of its script just below MonoBehaviour
         Transform m_transform;
         public int layer;
 

@@ -143,6 +143,8 @@ namespace UnityEngine
         internal static Component Materialize(GameObject go, Type type, bool child, int count = 1)
         {
             if (!Materializable(go) || !typeof(Component).IsAssignableFrom(type) || type.IsAbstract || type == typeof(Transform)) return null;
+            // a level's root holds its own script: asking it for another level's kind (a window, a scene) asks which level it is
+            if (go.levelKind != null && go.levelKind.IsAssignableFrom(type)) return null;
             // a running tween is only ever started by iTween's own calls: asking for one asks whether one runs
             if (type.Name == "iTween") return null;
             s_materializing++;
@@ -389,6 +391,7 @@ namespace UnityEngine
             Type t;
             if (!levels.TryGetValue(name, out t)) t = FindType(name, typeof(MonoBehaviour));
             GameObject root = new GameObject(name) { placeholder = true };
+            for (Type k = t; k != null && k != typeof(MonoBehaviour); k = k.BaseType) root.levelKind = k;
             if (t != null) Add(root, t, true);
             else Debug.LogWarning("LoadLevel: no MonoBehaviour for level " + name);
         }
