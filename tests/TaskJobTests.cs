@@ -43,6 +43,27 @@ public class TaskJobTests : PlayerSession
     }
 
     [Fact]
+    public void AReinforcedItemCountsTowardTheReinforceTask()
+    {
+        Register("smith@example.com");
+        Do("tap HerosBtn");
+        Assert.True(Until(() => Player.Show().Contains("window GUIPackageHero")), Player.Show());
+        // The iron sword (8th in the package), fed the chain mail (then the first), yes to 2261.
+        foreach (string t_name in new[] { "HeroItemSlotPrefab(Clone)#8", "ReinforceBtn", "HeroItemSlotPrefab(Clone)", "ReinforceConfirmBtn" })
+        {
+            Do("tap " + t_name);
+            Player.Frames(3);
+        }
+        Assert.True(Until(() => Player.Show().Contains("label m_promptText: " + LocalText.GetString(2261))), Player.Show());
+        Do("tap m_confirmBtn");
+        Assert.True(Until(() => ClientPlayer().TaskProgress[(int)proto.TaskType.ReinforceTask] == 1), Player.Show());
+        Assert.Equal(1, ServerPlayer("smith@example.com").TaskProgress[(int)proto.TaskType.ReinforceTask]);
+
+        Do("tap TaskBtn");
+        Assert.True(Until(() => Player.Show().Contains("label Desc: " + LocalText.GetString(3225, 5, 1, ""))), Player.Show());
+    }
+
+    [Fact]
     public void TheDailyRewardIsTakenOnceADay()
     {
         Enter("daily@example.com", p => p.DailyList[0].RecvTime = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds() - 60);

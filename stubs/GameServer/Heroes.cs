@@ -75,6 +75,7 @@ namespace GameServer
             }
             t_reply.CurrLevel = t_main.Level;
             SendItem(_conn, t_hero, t_main, t_reply.Items);
+            TaskDone(_conn, p, TaskType.ReinforceTask);
             return t_reply;
         }
 
