@@ -8,14 +8,31 @@ using Xunit;
 // buying stamina (J44); and the team too small for the copy, which is refused before anything is sent.
 public class CopyJobTests : PlayerSession
 {
-    // A player past the tutorials (every teaching step done) logs in and taps castle 1 on the map.
-    void OpenCopyOne()
+    // A player past the tutorials (every teaching step done), and as _further makes it, logs in to the map.
+    void Login(Action<proto.PlayerEntry> _further = null)
     {
-        lock (m_server.Sync) m_server.AddAccount("fighter@example.com", "secret1").Player.NewbieIndex = int.MaxValue;
+        lock (m_server.Sync)
+        {
+            proto.PlayerEntry p = m_server.AddAccount("fighter@example.com", "secret1").Player;
+            p.NewbieIndex = int.MaxValue;
+            if (_further != null) _further(p);
+        }
         Do("type LoginUsername fighter@example.com");
         Do("type LoginPwd secret1");
         Do("tap LoginGame");
         Assert.True(Until(() => AbsScene.GetInstance<MainScene>() != null && Player.Show().Contains("window GUIMain")), Player.Show());
+    }
+
+    // A player who has won copy 1 with the given score.
+    static void WonCopyOne(proto.PlayerEntry p)
+    {
+        p.CopyList.Add(new proto.CopyCompleteAttr { Id = 1, CompleteStyle = proto.CopyComplete.result_success, Score = 18000 });
+    }
+
+    // ... and taps castle 1.
+    void OpenCopyOne()
+    {
+        Login();
         Do("tap Castle1");
         Assert.True(Until(() => Player.Show().Contains("window GUIFightHero")), Player.Show());
     }
@@ -111,5 +128,78 @@ public class CopyJobTests : PlayerSession
         string lines = ServerLines(() => Do("tap EnterCopyBtn"), 10);
         Assert.Contains("prompt " + LocalText.GetString(203), Player.Show());
         Assert.DoesNotContain("C2GS_EnterCopy", lines);
+    }
+
+    [Fact]
+    public void AFinishedCastlesMenuOpensTheCopyAndASweepWinsItsTriesForTheirStamina()
+    {
+        Login(WonCopyOne);
+        Do("tap Castle1");
+        Assert.True(Until(() => Player.Show().Contains("button CopyMenuFightBtns0")), Player.Show());
+        Player.Frames(15);
+        Do("tap CopyMenuFightBtns0");
+        Assert.True(Until(() => Player.Show().Contains("window GUIFightHero")), Player.Show());
+        Do("tap RaidCopyBtn");
+        Assert.True(Until(() => Player.Show().Contains("button m_confirmBtn")), Player.Show());
+        Do("tap m_confirmBtn");
+        Assert.True(Fight(() => Player.Show().Contains("label EarnGold"), 900), Player.Show());
+        lock (m_server.Sync)
+        {
+            proto.PlayerEntry p = Account().Player;
+            Assert.Equal(3, p.CopyFightNum.Single(c => c.CopyId == 1).FightNum);
+            Assert.Equal(60 - 3 * ConfigBase.GetConfig<CopyConfig>(1).TiLi, p.TiLi);
+            // no sweeps of the day in the seed's VIP level: each try is paid for in gold
+            Assert.Equal(2000 + 3 * (ConfigBase.GetConfig<CopyConfig>(1).reward.gold - p.BuyRaidsNumGold), p.Gold);
+        }
+    }
+
+    [Fact]
+    public void WithNoTriesLeftAPaidResetLetsTheCopyBeEnteredAgain()
+    {
+        Login(p => p.CopyFightNum.Add(new proto.CopyFightData { CopyId = 1, FightNum = 3 }));
+        Do("tap Castle1");
+        Assert.True(Until(() => Player.Show().Contains("window GUIFightHero")), Player.Show());
+        Do("tap EnterCopyBtn");
+        Assert.True(Until(() => Player.Show().Contains("button m_confirmBtn")), Player.Show());
+        Do("tap m_confirmBtn");
+        Assert.True(Until(() => AbsScene.GetInstance<FightScene>() != null), Player.Show());
+        lock (m_server.Sync)
+        {
+            proto.PlayerEntry p = Account().Player;
+            Assert.Equal(2000 - p.CopyResetPrice[0].Gold, p.Gold);
+            Assert.Equal(1, p.CopyFightNum.Single(c => c.CopyId == 1).ResetNum);
+            Assert.Equal(1, p.CopyFightNum.Single(c => c.CopyId == 1).FightNum);
+        }
+    }
+
+    [Fact]
+    public void BuyingStaminaTakesTheVipLevelsPriceInGold()
+    {
+        Login();
+        Do("tap TiLiAddBtn");
+        Assert.True(Until(() => Player.Show().Contains("button m_confirmBtn")), Player.Show());
+        Do("tap m_confirmBtn");
+        Assert.True(Until(() => Player.Show().Contains("label TiLiText: 90/60")), Player.Show());
+        lock (m_server.Sync) Assert.Equal(2000 - 20, Account().Player.Gold);
+    }
+
+    [Fact]
+    public void TheCityOfAFinishedCastleHasItsNpcsAndLeadsBackToTheMap()
+    {
+        Login(WonCopyOne);
+        Do("tap Castle1");
+        Assert.True(Until(() => Player.Show().Contains("button CopyMenuCity")), Player.Show());
+        Player.Frames(15);
+        Do("tap CopyMenuCity");
+        Assert.True(Until(() => AbsScene.GetInstance<CityScene>() != null), Player.Show());
+        string lines = ServerLines(() => Do("tap NPC100"), 10);
+        Assert.Contains("C2GS_NPCClick", lines);
+        Assert.True(Until(() => Player.Show().Contains("window GUIMerchant")), Player.Show());
+        Do("tap FormCloseButton");
+        Player.Frames(10);
+        Do("tap CityReturnMainBtn");
+        Assert.True(Until(() => Player.Show().Contains("button m_confirmBtn")), Player.Show());
+        Do("tap m_confirmBtn");
+        Assert.True(Until(() => AbsScene.GetInstance<MainScene>() != null), Player.Show());
     }
 }

@@ -39,6 +39,10 @@ namespace GameServer
                     return t_recharge;
                 case C2GS_EnterCopy r: return EnterCopy(_conn, t_account, r);
                 case C2GS_EndCopy r: return EndCopy(_conn, t_account, r);
+                case C2GS_CopyRevive r: return CopyRevive(_conn, t_account, r);
+                case C2GS_ResetCopyFightNum r: return ResetCopyFightNum(_conn, p, r);
+                case C2GS_RaidCopy r: return RaidCopy(_conn, p, r);
+                case C2GS_OpenChest r: return OpenChest(_conn, p, r);
                 case C2GS_ChangePwd r:
                     if (r.CurrPwd != t_account.Pwd) return new GS2C_ChangePwd { ErrorCode = 1, NewPwd = "" };
                     t_account.Pwd = p.Pwd = r.NewPwd;
@@ -71,10 +75,13 @@ namespace GameServer
         GS2C_EnterCopy EnterCopy(Conn _conn, Account _account, C2GS_EnterCopy _req)
         {
             PlayerEntry p = _account.Player;
-            GS2C_EnterCopy t_reply = new GS2C_EnterCopy { CopyID = _req.CopyID, FightCopyRecord = NewId("f"), RevivePrice = "10;20;30",
+            GS2C_EnterCopy t_reply = new GS2C_EnterCopy { CopyID = _req.CopyID, FightCopyRecord = NewId("f"), RevivePrice = RevivePrice,
                 StartTime = Now(), RewardRatio = Math.Max(_req.Ratio, 1) };
             JsonNode t_copy = Cfg("Copy", _req.CopyID);
-            if (t_copy == null)
+            // An entry takes the ratio's tries of the day and the copy's stamina times the ratio.
+            CopyFightData t_tries = FightNum(p, _req.CopyID);
+            int t_tili = ((int?)t_copy?["TiLi"] ?? 0) * t_reply.RewardRatio;
+            if (t_copy == null || p.TiLi < t_tili || t_tries.FightNum + t_reply.RewardRatio > p.TiLiConfig[p.Vip].CopyLimit[0])
             {
                 t_reply.ErrorCode = 1;
                 return t_reply;
@@ -106,12 +113,9 @@ namespace GameServer
                 if (t_enemies.Enemies.Count > 0) AddDrops(t_enemies.Enemies[^1], t_wave["items"]);
                 t_reply.Attackers.Add(t_enemies);
             }
-            int t_tili = (int?)t_copy["TiLi"] ?? 0;
-            if (t_tili > 0)
-            {
-                p.TiLi = Math.Max(0, p.TiLi - t_tili);
-                Send(_conn, new GS2C_UpdatePlayer { TiLi = p.TiLi });
-            }
+            p.TiLi -= t_tili;
+            t_tries.FightNum += t_reply.RewardRatio;
+            Send(_conn, new GS2C_UpdatePlayer { TiLi = p.TiLi, CopyFightNum = t_tries });
             return t_reply;
         }
 
