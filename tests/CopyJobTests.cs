@@ -202,4 +202,66 @@ public class CopyJobTests : PlayerSession
         Do("tap m_confirmBtn");
         Assert.True(Until(() => AbsScene.GetInstance<MainScene>() != null), Player.Show());
     }
+
+    [Fact]
+    public void AVipPlayerDoublesTheCopysRewardForTwiceItsStaminaAndTries()
+    {
+        Login(p => { WonCopyOne(p); p.Vip = 1; });
+        Do("tap Castle1");
+        Assert.True(Until(() => Player.Show().Contains("button CopyMenuFightBtns0")), Player.Show());
+        Player.Frames(15);
+        Do("tap CopyMenuFightBtns0");
+        Assert.True(Until(() => Player.Show().Contains("button FightRatios0")), Player.Show());
+        Do("tap FightRatios1");
+        Assert.True(Until(() => Player.Show().Contains("prompt " + LocalText.GetString(256, Utils.GetVipColorName(3, "VIP3")))), Player.Show());
+        Do("tap FightRatios0");
+        Assert.True(Until(() => Player.Show().Contains("button m_confirmBtn")), Player.Show());
+        Do("tap m_confirmBtn");
+        Player.Frames(5);
+        Do("tap EnterCopyBtn");
+        Assert.True(Until(() => AbsScene.GetInstance<FightScene>() != null), Player.Show());
+        Assert.Equal(2, Singleton<GameDataManager>.Instance.GetServerData<proto.GS2C_EnterCopy>().RewardRatio);
+        lock (m_server.Sync)
+        {
+            Assert.Equal(60 - 2 * ConfigBase.GetConfig<CopyConfig>(1).TiLi, Account().Player.TiLi);
+            Assert.Equal(2, Account().Player.CopyFightNum.Single(c => c.CopyId == 1).FightNum);
+        }
+    }
+
+    [Fact]
+    public void AGuardedCastleGivesTheHonorItsGuardsEarnedWhenTapped()
+    {
+        Login(p =>
+        {
+            WonCopyOne(p);
+            p.CopyList[^1].GuardHeroes.Add("h1");
+            p.CopyList[^1].GuardTime = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds() - 3600;
+        });
+        Assert.True(Until(() => AbsScene.GetInstance<MainScene>().GetComponentsInChildren<CastleAttr>().Single(c => c.CastleCopyID == 1).GuardHeader.CanCollectHonor()));
+        string lines = ServerLines(() => Do("tap Castle1"), 15);
+        Assert.Contains("C2GS_GuardCollect", lines);
+        // half an honor a minute for the one guard, for an hour
+        lock (m_server.Sync) Assert.Equal(500 + 30, Account().Player.Honor);
+        Assert.Contains("label HonorText: 530", Player.Show());
+        Assert.DoesNotContain("button CopyMenuFightBtns0", Player.Show());
+    }
+
+    [Fact]
+    public void TheChestOnTheMapOpensFreeOnceAndGivesItsItems()
+    {
+        Login(p =>
+        {
+            for (int i = 1; i <= 3; i++) p.CopyList.Add(new proto.CopyCompleteAttr { Id = i, CompleteStyle = proto.CopyComplete.result_success });
+        });
+        Do("tap ChestCastle");
+        Assert.True(Until(() => Player.Show().Contains("window GUIChest")), Player.Show());
+        Do("tap ChestBtn");
+        Assert.True(Until(() => Singleton<GameDataManager>.Instance.GetClientData<pdata.PlayerEntry>().ChestOpenNum.Gold == 1), Player.Show());
+        lock (m_server.Sync)
+        {
+            proto.PlayerEntry p = Account().Player;
+            Assert.All(p.GoldChestGive, g => Assert.Contains(p.PackageList, i => i.LogicID == g.SkillID));
+            Assert.Equal(2000, p.Gold);
+        }
+    }
 }

@@ -2,6 +2,7 @@
 // ending one (tries, reset, sweep, revive, the map's chest), by the player's own tables.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Text.Json.Nodes;
 
@@ -128,6 +129,20 @@ namespace GameServer
             foreach (GS2C_UpdateItemAttr t_update in t_updates) Send(_conn, t_update);
             Send(_conn, new GS2C_UpdatePlayer { Gold = p.Gold, Honor = p.Honor, ChestOpenNum = p.ChestOpenNum });
             return t_reply;
+        }
+
+        // The honor that a castle's guards earned since the last collect, as GuardNPCParam gives it
+        // (honor a minute for each guard, at most the maximum); the clock starts again. Nothing is
+        // answered.
+        void GuardCollect(Conn _conn, PlayerEntry p, C2GS_GuardCollect _req)
+        {
+            CopyCompleteAttr t_copy = p.CopyList.Find(c => c.Id == _req.CopyId);
+            if (t_copy == null || t_copy.GuardHeroes.Count == 0) return;
+            string[] t_param = p.GuardNPCParam[_req.CopyId].Split(',');
+            float t_rate = float.Parse(t_param[0], CultureInfo.InvariantCulture) * t_copy.GuardHeroes.Count;
+            p.Honor += (int)Math.Min(float.Parse(t_param[1], CultureInfo.InvariantCulture), t_rate * ((Now() - t_copy.GuardTime) / 60));
+            t_copy.GuardTime = Now();
+            Send(_conn, new GS2C_UpdatePlayer { Honor = p.Honor, CopyComplete = t_copy });
         }
     }
 }

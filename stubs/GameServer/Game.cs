@@ -43,6 +43,7 @@ namespace GameServer
                 case C2GS_ResetCopyFightNum r: return ResetCopyFightNum(_conn, p, r);
                 case C2GS_RaidCopy r: return RaidCopy(_conn, p, r);
                 case C2GS_OpenChest r: return OpenChest(_conn, p, r);
+                case C2GS_GuardCollect r: GuardCollect(_conn, p, r); return null;
                 case C2GS_ChangePwd r:
                     if (r.CurrPwd != t_account.Pwd) return new GS2C_ChangePwd { ErrorCode = 1, NewPwd = "" };
                     t_account.Pwd = p.Pwd = r.NewPwd;
