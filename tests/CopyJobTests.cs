@@ -23,10 +23,19 @@ public class CopyJobTests : PlayerSession
         Assert.True(Until(() => AbsScene.GetInstance<MainScene>() != null && Player.Show().Contains("window GUIMain")), Player.Show());
     }
 
-    // A player who has won copy 1 with the given score.
+    // A player who has won copy 1 with a score that allows sweeping it.
     static void WonCopyOne(proto.PlayerEntry p)
     {
         p.CopyList.Add(new proto.CopyCompleteAttr { Id = 1, CompleteStyle = proto.CopyComplete.result_success, Score = 18000 });
+    }
+
+    // Taps finished castle 1 and, once its menu has opened, the normal copy in it.
+    void OpenFromCastleMenu()
+    {
+        Do("tap Castle1");
+        Assert.True(Until(() => Player.Show().Contains("button CopyMenuFightBtns0")), Player.Show());
+        Player.Frames(15);
+        Do("tap CopyMenuFightBtns0");
     }
 
     // ... and taps castle 1.
@@ -134,10 +143,7 @@ public class CopyJobTests : PlayerSession
     public void AFinishedCastlesMenuOpensTheCopyAndASweepWinsItsTriesForTheirStamina()
     {
         Login(WonCopyOne);
-        Do("tap Castle1");
-        Assert.True(Until(() => Player.Show().Contains("button CopyMenuFightBtns0")), Player.Show());
-        Player.Frames(15);
-        Do("tap CopyMenuFightBtns0");
+        OpenFromCastleMenu();
         Assert.True(Until(() => Player.Show().Contains("window GUIFightHero")), Player.Show());
         Do("tap RaidCopyBtn");
         Assert.True(Until(() => Player.Show().Contains("button m_confirmBtn")), Player.Show());
@@ -207,10 +213,7 @@ public class CopyJobTests : PlayerSession
     public void AVipPlayerDoublesTheCopysRewardForTwiceItsStaminaAndTries()
     {
         Login(p => { WonCopyOne(p); p.Vip = 1; });
-        Do("tap Castle1");
-        Assert.True(Until(() => Player.Show().Contains("button CopyMenuFightBtns0")), Player.Show());
-        Player.Frames(15);
-        Do("tap CopyMenuFightBtns0");
+        OpenFromCastleMenu();
         Assert.True(Until(() => Player.Show().Contains("button FightRatios0")), Player.Show());
         Do("tap FightRatios1");
         Assert.True(Until(() => Player.Show().Contains("prompt " + LocalText.GetString(256, Utils.GetVipColorName(3, "VIP3")))), Player.Show());
