@@ -36,6 +36,8 @@ public class CopyLevel : MonoBehaviour
         for (i = 0; i < fight.HeroTowersPosition.Length; i++)
             Place(fight.HeroTowersPosition[i].transform, new Vector3(6f * i - 6f, 0f, 9f), Vector3.forward);
         fight.EnemyCastleObj.transform.position = new Vector3(0f, 0f, 46f);
+        // a short copy's heroes meet each wave halfway
+        foreach (Transform t in fight.ShortCopyPosition) t.position = new Vector3(0f, 0f, 25f);
         fight.EnemyWayPoints = new FightScene.EnemyWayPoint[fight.EnemyStartRegions.Length];
         for (i = 0; i < fight.EnemyWayPoints.Length; i++)
         {

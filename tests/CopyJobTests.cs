@@ -267,4 +267,29 @@ public class CopyJobTests : PlayerSession
             Assert.Equal(2000, p.Gold);
         }
     }
+
+    [Fact]
+    public void HeroesDeadInAShortCopyAreRevivedForGoldAndGivingUpLosesIt()
+    {
+        Login(p => p.Heroes.ForEach(h => h.Attrs.BaseAttr.HP = 1));
+        Do("tap Castle0");
+        Assert.True(Until(() => Player.Show().Contains("button CopyShortBtn")), Player.Show());
+        Player.Frames(15);
+        Do("tap CopyShortBtn");
+        Assert.True(Until(() => Player.Show().Contains("button ShortCopyStartBtn")), Player.Show());
+        Do("tap ShortCopyStartBtn");
+        Do("tap EnterCopyBtn");
+        Assert.True(Fight(() => Player.Show().Contains("button ReviveBtn"), 1500), Player.Show());
+        FightScene scene = AbsScene.GetInstance<FightScene>();
+        Assert.All(scene.GetHeroList(), h => Assert.Equal(GameEntity.ChaState.Die, h.State));
+        Assert.Contains("C2GS_CopyRevive", ServerLines(() => Do("tap ReviveBtn"), 10));
+        Assert.DoesNotContain(scene.GetHeroList(), h => h.State == GameEntity.ChaState.Die);
+        lock (m_server.Sync) Assert.Equal(2000 - 10, Account().Player.Gold);
+
+        Assert.True(Fight(() => Player.Show().Contains("button ReviveBtn"), 1500), Player.Show());
+        Assert.Contains("C2GS_EndCopy", ServerLines(() => Do("tap GiveupBtn"), 10));
+        Assert.True(Until(() => Player.Show().Contains("window GUIReward")), Player.Show());
+        Assert.Equal(proto.EndCopyResult.EndCopyResultLose, Singleton<GameDataManager>.Instance.GetServerData<proto.GS2C_EndCopy>().Result);
+        Assert.False(Singleton<GameDataManager>.Instance.IsCopyCompleted(1000));
+    }
 }

@@ -102,7 +102,8 @@ namespace GameServer
             }
             foreach (JsonNode t_wave in Arr(t_copy["waves"]))
             {
-                EnemyWave t_enemies = new EnemyWave { HoldTime = 3, DelayTime = 10 };
+                // a short copy (CopyConfig.IsShortCopy) fights each wave against its DelayTime
+                EnemyWave t_enemies = new EnemyWave { HoldTime = 3, DelayTime = _req.CopyID >= 1000 ? 30 : 10 };
                 foreach (JsonNode t_group in Arr(t_wave["enemies"]))
                 {
                     EnemyData t_data = new EnemyData { ComeOutTime = 3 };
@@ -161,8 +162,9 @@ namespace GameServer
         GS2C_EndCopy EndCopy(Conn _conn, Account _account, C2GS_EndCopy _req)
         {
             PlayerEntry p = _account.Player;
+            // the client sends the castle's share of HP and shows the reply's as a percentage
             GS2C_EndCopy t_reply = new GS2C_EndCopy { FightCopyRecord = _req.FightCopyRecord, Result = _req.Result, SpendTime = _req.SpendTime,
-                LostTowerNum = _req.LostTowerNum, HeroDeadNum = _req.HeroDeadNum, CastleHPPercent = _req.CastleHPPercent };
+                LostTowerNum = _req.LostTowerNum, HeroDeadNum = _req.HeroDeadNum, CastleHPPercent = _req.CastleHPPercent * 100 };
             int[] t_fight;
             if (!_account.Fights.Remove(_req.FightCopyRecord, out t_fight))
             {
