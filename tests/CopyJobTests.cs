@@ -292,4 +292,22 @@ public class CopyJobTests : PlayerSession
         Assert.Equal(proto.EndCopyResult.EndCopyResultLose, Singleton<GameDataManager>.Instance.GetServerData<proto.GS2C_EndCopy>().Result);
         Assert.False(Singleton<GameDataManager>.Instance.IsCopyCompleted(1000));
     }
+
+    [Fact]
+    public void ASkillWithNoTargetIsRefusedAndAutoFightCastsTheSkillsOnceHeroesFight()
+    {
+        EnterCopyOne();
+        FightScene scene = AbsScene.GetInstance<FightScene>();
+        // once the hero has the energy for it, before any enemy is near
+        for (int i = 0; i < 400 && !Player.Show().Contains("prompt " + LocalText.GetString(313)); i += 10)
+        {
+            Do("tap ActiveSkillIconPrefab(Clone)");
+            Player.Frames(10);
+        }
+        Assert.Contains("prompt " + LocalText.GetString(313), Player.Show());
+        Assert.Empty(scene.GetEnemyList());
+        Do("tap AutoFightBtn");
+        Assert.True(Fight(() => scene.GetHeroList().Any(h => h.GetSkillByLogicId(h.HeroAttr.Skill[0].SkillID).IsCDTime()), 1500), Player.Show());
+        Assert.Contains(scene.GetHeroList(), h => h.State == GameEntity.ChaState.Attack);
+    }
 }
