@@ -109,11 +109,18 @@ public class CopyJobTests : PlayerSession
     }
 
     [Fact]
-    public void LeavingFromThePauseMenuReturnsToTheMapWithoutEndingTheCopy()
+    public void ThePauseMenuRestartsTheCopyAndLeavesItForTheMapWithoutEndingIt()
     {
         string lines = ServerLines(() =>
         {
             EnterCopyOne();
+            FightScene first = AbsScene.GetInstance<FightScene>();
+            Do("tap ReturnMainBtn");
+            Do("tap PauseMenuRestartCopyBtn");
+            Assert.True(Until(() => Player.Show().Contains(LocalText.GetString(312))), Player.Show());
+            Do("tap m_confirmBtn");
+            Assert.True(Until(() => AbsScene.GetInstance<FightScene>() != null && AbsScene.GetInstance<FightScene>() != first
+                && AbsScene.GetInstance<FightScene>().GetHeroList().Count == 3), Player.Show());
             Do("tap ReturnMainBtn");
             Assert.True(CopyScene.IsPauseState());
             Do("tap PauseMenuReturnMainBtn");
@@ -122,6 +129,7 @@ public class CopyJobTests : PlayerSession
             Assert.True(Until(() => AbsScene.GetInstance<MainScene>() != null && Player.Show().Contains("window GUIMain")), Player.Show());
         }, 10);
         Assert.DoesNotContain("C2GS_EndCopy", lines);
+        Assert.Equal(1, lines.Split('\n').Count(l => l.Contains("C2GS_EnterCopy")));
         Assert.False(Singleton<GameDataManager>.Instance.IsCopyCompleted(1));
     }
 
