@@ -24,9 +24,8 @@ public class CopyLevel : MonoBehaviour
         foreach (System.Type t in new[] { typeof(CityScene), typeof(FightScene) })
         {
             CopyScene scene = (CopyScene)Host.AddSceneComponent(gameObject, t);
-            BoxCollider bounds = Child("CameraBounds", transform).AddComponent<BoxCollider>();
-            bounds.size = new Vector3(100f, 100f, 100f);
-            scene.CameraRestriction = bounds;
+            // the camera keeps within a 100-unit box around the field
+            scene.CameraRestriction.transform.localScale = Vector3.one * 100f;
             Place(scene.HeroesStartRegion.transform, new Vector3(0f, 0f, 6f), Vector3.forward);
             foreach (AreaProperties region in scene.EnemyStartRegions) Place(region.transform, new Vector3(0f, 0f, 40f), -Vector3.forward);
         }
