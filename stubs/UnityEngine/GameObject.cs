@@ -59,7 +59,12 @@ namespace UnityEngine
         }
 
         public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
-        public Component AddComponent(Type type) { return Scene.Add(this, type, false); }
+        public Component AddComponent(Type type)
+        {
+            Component c = Scene.Add(this, type, false);
+            c.scripted = true;
+            return c;
+        }
         public Component AddComponent(string className)
         {
             Type t = Scene.FindType(className, typeof(Component));

@@ -37,7 +37,7 @@ namespace UnityEngine
     public class Component : Object
     {
         internal GameObject m_go;
-        internal bool awoken, started;
+        internal bool awoken, started, scripted;
         public GameObject gameObject { get { return m_go; } }
         public Transform transform { get { return m_go.transform; } }
         public override string name { get { return m_go.name; } set { m_go.name = value; } }

@@ -148,7 +148,7 @@ namespace UnityEngine
             s_materializing++;
             try
             {
-                // a part of a unit does not get the unit's own component (a weapon looks it up in its parents)
+                // a part of a unit does not get the component that a script gave the unit (a weapon looks it up in its parents)
                 if (!child) return HeldAbove(go, type) ? null : Add(go, type, true, 1);
                 Component first = null;
                 s_filling++;
@@ -170,7 +170,11 @@ namespace UnityEngine
         }
         static bool HeldAbove(GameObject go, Type type)
         {
-            for (Transform t = go.transform.parent; t != null; t = t.parent) if (t.gameObject.Peek(type) != null) return true;
+            for (Transform t = go.transform.parent; t != null; t = t.parent)
+            {
+                Component c = t.gameObject.Peek(type);
+                if (c != null && c.scripted) return true;
+            }
             return false;
         }
         // A child looked up by name that the placeholder does not hold yet.
