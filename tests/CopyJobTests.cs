@@ -287,15 +287,21 @@ public class CopyJobTests : PlayerSession
         Assert.True(Until(() => Player.Show().Contains("button ShortCopyStartBtn")), Player.Show());
         Do("tap ShortCopyStartBtn");
         Do("tap EnterCopyBtn");
-        Assert.True(Fight(() => Player.Show().Contains("button ReviveBtn"), 1500), Player.Show());
+        // on to the next wave whenever the towers clear one, until the heroes are down
+        Func<bool> down = () =>
+        {
+            Player.Run("tap ContinueBtn");
+            return Player.Show().Contains("button ReviveBtn");
+        };
+        Assert.True(Fight(down, 1500), Player.Show());
         FightScene scene = AbsScene.GetInstance<FightScene>();
         Assert.All(scene.GetHeroList(), h => Assert.Equal(GameEntity.ChaState.Die, h.State));
         Assert.Contains("C2GS_CopyRevive", ServerLines(() => Do("tap ReviveBtn"), 10));
         Assert.DoesNotContain(scene.GetHeroList(), h => h.State == GameEntity.ChaState.Die);
         lock (m_server.Sync) Assert.Equal(2000 - 10, Account().Player.Gold);
 
-        Assert.True(Fight(() => Player.Show().Contains("button ReviveBtn"), 1500), Player.Show());
-        Assert.Contains("C2GS_EndCopy", ServerLines(() => Do("tap GiveupBtn"), 10));
+        Assert.True(Fight(down, 1500), Player.Show());
+        Assert.Contains("C2GS_EndCopy", ServerLines(() => Do("tap GUICopy/ReviveMenuObj/GiveupBtn"), 10));
         Assert.True(Until(() => Player.Show().Contains("window GUIReward")), Player.Show());
         Assert.Equal(proto.EndCopyResult.EndCopyResultLose, Singleton<GameDataManager>.Instance.GetServerData<proto.GS2C_EndCopy>().Result);
         Assert.False(Singleton<GameDataManager>.Instance.IsCopyCompleted(1000));
