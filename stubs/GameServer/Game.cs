@@ -57,6 +57,8 @@ namespace GameServer
                     foreach (Mail m in p.Mails.Where(m => m.MailID == r.MailID)) m.Flag = MailReadFlag.Read;
                     break;
                 case C2GS_MailClear r: p.Mails.RemoveAll(m => string.IsNullOrEmpty(r.DeleteMailId) || m.MailID == r.DeleteMailId); break;
+                case C2GS_MailAtt r: return MailAtt(_conn, p, r);
+                case C2GS_MaskMail r: p.MailMask = r.Flag; break;
                 case C2GS_Newbie r: p.NewbieIndex = r.NewbieIdx; break;
                 case C2GS_NPCClick r: return NPCClick(r);
                 case C2GS_BuySellItem r: return BuySell(_conn, p, r);

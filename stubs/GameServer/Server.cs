@@ -312,7 +312,7 @@ namespace GameServer
             }
             _conn.Account = t_account;
             t_account.Player.ServerGMTTime = Now();
-            t_reply.Entry = t_account.Player;
+            t_reply.Entry = FirstMailPage(t_account.Player);
             t_reply.Buff.AddRange(Load<List<BuffConfigAttr>>("buffs.json"));
             return t_reply;
         }

@@ -151,27 +151,35 @@ namespace UnityEngine
 
         // ---- placeholder wiring: null Object fields get blank children ----
         const int MaxFillDepth = 4;
-        static void Fill(Component c, int depth, List<Type> chain)
+        // A [Serializable] class field is created as Unity's serializer does; its Object fields hang under c.
+        static void Fill(Component c, int depth, List<Type> chain, object target = null)
         {
             if (depth >= MaxFillDepth) return;
+            target = target ?? c;
             chain = new List<Type>(chain) { c.GetType() };
             // [HideInInspector] fields are set by scripts, not wired in a scene
-            foreach (FieldInfo f in SerializedFields(c.GetType()).Where(x => !x.IsDefined(typeof(HideInInspector), true)))
+            foreach (FieldInfo f in SerializedFields(target.GetType()).Where(x => !x.IsDefined(typeof(HideInInspector), true)))
             {
                 Type ft = f.FieldType, et = ft.IsArray ? ft.GetElementType()
                     : ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>) ? ft.GetGenericArguments()[0] : null;
                 Type t = et ?? ft;
+                object cur = f.GetValue(target);
+                if (et == null && cur == null && ft.IsClass && ft.IsSerializable && ft.Assembly != typeof(object).Assembly
+                    && !typeof(Object).IsAssignableFrom(ft) && ft.GetConstructor(Type.EmptyTypes) != null)
+                {
+                    f.SetValue(target, cur = Activator.CreateInstance(ft));
+                    Fill(c, depth, chain, cur);
+                }
                 if (!typeof(Object).IsAssignableFrom(t) || chain.Count(x => x == t) >= 2) continue;
-                object cur = f.GetValue(c);
                 if (et == null ? cur as Object != null : cur != null) continue;
-                if (et == null) { f.SetValue(c, Blank(c, f.Name, t, depth, chain)); continue; }
+                if (et == null) { f.SetValue(target, Blank(c, f.Name, t, depth, chain)); continue; }
                 IList list = ft.IsArray ? Array.CreateInstance(et, 3) : (IList)Activator.CreateInstance(ft);
                 for (int i = 0; i < 3; i++)
                 {
                     Object o = Blank(c, f.Name + i, t, depth, chain);
                     if (ft.IsArray) list[i] = o; else list.Add(o);
                 }
-                f.SetValue(c, list);
+                f.SetValue(target, list);
             }
         }
         static Object Blank(Component owner, string name, Type t, int depth, List<Type> chain)
