@@ -1,0 +1,225 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net.Sockets;
+using UnityEngine;
+using Xunit;
+
+// Mail and world chat (J88-J95), shops and exchanges (J96-J101).
+public class MailShopJobTests : PlayerSession
+{
+    static pdata.PlayerEntry Client { get { return Singleton<GameDataManager>.Instance.GetClientData<pdata.PlayerEntry>(); } }
+
+    proto.PlayerEntry Server(string _name)
+    {
+        lock (m_server.Sync) return m_server.Accounts[_name].Player;
+    }
+
+    void Login(string _name)
+    {
+        Do("type LoginUsername " + _name);
+        Do("type LoginPwd secret1");
+        Do("tap LoginGame");
+        Assert.True(Until(() => Player.Show().Contains("window GUIMain")), Player.Show());
+        Player.Frames(5);
+    }
+
+    void OpenMail()
+    {
+        Do("tap MailBtn");
+        Assert.True(Until(() => Player.Show().Contains("window GUIMail")), Player.Show());
+        Player.Frames(5);
+    }
+
+    static proto.Mail NewMail(proto.MailType _type, string _title)
+    {
+        return new proto.Mail { Type = _type, Title = new proto.LocalText { Text = new proto.LocalTextParam { Text = _title } },
+            Message = new proto.LocalText { Text = new proto.LocalTextParam { Text = _title } } };
+    }
+
+    static string MailBadge()
+    {
+        GUIMain main = Singleton<Globals>.Instance.MGUIManager.GetGUIWindow<GUIMain>();
+        NotifyPoint point = NotifyPoint.GetNotifyPoint(main.MailBtn);
+        return point.gameObject.activeSelf ? point.Number.text : "";
+    }
+
+    [Fact]
+    public void J88_OpeningTheMailBoxReadsTheNewestMailAndTheBadgeFollows()
+    {
+        Register("reader@example.com");
+        Assert.Equal("2", MailBadge());
+        OpenMail();
+        Assert.Contains("label Title: Welcome", Player.Show());
+        Assert.True(Until(() => { lock (m_server.Sync) return Server("reader@example.com").Mails[0].Flag == proto.MailReadFlag.Read; }));
+        Assert.Equal(proto.MailReadFlag.Unread, Server("reader@example.com").Mails[1].Flag);
+        Do("tap FormCloseButton");
+        Player.Frames(5);
+        Assert.Equal("1", MailBadge());
+    }
+
+    [Fact]
+    public void J89_MoreFetchesTheOlderPageAndANewMailArrivesWhileTheBoxIsOpen()
+    {
+        GUIMail.NoMoreMail = false;
+        GameServer.Account account = m_server.AddAccount("keeper@example.com", "secret1");
+        for (int i = 0; i < 21; i++) m_server.SendMail(account, NewMail(proto.MailType.ArenaMail, "Report " + i));
+        lock (m_server.Sync) foreach (proto.Mail mail in account.Player.Mails) mail.Date -= 100 + account.Player.Mails.IndexOf(mail);
+        Login("keeper@example.com");
+        Assert.Equal(20, Client.Mails.Count);
+        OpenMail();
+        Do("tap MoreMailBtn");
+        Assert.True(Until(() => Client.Mails.Count == 23), Client.Mails.Count.ToString());
+        Assert.True(GUIMail.NoMoreMail);
+
+        m_server.SendMail(account, NewMail(proto.MailType.ArenaMail, "Fresh news"));
+        Assert.True(Until(() => Player.Show().Contains("label Title: Fresh news")), Player.Show());
+        Assert.Equal(24, Client.Mails.Count);
+    }
+
+    [Fact]
+    public void J90_ClaimingTheAttachmentGivesGoldAndItemsOnce()
+    {
+        Register("claimer@example.com");
+        int scrolls = Client.PackageList.Find(i => i.LogicID == 1061).OverlayNum;
+        OpenMail();
+        Do("tap OperationBtn");
+        Assert.True(Until(() => Client.Gold == 2300), Client.Gold.ToString());
+        Assert.Contains("prompt " + LocalText.GetString(1019, GUIManager.ComposeItemsString(Client.Mails[0].Attachments)), Player.Show());
+        Assert.Equal(scrolls + 2, Client.PackageList.Find(i => i.LogicID == 1061).OverlayNum);
+        Assert.True(Server("claimer@example.com").Mails[0].RecvAttach);
+        Assert.DoesNotContain("button OperationBtn", Player.Show());
+    }
+
+    [Fact]
+    public void J91_AMailWithItsAttachmentIsKeptThenDeletedOnceClaimed()
+    {
+        Register("deleter@example.com");
+        OpenMail();
+        string lines = ServerLines(() => Do("tap DeleteBtn"), 5);
+        Assert.DoesNotContain("C2GS_MailClear", lines);
+        Assert.Contains("prompt " + LocalText.GetString(eTextCommon.CANT_DEL_WITHOUT_ATTACH), Player.Show());
+
+        Do("tap OperationBtn");
+        Assert.True(Until(() => Client.Mails[0].RecvAttach));
+        Do("tap DeleteBtn");
+        Assert.True(Until(() => Player.Show().Contains("window GUIDialog")));
+        Do("tap m_confirmBtn");
+        Assert.True(Until(() => Client.Mails.Count == 1));
+        Assert.Equal("m2", Client.Mails[0].MailID);
+        Assert.DoesNotContain("label Title: Welcome", Player.Show());
+        Assert.Equal("m2", Server("deleter@example.com").Mails.Single().MailID);
+    }
+
+    [Fact]
+    public void J92_ClearAllEmptiesTheBox()
+    {
+        Register("clearer@example.com");
+        OpenMail();
+        Do("tap ClearMailBtn");
+        Assert.True(Until(() => Player.Show().Contains("window GUIDialog")));
+        Do("tap m_confirmBtn");
+        Assert.True(Until(() => Client.Mails.Count == 0));
+        Assert.Empty(Server("clearer@example.com").Mails);
+        Assert.DoesNotContain("button ClearMailBtn", Player.Show());
+    }
+
+    [Fact]
+    public void J93_AMaskedKindOfMailStopsArriving()
+    {
+        GameServer.Account account = m_server.AddAccount("masker@example.com", "secret1");
+        Login("masker@example.com");
+        OpenMail();
+        Do("tap MaskMailBtn");
+        Player.Frames(5);
+        Do("tap GUIMail/MaskMailPopupPanel/MailMasks1");
+        Do("tap GUIMail/MaskMailPopupPanel/Background");
+        Assert.True(Until(() => Server("masker@example.com").MailMask == 1 << (int)proto.MailType.GrabMail), Server("masker@example.com").MailMask + " " + Client.MailMask + Player.Show());
+
+        Assert.False(m_server.SendMail(account, NewMail(proto.MailType.GrabMail, "Grabbed")));
+        Assert.True(m_server.SendMail(account, NewMail(proto.MailType.ArenaMail, "Arena")));
+        Assert.True(Until(() => Client.Mails.Count == 3));
+        Assert.DoesNotContain(Client.Mails, m => m.Type == proto.MailType.GrabMail);
+    }
+
+    [Fact]
+    public void J94_TheFeedbackMailOpensTheAnswerPage()
+    {
+        GameServer.Account account = m_server.AddAccount("writer@example.com", "secret1");
+        lock (m_server.Sync) account.Player.Mails.RemoveAt(0);
+        Login("writer@example.com");
+        OpenMail();
+        string lines = ServerLines(() => Do("tap OperationBtn"), 3);
+        Assert.Contains("[Url] " + GameConst.AnswerWebURL + "&t=feedback", lines);
+    }
+
+    // Another account's game, on its own connection: logs in, enters and sends one world line.
+    void ChatFromAnotherGame(string _name, string _line)
+    {
+        m_server.AddAccount(_name, "secret1");
+        string session;
+        using (TcpClient login = new TcpClient("127.0.0.1", m_server.LoginPort))
+        {
+            Write(login, new proto.C2LS_Login { username = _name, pwd = "secret1" });
+            session = ((proto.LS2C_Login)Read(login)).note.Split('|')[2];
+        }
+        using (TcpClient game = new TcpClient("127.0.0.1", m_server.GamePort))
+        {
+            Write(game, new proto.C2GS_EnterGame { Session = session });
+            Assert.IsType<proto.GS2C_EnterGame>(Read(game));
+            Write(game, new proto.C2GS_Chat { Channel = proto.ChatChannel.World, Message = _line, Lang = proto.ChatLanguage.English });
+            Assert.Equal(_line, ((proto.GS2C_Chat)Read(game)).Message);
+        }
+    }
+
+    static void Write(TcpClient _client, object _msg)
+    {
+        int opcode = ProtoStreamConvert.GetOpcodeByType(_msg.GetType());
+        MemoryStream body = new MemoryStream();
+        ProtoStreamConvert.Serialize(opcode, body, _msg);
+        BinaryWriter writer = new BinaryWriter(_client.GetStream());
+        writer.Write(4 + (int)body.Length);
+        writer.Write(opcode);
+        writer.Write(body.ToArray());
+    }
+
+    static object Read(TcpClient _client)
+    {
+        BinaryReader reader = new BinaryReader(_client.GetStream());
+        byte[] frame = reader.ReadBytes(reader.ReadInt32());
+        return ProtoStreamConvert.Deserialize(BitConverter.ToInt32(frame, 0), new MemoryStream(frame, 4, frame.Length - 4));
+    }
+
+    [Fact]
+    public void J95_AWorldLineShowsHereAndComesFromAnotherAccountsGame()
+    {
+        Register("talker@example.com");
+        Do("type ChatInputText hello realm");
+        Do("tap ChatSendBtn");
+        Assert.True(Until(() => Player.Show().Contains("hello realm")), Player.Show());
+        ChatFromAnotherGame("other@example.com", "greetings from afar");
+        Do("tap Languages" + (int)proto.ChatLanguage.English);
+        Assert.True(Until(() => Player.Show().Contains("greetings from afar")), Player.Show());
+        Assert.Contains("[other@example.com]", Player.Show());
+    }
+
+    [Fact]
+    public void J95_WorldChatStaysClosedBeforeEnoughClearedCopies()
+    {
+        GameServer.Account account = m_server.AddAccount("novice@example.com", "secret1");
+        lock (m_server.Sync) account.Player.WorldChannelFinishedCopyNum = 2;
+        Login("novice@example.com");
+        Do("type ChatInputText too early");
+        string lines = ServerLines(() => Do("tap ChatSendBtn"), 5);
+        Assert.DoesNotContain("C2GS_Chat", lines);
+        Assert.Contains("prompt " + LocalText.GetString(627, 2), Player.Show());
+    }
+
+    [Fact]
+    public void AnEmptyChatLineSendsNothing()
+    {
+        Register("quiet@example.com");
+        string lines = ServerLines(() => Do("tap ChatSendBtn"), 5);
+        Assert.DoesNotContain("C2GS_Chat", lines);
+    }
+}
