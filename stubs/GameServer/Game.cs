@@ -60,8 +60,13 @@ namespace GameServer
                 case C2GS_MailAtt r: return MailAtt(_conn, p, r);
                 case C2GS_MaskMail r: p.MailMask = r.Flag; break;
                 case C2GS_Newbie r: p.NewbieIndex = r.NewbieIdx; break;
-                case C2GS_NPCClick r: return NPCClick(r);
+                case C2GS_NPCClick r: return NPCClick(p, r);
                 case C2GS_BuySellItem r: return BuySell(_conn, p, r);
+                case C2GS_RefreshBuyNum r: return RefreshBuyNum(_conn, p, r);
+                case C2GS_ExItems r: return ExItems(_conn, p, r);
+                case C2GS_ExchangeMedal r: return ExchangeMedal(_conn, p, r);
+                case C2GS_MobilityEx r: return MobilityEx(_conn, p);
+                case C2GS_CampaignEx r: return CampaignEx(_conn, p, r);
                 case C2GS_Equipment r: return Equip(_conn, p, r);
                 case C2GS_HireHero r: return Hire(_conn, p, r);
                 case C2GS_RegenTiLi r: return RegenTiLi(_conn, p, r);
@@ -261,7 +266,7 @@ namespace GameServer
             }
         }
 
-        static GS2C_NPCClick NPCClick(C2GS_NPCClick _req)
+        static GS2C_NPCClick NPCClick(PlayerEntry p, C2GS_NPCClick _req)
         {
             JsonNode t_npc = Cfg("NPC", _req.NPCId);
             GS2C_NPCClick t_reply = new GS2C_NPCClick { NPCId = _req.NPCId, Price = "100,0", Param = (string)t_npc?["Param"] ?? "" };
@@ -285,11 +290,11 @@ namespace GameServer
                     t_reply.HireHeroes.AddRange(Load<List<Hero>>("hire.json").Select(h => h.Attrs));
                     break;
                 case NPCType.MedalExMerchant:
-                    t_reply.Param = string.Join(",", t_items.Where(i => (int)i["Type"] == (int)ItemTypeEnum.Medal).Select(i => (int)i["_id"]));
-                    t_reply.MedalExNum = 3;
+                    t_reply.Param = string.Join(",", MedalOffer());
+                    t_reply.MedalExNum = MedalExNum;
                     break;
                 case NPCType.MobExchange:
-                    t_reply.Param = "100,10";
+                    t_reply.Param = string.Join(",", MobilityOffer(p, new List<Hero>()));
                     break;
             }
             return t_reply;
@@ -341,10 +346,11 @@ namespace GameServer
                         : t_type == NPCType.ProfiteerMerchant ? p.ProfiteerItems : t_type == NPCType.UnionMerchant ? p.UnionItems : p.dItems;
                     t_reply.TrItemIdx = int.Parse(_req.Id);
                     t_treasure = t_list[t_reply.TrItemIdx];
+                    if ((t_treasure.Num >> 16) + _req.Num > (t_treasure.Num & 0xFFFF)) t_reply.ErrorCode = 1;
                     t_reply.LogicId = t_treasure.LogicId;
                     t_price = t_treasure.Price;
                 }
-                if (!Pay(p, t_type, _req.NPCId, t_price * _req.Num))
+                if (t_reply.ErrorCode != 0 || !Pay(p, t_type, _req.NPCId, t_price * _req.Num))
                 {
                     t_reply.ErrorCode = 1;
                     return t_reply;

@@ -67,26 +67,28 @@ namespace GameServer
             List<GS2C_UpdateItemAttr> t_updates = new List<GS2C_UpdateItemAttr>();
             foreach (SkillLevel t_item in _items)
             {
-                if (t_item.SkillID < 1050) AddValue(p, t_item.SkillID, t_item.Level);
+                if (t_item.SkillID < 1050) Value(p, t_item.SkillID, t_item.Level);
                 else AddItem(p, t_item.SkillID, t_item.Level, t_updates);
             }
             foreach (GS2C_UpdateItemAttr t_update in t_updates) Send(_conn, t_update);
             SendValues(_conn, p);
         }
 
-        static void AddValue(PlayerEntry p, int _id, int _num)
+        // The value that a value id (below 1050) stands for, after adding _add to it.
+        static int Value(PlayerEntry p, int _id, int _add = 0)
         {
             switch (_id)
             {
-                case 1000: p.Gold += _num; break;
-                case 1001: p.Honor += _num; break;
-                case 1002: p.ArenaCoin += _num; break;
-                case 1003: p.ArenaScore += _num; break;
-                case 1004: p.Feat += _num; break;
-                case 1005: p.UnionContribution += _num; break;
-                case 1006: p.TiLi += _num; break;
-                case 1007: p.dCoin += _num; break;
+                case 1000: return p.Gold += _add;
+                case 1001: return p.Honor += _add;
+                case 1002: return p.ArenaCoin += _add;
+                case 1003: return p.ArenaScore += _add;
+                case 1004: return p.Feat += _add;
+                case 1005: return p.UnionContribution += _add;
+                case 1006: return p.TiLi += _add;
+                case 1007: return p.dCoin += _add;
             }
+            return 0;
         }
 
         void SendValues(Conn _conn, PlayerEntry p)
