@@ -222,4 +222,158 @@ public class MailShopJobTests : PlayerSession
         string lines = ServerLines(() => Do("tap ChatSendBtn"), 5);
         Assert.DoesNotContain("C2GS_Chat", lines);
     }
+
+    // Enters the first castle's city from the map and taps the NPC there.
+    void TalkTo(int _npcId)
+    {
+        Do("tap Castle0");
+        Assert.True(Until(() => Player.Show().Contains("button CopyMenuCity")), Player.Show());
+        Player.Frames(20);
+        Do("tap CopyMenuCity");
+        Assert.True(Until(() => AbsScene.GetInstance<CityScene>() != null && Player.Show().Contains("object NPC" + _npcId)), Player.Show());
+        Do("tap NPC" + _npcId);
+    }
+
+    GUIDialog Dialog()
+    {
+        Assert.True(Until(() => Player.Show().Contains("window GUIDialog")), Player.Show());
+        return Singleton<Globals>.Instance.MGUIManager.GetGUIWindow<GUIDialog>();
+    }
+
+    // A new account (_arrange may set its player first) logs in and opens _npcId's window in the city.
+    void Open<T>(string _name, int _npcId, Action<proto.PlayerEntry> _arrange = null) where T : GUIWindow
+    {
+        GameServer.Account account = m_server.AddAccount(_name, "secret1");
+        if (_arrange != null) lock (m_server.Sync) _arrange(account.Player);
+        Login(_name);
+        TalkTo(_npcId);
+        Assert.True(Until(() => Singleton<Globals>.Instance.MGUIManager.GetGUIWindow<T>() != null), Player.Show());
+        Player.Frames(25);
+    }
+
+    [Fact]
+    public void J96_BuyingFromTheTreasureShopTakesItsGoldAndStock()
+    {
+        Open<GUIMerchant>("buyer@example.com", 700);
+        int owned = Client.PackageList.Count(i => i.LogicID == 2003);
+        Do("tap BuyItemBtn");
+        Assert.Equal(LocalText.GetString(2207, Utils.GetPriceText(300, 0), ConfigBase.GetConfig<ItemConfig>(2003).GetItemNameWithColor(0, 0), 1,
+            Singleton<GameDataManager>.Instance.GetPackageItemNum(2003)), Dialog().m_promptText.text);
+        Do("tap m_confirmBtn");
+        Assert.True(Until(() => Client.Gold == 1700), Client.Gold.ToString());
+        Assert.Equal(owned + 1, Client.PackageList.Count(i => i.LogicID == 2003));
+        Assert.Equal(1 << 16 | 1, Server("buyer@example.com").TrItems[0].Num);
+        Player.Frames(20);
+        Assert.Contains("label ItemNumber: " + UILabel.ParseColorTypeTagString(UILabel.UIColorType.NewColor8H) + "0/1", Player.Show());
+
+        string lines = ServerLines(() => Do("tap BuyItemBtn"), 5);
+        Assert.DoesNotContain("C2GS_BuySellItem", lines);
+        Assert.Contains("prompt " + LocalText.GetString(2231), Player.Show());
+    }
+
+    [Fact]
+    public void J96_EachShopPaysInItsOwnCurrency()
+    {
+        Open<GUIMerchant>("elite@example.com", 900);
+        string lines = ServerLines(() => Do("tap BuyItemBtn"), 5);
+        Assert.DoesNotContain("C2GS_BuySellItem", lines);
+        Assert.Contains("prompt " + LocalText.GetString(2209, LocalText.GetString(2052)), Player.Show());
+    }
+
+    [Fact]
+    public void BuyingWithTooLittleGoldAsksForARechargeAndSendsNothing()
+    {
+        Open<GUIMerchant>("poor@example.com", 100);
+        Do("tap BuyItemBtn");
+        Dialog();
+        string lines = ServerLines(() => Do("tap m_confirmBtn"), 15);
+        Assert.DoesNotContain("C2GS_BuySellItem", lines);
+        Assert.Contains("label m_promptText: " + LocalText.GetString(163, 999 * 100), Player.Show());
+    }
+
+    [Fact]
+    public void J97_ARefreshRestocksTheShopForItsPrice()
+    {
+        Open<GUIMerchant>("restock@example.com", 700, p => p.TrItems[0].Num = 1 << 16 | 1);
+        Do("tap RefershBtn");
+        Assert.Equal(LocalText.GetString(2253, Utils.GetPriceText(20, 0), 2, 2), Dialog().m_promptText.text);
+        Do("tap m_confirmBtn");
+        Assert.True(Until(() => Client.TrRefreshIdx == 1));
+        Assert.Equal(1980, Client.Gold);
+        Assert.Equal(1, Server("restock@example.com").TrItems[0].Num);
+        Player.Frames(5);
+        Assert.Contains("label ItemNumber: 1/1", Player.Show());
+    }
+
+    [Fact]
+    public void J98_TheItemExchangeTakesTheItemsForItsGold()
+    {
+        Open<GUIExMerchant>("trader@example.com", 600);
+        Assert.Contains(LocalText.GetString(2234, 150, 1, 1), Player.Show());
+        Do("tap ExConfirmBtn");
+        Dialog();
+        Do("tap m_confirmBtn");
+        Assert.True(Until(() => Client.ExItemIdx == 1));
+        Assert.Equal(2150, Client.Gold);
+        Assert.DoesNotContain(Client.PackageList, i => i.LogicID == 3001);
+        Assert.True(Until(() => Player.Show().Contains(LocalText.GetString(2237))));
+    }
+
+    [Fact]
+    public void J99_MedalsOfOneKindAreExchangedForTheChosenMedal()
+    {
+        Open<GUIMedalEx>("medal@example.com", 1200);
+        Do("tap HeroItemSlotPrefab(Clone)#2");
+        Do("tap HeroItemSlotPrefab(Clone)#5");
+        Dialog();
+        Do("tap m_confirmBtn");
+        Player.Frames(15);
+        Do("tap ExchangeBtn");
+        Assert.Contains("X4", Dialog().m_promptText.text);
+        Do("tap m_confirmBtn");
+        Assert.True(Until(() => Client.PackageList.Exists(i => i.LogicID == 6002)), Player.Show());
+        Assert.Equal(4, Client.PackageList.Find(i => i.LogicID == 6002).OverlayNum);
+        Assert.DoesNotContain(Client.PackageList, i => i.LogicID == 6001);
+        Assert.DoesNotContain(Server("medal@example.com").PackageList, i => i.LogicID == 6001);
+    }
+
+    [Fact]
+    public void J99_AMedalIsNotExchangedForItself()
+    {
+        Open<GUIMedalEx>("same@example.com", 1200);
+        Do("tap HeroItemSlotPrefab(Clone)");
+        Do("tap HeroItemSlotPrefab(Clone)#5");
+        Assert.Contains("prompt " + LocalText.GetString(2276), Player.Show());
+        string lines = ServerLines(() => Do("tap ExchangeBtn"), 5);
+        Assert.Contains("prompt " + LocalText.GetString(2279), Player.Show());
+        Assert.DoesNotContain("C2GS_ExchangeMedal", lines);
+    }
+
+    [Fact]
+    public void J100_RestedHeroesMobilityBecomesHonorAndFeat()
+    {
+        Open<GUIMobilityEx>("mobile@example.com", 1300);
+        Do("tap ExchangeBtn");
+        Assert.Equal(LocalText.GetString(2296, 30, 3), Dialog().m_promptText.text);
+        Do("tap m_confirmBtn");
+        Assert.True(Until(() => Client.Honor == 530 && Client.Feat == 3), Client.Honor + " " + Client.Feat);
+        Assert.All(Client.Heroes, h => Assert.True(h.GrabTime > 0));
+        Player.Frames(5);
+        Assert.DoesNotContain("button ExchangeBtn", Player.Show());
+    }
+
+    [Fact]
+    public void J101_TheCampaignStepTakesGoldAndItemsForItsPrize()
+    {
+        Open<GUICampaignEx>("campaign@example.com", 1500);
+        int scrolls = Client.PackageList.Find(i => i.LogicID == 1061).OverlayNum;
+        Do("tap ExchangeBtn");
+        Dialog();
+        Do("tap m_confirmBtn");
+        Assert.True(Until(() => Client.cExIdx == 1));
+        Assert.Equal(1900, Client.Gold);
+        Assert.Equal(scrolls - 2, Client.PackageList.Find(i => i.LogicID == 1061).OverlayNum);
+        Assert.Contains(Client.PackageList, i => i.LogicID == 2004);
+        Assert.True(Until(() => Player.Show().Contains(LocalText.GetString(2300, 1))), Player.Show());
+    }
 }

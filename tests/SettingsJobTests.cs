@@ -246,6 +246,8 @@ public class SettingsJobTests : PlayerSession, IDisposable
         Assert.True(Until(() => Player.Show().Contains("window GUIMain")), Player.Show());
         Do("tap MailBtn");
         Assert.True(Until(() => Player.Show().Contains("button MailListItemPrefab(Clone)")), Player.Show());
+        // the seed's welcome mails are unread on the system tab, which opens first
+        Do("tap MailTypeRadioBtn" + (int)proto.MailType.ArenaMail);
         Do("tap MailListItemPrefab(Clone)");
         Assert.Contains("label UILabel0: " + LocalText.GetString(7412), Player.Show());
         Do("tap OperationBtn");
