@@ -31,21 +31,8 @@ public class HeroJobTests : PlayerSession
     void OpenNpc(int _npcId)
     {
         if (!m_server.Accounts.ContainsKey(Email)) Register(Email);
-        else
-        {
-            Do("type LoginUsername " + Email);
-            Do("type LoginPwd secret1");
-            Do("tap LoginGame");
-            Assert.True(Open<GUIMain>(), Player.Show());
-        }
-        Assert.True(Until(() => Player.Show().Contains("object Castle0")), Player.Show());
-        Do("tap Castle0");
-        Assert.True(Until(() => Player.Show().Contains("button CopyMenuCity")), Player.Show());
-        // The menu opens over a second.
-        Player.Frames(30);
-        Do("tap CopyMenuCity");
-        Assert.True(Until(() => Player.Show().Contains("object NPC" + _npcId)), Player.Show());
-        Do("tap NPC" + _npcId);
+        else Login(Email);
+        TalkTo(_npcId);
     }
 
     // Taps the Nth package item (numbered as in the class comment) and then the buttons.

@@ -15,15 +15,6 @@ public class MailShopJobTests : PlayerSession
         lock (m_server.Sync) return m_server.Accounts[_name].Player;
     }
 
-    void Login(string _name)
-    {
-        Do("type LoginUsername " + _name);
-        Do("type LoginPwd secret1");
-        Do("tap LoginGame");
-        Assert.True(Until(() => Player.Show().Contains("window GUIMain")), Player.Show());
-        Player.Frames(5);
-    }
-
     void OpenMail()
     {
         Do("tap MailBtn");
@@ -221,17 +212,6 @@ public class MailShopJobTests : PlayerSession
         Register("quiet@example.com");
         string lines = ServerLines(() => Do("tap ChatSendBtn"), 5);
         Assert.DoesNotContain("C2GS_Chat", lines);
-    }
-
-    // Enters the first castle's city from the map and taps the NPC there.
-    void TalkTo(int _npcId)
-    {
-        Do("tap Castle0");
-        Assert.True(Until(() => Player.Show().Contains("button CopyMenuCity")), Player.Show());
-        Player.Frames(20);
-        Do("tap CopyMenuCity");
-        Assert.True(Until(() => AbsScene.GetInstance<CityScene>() != null && Player.Show().Contains("object NPC" + _npcId)), Player.Show());
-        Do("tap NPC" + _npcId);
     }
 
     GUIDialog Dialog()

@@ -65,4 +65,27 @@ public abstract class PlayerSession : IDisposable
         Assert.True(Until(() => Singleton<Globals>.Instance.MGUIManager.GetGUIWindow<GUIMain>() != null), Player.Show());
         Player.Frames(5);
     }
+
+    // Logs an account of the server stand-in in through the login window and waits for GUIMain.
+    protected static void Login(string _email, string _pwd = "secret1")
+    {
+        Do("type LoginUsername " + _email);
+        Do("type LoginPwd " + _pwd);
+        Do("tap LoginGame");
+        Assert.True(Until(() => Player.Show().Contains("window GUIMain")), Player.Show());
+        Player.Frames(5);
+    }
+
+    // Into the city of the first castle (its menu's city button), then a tap on the NPC.
+    protected static void TalkTo(int _npcId)
+    {
+        Assert.True(Until(() => Player.Show().Contains("object Castle0")), Player.Show());
+        Do("tap Castle0");
+        Assert.True(Until(() => Player.Show().Contains("button CopyMenuCity")), Player.Show());
+        // The menu opens over a second.
+        Player.Frames(30);
+        Do("tap CopyMenuCity");
+        Assert.True(Until(() => Player.Show().Contains("object NPC" + _npcId)), Player.Show());
+        Do("tap NPC" + _npcId);
+    }
 }

@@ -190,7 +190,7 @@ namespace GameServer
             if (t_hero == null) return t_reply;
             List<SkillLevel> t_awake = t_hero.Skill.Where(s => (int?)Cfg("Skill", s.SkillID)?["SkillType"] == (int)SkillTypeEnum.AwakeSkill).ToList();
             int t_spent = t_hero.Attrs.Level - t_hero.SkillPoint - t_awake.Sum(s => s.Level);
-            int[] t_price = Ints(NPCClick(new C2GS_NPCClick { NPCId = _req.ResetNPCId }).Price);
+            int[] t_price = Ints(NPCClick(p, new C2GS_NPCClick { NPCId = _req.ResetNPCId }).Price);
             if (t_spent <= 0 || p.Gold < t_price[0] * t_spent || p.Honor < t_price[1] * t_spent) return t_reply;
             p.Gold -= t_price[0] * t_spent;
             p.Honor -= t_price[1] * t_spent;
@@ -226,7 +226,7 @@ namespace GameServer
             Hero t_hero;
             ItemAttr t_main = OwnItem(p, _req.HeroId, _req.MainItemId, out t_hero);
             List<ItemAttr> t_new = _req.NewEmbedItemId.Where(id => id.Length > 0 && id != "-").Select(id => p.PackageList.Find(i => i.Id == id)).ToList();
-            string[] t_prices = NPCClick(new C2GS_NPCClick { NPCId = 300 }).Price.Split('|');
+            string[] t_prices = NPCClick(p, new C2GS_NPCClick { NPCId = 300 }).Price.Split('|');
             int[] t_price = t_new.Count > 0 && t_new.Count <= t_prices.Length ? Ints(t_prices[t_new.Count - 1]) : new[] { 0, 0 };
             if (t_main == null || ItemType(t_main.LogicID) != ItemTypeEnum.Weapon || t_new.Count == 0 || t_new.Any(i => i == null || ItemType(i.LogicID) != ItemTypeEnum.Embed)
                 || p.Gold < t_price[0] || p.Honor < t_price[1]) return t_reply;
