@@ -42,7 +42,7 @@ public class MailShopJobTests : PlayerSession
         Assert.Equal("2", MailBadge());
         OpenMail();
         Assert.Contains("label Title: Welcome", Player.Show());
-        Assert.True(Until(() => { lock (m_server.Sync) return Server("reader@example.com").Mails[0].Flag == proto.MailReadFlag.Read; }));
+        Assert.True(Until(() => Server("reader@example.com").Mails[0].Flag == proto.MailReadFlag.Read));
         Assert.Equal(proto.MailReadFlag.Unread, Server("reader@example.com").Mails[1].Flag);
         Do("tap FormCloseButton");
         Player.Frames(5);
