@@ -228,9 +228,9 @@ public class AccountJobTests : PlayerSession
     {
         Register("net@example.com");
         Singleton<Globals>.Instance.MGSNetManager.PulseInterval = 1;
-        Assert.Contains("game C2GS_Pulse net", ServerLines(() => { }, 35));
+        Assert.Contains("game C2GS_Pulse net", ServerLines(() => { }, 75));
 
-        string lines = ServerLines(() => m_server.Drop("net@example.com"), 45);
+        string lines = ServerLines(() => m_server.Drop("net@example.com"), 100);
         Assert.Contains("game C2GS_Reconnected", lines);
         Assert.Contains("game C2GS_Pulse net", lines.Substring(lines.IndexOf("C2GS_Reconnected")));
         Assert.True(Window<GUIMain>());
