@@ -62,11 +62,24 @@ namespace GameServer
                     foreach (Mail m in p.Mails.Where(m => m.MailID == r.MailID)) m.Flag = MailReadFlag.Read;
                     break;
                 case C2GS_MailClear r: p.Mails.RemoveAll(m => string.IsNullOrEmpty(r.DeleteMailId) || m.MailID == r.DeleteMailId); break;
+                case C2GS_MailAtt r: return MailAtt(_conn, p, r);
+                case C2GS_MaskMail r: p.MailMask = r.Flag; break;
                 case C2GS_Newbie r: p.NewbieIndex = r.NewbieIdx; break;
-                case C2GS_NPCClick r: return NPCClick(r);
+                case C2GS_NPCClick r: return NPCClick(p, r);
                 case C2GS_BuySellItem r: return BuySell(_conn, p, r);
+                case C2GS_RefreshBuyNum r: return RefreshBuyNum(_conn, p, r);
+                case C2GS_ExItems r: return ExItems(_conn, p, r);
+                case C2GS_ExchangeMedal r: return ExchangeMedal(_conn, p, r);
+                case C2GS_MobilityEx r: return MobilityEx(_conn, p);
+                case C2GS_CampaignEx r: return CampaignEx(_conn, p, r);
                 case C2GS_Equipment r: return Equip(_conn, p, r);
                 case C2GS_HireHero r: return Hire(_conn, p, r);
+                case C2GS_ReinforceItem r: return Reinforce(_conn, p, r);
+                case C2GS_ComposeItem r: return Compose(_conn, p, r);
+                case C2GS_UpgradeHeroSkill r: return UpgradeSkill(_conn, p, r);
+                case C2GS_ResetSkillPoint r: return ResetSkills(_conn, p, r);
+                case C2GS_ChangeHeroName r: return Rename(_conn, p, r);
+                case C2GS_EmbedItem r: return Embed(_conn, p, r);
                 case C2GS_RegenTiLi r: return RegenTiLi(_conn, p, r);
                 case C2GS_DeleteAccountInfo r:
                     t_account.Player = NewPlayer(p.Pid, t_account.Pwd);
@@ -269,7 +282,7 @@ namespace GameServer
             }
         }
 
-        static GS2C_NPCClick NPCClick(C2GS_NPCClick _req)
+        static GS2C_NPCClick NPCClick(PlayerEntry p, C2GS_NPCClick _req)
         {
             JsonNode t_npc = Cfg("NPC", _req.NPCId);
             GS2C_NPCClick t_reply = new GS2C_NPCClick { NPCId = _req.NPCId, Price = "100,0", Param = (string)t_npc?["Param"] ?? "" };
@@ -293,11 +306,11 @@ namespace GameServer
                     t_reply.HireHeroes.AddRange(Load<List<Hero>>("hire.json").Select(h => h.Attrs));
                     break;
                 case NPCType.MedalExMerchant:
-                    t_reply.Param = string.Join(",", t_items.Where(i => (int)i["Type"] == (int)ItemTypeEnum.Medal).Select(i => (int)i["_id"]));
-                    t_reply.MedalExNum = 3;
+                    t_reply.Param = string.Join(",", MedalOffer());
+                    t_reply.MedalExNum = MedalExNum;
                     break;
                 case NPCType.MobExchange:
-                    t_reply.Param = "100,10";
+                    t_reply.Param = string.Join(",", MobilityOffer(p, new List<Hero>()));
                     break;
             }
             return t_reply;
@@ -349,10 +362,11 @@ namespace GameServer
                         : t_type == NPCType.ProfiteerMerchant ? p.ProfiteerItems : t_type == NPCType.UnionMerchant ? p.UnionItems : p.dItems;
                     t_reply.TrItemIdx = int.Parse(_req.Id);
                     t_treasure = t_list[t_reply.TrItemIdx];
+                    if ((t_treasure.Num >> 16) + _req.Num > (t_treasure.Num & 0xFFFF)) t_reply.ErrorCode = 1;
                     t_reply.LogicId = t_treasure.LogicId;
                     t_price = t_treasure.Price;
                 }
-                if (!Pay(p, t_type, _req.NPCId, t_price * _req.Num))
+                if (t_reply.ErrorCode != 0 || !Pay(p, t_type, _req.NPCId, t_price * _req.Num))
                 {
                     t_reply.ErrorCode = 1;
                     return t_reply;
@@ -402,8 +416,15 @@ namespace GameServer
                 }
                 else if (t_type == ItemTypeEnum.Medal)
                 {
-                    ++t_hero.Step;
-                    Send(_conn, RemoveItem(p, t_item, _req.Num));
+                    // TypeParam "hero|n0,n1,...": the medals the hero's next step takes.
+                    string[] t_medal = ((string)Cfg("Item", t_item.LogicID)["TypeParam"]).Split('|');
+                    int[] t_need = t_medal[1].Split(',').Select(int.Parse).ToArray();
+                    if (int.Parse(t_medal[0]) != t_hero.Attrs.BaseAttr.LogicID || t_hero.Step >= t_need.Length || t_item.OverlayNum < t_need[t_hero.Step])
+                    {
+                        t_reply.ErrorCode = 1;
+                        return t_reply;
+                    }
+                    Send(_conn, RemoveItem(p, t_item, t_need[t_hero.Step++]));
                 }
                 else
                 {
