@@ -24,9 +24,8 @@ public class CopyLevel : MonoBehaviour
         foreach (System.Type t in new[] { typeof(CityScene), typeof(FightScene) })
         {
             CopyScene scene = (CopyScene)Host.AddSceneComponent(gameObject, t);
-            BoxCollider bounds = Child("CameraBounds", transform).AddComponent<BoxCollider>();
-            bounds.size = new Vector3(100f, 100f, 100f);
-            scene.CameraRestriction = bounds;
+            // the camera keeps within a 100-unit box around the field
+            scene.CameraRestriction.transform.localScale = Vector3.one * 100f;
             Place(scene.HeroesStartRegion.transform, new Vector3(0f, 0f, 6f), Vector3.forward);
             foreach (AreaProperties region in scene.EnemyStartRegions) Place(region.transform, new Vector3(0f, 0f, 40f), -Vector3.forward);
         }
@@ -36,6 +35,8 @@ public class CopyLevel : MonoBehaviour
         for (i = 0; i < fight.HeroTowersPosition.Length; i++)
             Place(fight.HeroTowersPosition[i].transform, new Vector3(6f * i - 6f, 0f, 9f), Vector3.forward);
         fight.EnemyCastleObj.transform.position = new Vector3(0f, 0f, 46f);
+        // a short copy's heroes meet each wave halfway
+        foreach (Transform t in fight.ShortCopyPosition) t.position = new Vector3(0f, 0f, 25f);
         fight.EnemyWayPoints = new FightScene.EnemyWayPoint[fight.EnemyStartRegions.Length];
         for (i = 0; i < fight.EnemyWayPoints.Length; i++)
         {
