@@ -1,7 +1,6 @@
 // Stand-in for the game's servers (not part of the client): the player's tasks (seed.json TaskList,
 // progress in TaskProgress by type), the daily rewards (DailyList) and promotion codes (each
 // account's own Pcode, bound by another account once).
-using System.Collections.Generic;
 using System.Linq;
 
 namespace GameServer
@@ -74,38 +73,6 @@ namespace GameServer
             t_reply.RewardItems.AddRange(p.RpcodeReward);
             Give(_conn, p, p.RpcodeReward);
             return t_reply;
-        }
-
-        /// <summary>
-        /// Gives each (item id, count): ids below 1050 are values (GUICampaignEx.LoadItemsList), held
-        /// where GUICampaignEx.TestCurrency reads them; other ids go to the package. Pushes the changes.
-        /// </summary>
-        void Give(Conn _conn, PlayerEntry p, IEnumerable<SkillLevel> _items)
-        {
-            List<GS2C_UpdateItemAttr> t_updates = new List<GS2C_UpdateItemAttr>();
-            foreach (SkillLevel t_item in _items)
-            {
-                if (t_item.SkillID < 1050) AddValue(p, t_item.SkillID, t_item.Level);
-                else AddItem(p, t_item.SkillID, t_item.Level, t_updates);
-            }
-            foreach (GS2C_UpdateItemAttr t_update in t_updates) Send(_conn, t_update);
-            Send(_conn, new GS2C_UpdatePlayer { Gold = p.Gold, Honor = p.Honor, ArenaCoin = p.ArenaCoin, ArenaScore = p.ArenaScore, Feat = p.Feat,
-                UnionContribution = p.UnionContribution, TiLi = p.TiLi, dCoin = p.dCoin });
-        }
-
-        static void AddValue(PlayerEntry p, int _id, int _num)
-        {
-            switch (_id)
-            {
-                case 1000: p.Gold += _num; break;
-                case 1001: p.Honor += _num; break;
-                case 1002: p.ArenaCoin += _num; break;
-                case 1003: p.ArenaScore += _num; break;
-                case 1004: p.Feat += _num; break;
-                case 1005: p.UnionContribution += _num; break;
-                case 1006: p.TiLi += _num; break;
-                case 1007: p.dCoin += _num; break;
-            }
         }
     }
 }
