@@ -126,13 +126,14 @@ public class SettingsJobTests : PlayerSession, IDisposable
         Do("tap ChatChannelTabs2");
         Do("type ChatInputText anyone here");
         Do("tap ChatSendBtn");
-        Assert.True(Until(() => Player.Show().Contains("label Number: 1")), Player.Show());
+        UILabel badge = NotifyPoint.GetNotifyPoint(main.ChatAreaSwitchBtn).Number;
+        Assert.True(Until(() => badge.gameObject.activeInHierarchy && badge.text == "1"), Player.Show());
 
         Do("tap ChatAreaSwitchBtn");
         Assert.True(Until(() => main.ChatAreaParentPanel.GetComponent<iTween>() == null && main.ChatAreaParentPanel.localPosition.x < -504), Player.Show());
         Assert.True(main.ChatChannelParent[0].activeSelf && main.LanguageParent.activeSelf);
         Assert.False(main.ChatChannelParent[2].activeSelf);
-        Assert.DoesNotContain("label Number: 1", Player.Show());
+        Assert.False(badge.gameObject.activeInHierarchy && badge.text == "1");
 
         Do("tap ChatChannelTabs1");
         Assert.True(main.ChatChannelParent[1].activeSelf);

@@ -29,7 +29,7 @@ public class TaskJobTests : PlayerSession
     [Fact]
     public void AFinishedTaskGivesItsRewardAndLeavesTheList()
     {
-        Enter("tasks@example.com", p => p.TaskProgress[(int)proto.TaskType.CopyTask] = 3);
+        Enter("tasks@example.com", p => { p.TaskProgress[(int)proto.TaskType.CopyTask] = 3; p.DailyList[0].RecvTime = 0; });
         int gold = ClientPlayer().Gold;
         string task = LocalText.GetString(3221, 3, 3, "100 [FFD200]Gold[-]");
         Do("tap TaskBtn");
@@ -66,7 +66,7 @@ public class TaskJobTests : PlayerSession
     [Fact]
     public void TheDailyRewardIsTakenOnceADay()
     {
-        Enter("daily@example.com", p => p.DailyList[0].RecvTime = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds() - 60);
+        Register("daily@example.com");
         int gold = ClientPlayer().Gold;
         Do("tap TaskBtn");
         Assert.True(Until(() => Player.Show().Contains("label Desc: " + LocalText.GetString(3200, 1, "100 "))), Player.Show());
