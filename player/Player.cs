@@ -15,10 +15,12 @@ public class StartLevel : MonoBehaviour
     void Awake()
     {
         // Added while inactive, the managers wake together in this order, so StartScript.Awake
-        // (and with it Globals.Init) runs before GUIManager.Awake.
+        // (and with it Globals.Init) runs before GUIManager.Awake; GUIManager also updates before
+        // the net managers, so a window that asks the server in its Awake is listed before the
+        // reply is handled.
         gameObject.SetActive(false);
-        foreach (Type t in new[] { typeof(StartScript), typeof(SceneLoadManager), typeof(LSNetManager),
-                     typeof(GSNetManager), typeof(GUIManager), typeof(EffectManager) })
+        foreach (Type t in new[] { typeof(StartScript), typeof(SceneLoadManager), typeof(GUIManager),
+                     typeof(LSNetManager), typeof(GSNetManager), typeof(EffectManager) })
             Host.AddSceneComponent(gameObject, t);
         foreach (Type t in new[] { typeof(NetworkState), typeof(AudioManager) })
         {

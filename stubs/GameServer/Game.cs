@@ -19,7 +19,7 @@ namespace GameServer
                 case C2LS_Register r: return Register(r);
                 case C2LS_Login r: return Login(r);
                 case C2LS_FindPwd r: return new LS2C_FindPwd { ErrorCode = m_accounts.ContainsKey(r.username) ? 0 : 1 };
-                case C2GS_EnterGame r: return EnterGame(_conn, r.Session);
+                case C2GS_EnterGame r: return JoinArena(EnterGame(_conn, r.Session));
                 case C2GS_Reconnected r:
                     _conn.Account = m_accounts.Values.FirstOrDefault(a => a.Session != null && a.Session == r.Session);
                     return new GS2C_Reconnected { ErrorCode = _conn.Account == null ? 1 : 0 };
@@ -63,6 +63,20 @@ namespace GameServer
                 case C2GS_Equipment r: return Equip(_conn, p, r);
                 case C2GS_HireHero r: return Hire(_conn, p, r);
                 case C2GS_RegenTiLi r: return RegenTiLi(_conn, p, r);
+                case C2GS_Rank r: return Rank(p, r.Type);
+                case C2GS_ArenaChangeLineup r: return ChangeLineup(_conn, p, r);
+                case C2GS_ArenaCheck r: return ArenaCheck(p, r);
+                case C2GS_ArenaChallenge r: return ArenaChallenge(_conn, p, r);
+                case C2GS_ArenaChallengeDone r: return ArenaChallengeDone(_conn, p, r);
+                case C2GS_GuardHero r: return GuardHero(_conn, p, r);
+                case C2GS_GuardGrab r: return GuardGrab(_conn, p, r);
+                case C2GS_GuardGrabStart r: return GuardGrabStart(_conn, p, r);
+                case C2GS_GuardGrabEnd r: return GuardGrabEnd(_conn, p, r);
+                case C2GS_ListDuel r: return ListDuel(p, r.PageTime);
+                case C2GS_EnterDuel r: return EnterDuel(_conn, p, r);
+                case C2GS_StartDuel r: return StartDuel(_conn, p, r);
+                case C2GS_EndDuel r: return EndDuel(_conn, p, r);
+                case C2GS_DuelResetCD r: return DuelResetCD(_conn, p);
                 case C2GS_DeleteAccountInfo r: t_account.Player = NewPlayer(p.Username, t_account.Pwd); break;
             }
             return DefaultReply(_req);

@@ -151,6 +151,8 @@ namespace UnityEngine
 
         // ---- placeholder wiring: null Object fields get blank children ----
         const int MaxFillDepth = 4;
+        // Arrays that the game's scenes wire with another count than Several (type.field -> count).
+        static readonly Dictionary<string, int> wiredCounts = new Dictionary<string, int> { { "GUIRank.PageBtns", 4 }, { "GUIRank.Tiles", 4 } };
         static void Fill(Component c, int depth, List<Type> chain)
         {
             if (depth >= MaxFillDepth) return;
@@ -165,8 +167,10 @@ namespace UnityEngine
                 object cur = f.GetValue(c);
                 if (et == null ? cur as Object != null : cur != null) continue;
                 if (et == null) { f.SetValue(c, Blank(c, f.Name, t, depth, chain)); continue; }
-                IList list = ft.IsArray ? Array.CreateInstance(et, 3) : (IList)Activator.CreateInstance(ft);
-                for (int i = 0; i < 3; i++)
+                int n;
+                if (!wiredCounts.TryGetValue(f.DeclaringType.Name + "." + f.Name, out n)) n = Several;
+                IList list = ft.IsArray ? Array.CreateInstance(et, n) : (IList)Activator.CreateInstance(ft);
+                for (int i = 0; i < n; i++)
                 {
                     Object o = Blank(c, f.Name + i, t, depth, chain);
                     if (ft.IsArray) list[i] = o; else list.Add(o);

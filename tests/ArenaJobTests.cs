@@ -1,0 +1,128 @@
+using System;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+// The rank, arena, guard/grab and duel jobs (J51-J61). Opponents are other accounts of the server
+// stand-in, made here with AddAccount.
+public class ArenaJobTests : PlayerSession
+{
+    // An account of the stand-in with _heroes heroes (the seed's, copied under new ids) and
+    // _combat power each.
+    GameServer.Account Account(string _name, int _heroes, int _combat = 100)
+    {
+        GameServer.Account t_account = m_server.AddAccount(_name, "secret1");
+        lock (m_server.Sync)
+        {
+            proto.PlayerEntry p = t_account.Player;
+            for (int i = p.Heroes.Count; i < _heroes; i++)
+            {
+                proto.Hero t_hero = ProtoBuf.Serializer.DeepClone(p.Heroes[i % 3]);
+                t_hero.Id = "h" + (i + 1);
+                p.Heroes.Add(t_hero);
+            }
+            foreach (proto.Hero t_hero in p.Heroes) t_hero.Combat = _combat;
+        }
+        return t_account;
+    }
+
+    void Login(string _name)
+    {
+        Do("type LoginUsername " + _name);
+        Do("type LoginPwd secret1");
+        Do("tap LoginGame");
+        Assert.True(Until(() => Window<GUIMain>() != null), Player.Show());
+        Player.Frames(5);
+    }
+
+    static T Window<T>() where T : GUIWindow
+    {
+        return Singleton<Globals>.Instance.MGUIManager.GetGUIWindow<T>();
+    }
+
+    static pdata.PlayerEntry Entry()
+    {
+        return Singleton<GameDataManager>.Instance.GetClientData<pdata.PlayerEntry>();
+    }
+
+    // Taps the first active item of type T under the window W that _which picks.
+    static void TapItem<W, T>(Func<T, bool> _which) where W : GUIWindow where T : Component
+    {
+        T t_item = Host.Peek(() => Window<W>().GetComponentsInChildren<T>().FirstOrDefault(_which));
+        Assert.True(t_item != null, Player.Show());
+        t_item.gameObject.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
+    }
+
+    void OpenRank()
+    {
+        Do("tap FindFriendsBtn");
+        Assert.True(Until(() => Window<GUIRank>() != null && Player.Show().Contains("label Rank: ")), Player.Show());
+    }
+
+    [Fact]
+    public void TheRankTabsListTheStandInsPlayersByTheirMeasureAndKeepEachList()
+    {
+        Account("strong@example.com", 6, 150);
+        Account("weak@example.com", 3, 50);
+        Register("me@example.com");
+        string lines = ServerLines(OpenRank, 0);
+        Assert.Contains("C2GS_Rank", lines);
+        // Team arena: the players of the own group (B: top-4 power under 400), ladder order.
+        Assert.Equal(new[] { "weak@example.com", "me" }, Host.Peek(() => Window<GUIRank>().GetComponentsInChildren<ArenaListItem>().Select(i => i.Name.text).ToArray()));
+
+        Do("tap PageBtns2");
+        Assert.True(Until(() => Host.Peek(() => Window<GUIRank>().GetComponentsInChildren<RankListItem>().Length) == 3), Player.Show());
+        // Combat: everyone by total power; the own row shows it.
+        Assert.Equal(new[] { "strong@example.com", "me", "weak@example.com" }, Host.Peek(() => Window<GUIRank>().GetComponentsInChildren<RankListItem>().Select(i => i.Name.text).ToArray()));
+        Assert.Contains("label Value: 900", Player.Show());
+
+        // Back on the arena tab the kept list is drawn again without a request.
+        Assert.DoesNotContain("C2GS_Rank", ServerLines(() => Do("tap PageBtns0"), 15));
+        Assert.Contains("label Name: weak@example.com", Player.Show());
+    }
+
+    [Fact]
+    public void TheFirstLineupChangeIsFreeAndTheNextCostsGold()
+    {
+        Register("lineup@example.com");
+        OpenRank();
+        Do("tap ArenaLineupBtn");
+        Assert.True(Until(() => Window<GUIArena>() != null), Player.Show());
+        Assert.Contains("label TitleLabel: " + LocalText.GetString(7004, 3), Player.Show());
+
+        // Tapping a lineup hero takes it out; saving asks first, for free.
+        TapItem<GUIArena, HeroListItem>(i => i.HeroData.Id == "h1");
+        Assert.True(Until(() => Player.Show().Contains("button LineupChangeBtn")), Player.Show());
+        Do("tap LineupChangeBtn");
+        Assert.True(Until(() => Player.Show().Contains(LocalText.GetString(7009))), Player.Show());
+        Do("tap m_confirmBtn");
+        Assert.True(Until(() => Entry().ArenaData.ChangeNum == 1), Player.Show());
+        GameServer.Account account;
+        lock (m_server.Sync) account = m_server.Accounts["lineup@example.com"];
+        lock (m_server.Sync) Assert.Equal(new[] { "h2", "h3" }, account.Player.ArenaData.Hero.OrderBy(h => h));
+        Assert.Equal(2000, Entry().Gold);
+
+        TapItem<GUIArena, HeroListItem>(i => i.HeroData.Id == "h1");
+        Assert.True(Until(() => Player.Show().Contains("button LineupChangeBtn")), Player.Show());
+        Do("tap LineupChangeBtn");
+        Assert.True(Until(() => Player.Show().Contains(LocalText.GetString(7010, 20))), Player.Show());
+        Do("tap m_confirmBtn");
+        Assert.True(Until(() => Entry().ArenaData.ChangeNum == 2 && Entry().Gold == 1980), Player.Show());
+        lock (m_server.Sync) Assert.Equal(3, account.Player.ArenaData.Hero.Count);
+    }
+
+    [Fact]
+    public void LockingTheLineupIsKeptByTheServer()
+    {
+        Register("lock@example.com");
+        OpenRank();
+        Do("tap ArenaLineupBtn");
+        Assert.True(Until(() => Window<GUIArena>() != null), Player.Show());
+        Host.Peek(() => Window<GUIArena>().LockHeroesBtn.transform.parent.gameObject).SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
+        Assert.True(Until(() => Player.Show().Contains(LocalText.GetString(7018))), Player.Show());
+        Do("tap m_confirmBtn");
+        Assert.True(Until(() => Entry().ArenaData.LockedHeroes), Player.Show());
+        lock (m_server.Sync) Assert.True(m_server.Accounts["lock@example.com"].Player.ArenaData.LockedHeroes);
+        Assert.True(Host.Peek(() => Window<GUIArena>().LockHeroesBtn.gameObject.activeSelf));
+    }
+}
