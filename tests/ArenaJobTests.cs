@@ -125,4 +125,107 @@ public class ArenaJobTests : PlayerSession
         lock (m_server.Sync) Assert.True(m_server.Accounts["lock@example.com"].Player.ArenaData.LockedHeroes);
         Assert.True(Host.Peek(() => Window<GUIArena>().LockHeroesBtn.gameObject.activeSelf));
     }
+
+    // Runs frames without the network's wait until _done holds, for at most _frames of them.
+    static bool Fight(Func<bool> _done, int _frames)
+    {
+        for (int i = 0; i < _frames && !_done(); i++) Host.RunFrame();
+        return _done();
+    }
+
+    [Fact]
+    public void AnArenaChallengeFightsTheRivalsLineupAndAWinTakesItsPlace()
+    {
+        Account("rival@example.com", 4, 60);
+        Account("champ@example.com", 4, 90);
+        Login("champ@example.com");
+        OpenRank();
+        TapItem<GUIRank, ArenaListItem>(i => i.RankValue.Pid == "rival@example.com");
+        Do("tap ChallengeBtn");
+        Assert.True(Until(() => Window<GUIArena>() != null), Player.Show());
+        foreach (string t_id in new[] { "h1", "h2", "h3", "h4" }) TapItem<GUIArena, HeroListItem>(i => i.HeroData.Id == t_id);
+        Assert.Contains("label TitleLabel: " + LocalText.GetString(7006, 4), Player.Show());
+        Do("tap ChallengeBtn");
+        Assert.True(Until(() => AbsScene.GetInstance<ArenaScene>() != null), Player.Show());
+        Assert.True(Fight(() => Window<GUIGrabResult>() != null, 6000), Player.Show());
+    }
+
+    static int Now()
+    {
+        return (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+    }
+
+    // A player past copy 8 (the duel field shows on the map) with twelve heroes; _enteredAgo >= 0
+    // puts it on the duel field that many seconds ago.
+    GameServer.Account Duelist(string _name, int _enteredAgo = -1)
+    {
+        GameServer.Account t_account = Account(_name, 12);
+        lock (m_server.Sync)
+        {
+            t_account.Player.CopyList.Add(new proto.CopyCompleteAttr { Id = 8, CompleteStyle = proto.CopyComplete.result_success });
+            t_account.Player.dEntered = _enteredAgo >= 0;
+            t_account.Player.dEnterTime = Now() - _enteredAgo;
+        }
+        return t_account;
+    }
+
+    void OpenDuel()
+    {
+        Assert.True(Until(() => Player.Show().Contains("object DuelField")), Player.Show());
+        Do("tap DuelField");
+        Assert.True(Until(() => Window<GUIDuel>() != null), Player.Show());
+        Player.Frames(3);
+    }
+
+    [Fact]
+    public void TheDuelFieldListsThePlayersOnIt()
+    {
+        Duelist("early@example.com", 1200);
+        Duelist("late@example.com", 300);
+        Duelist("away@example.com");
+        Duelist("viewer@example.com", 60);
+        Login("viewer@example.com");
+        OpenDuel();
+        // Latest entry first, each with its teams' lives and the coins it holds.
+        Assert.Equal(new[] { "viewer", "late@example.com", "early@example.com" },
+            Host.Peek(() => Window<GUIDuel>().GetComponentsInChildren<DuelListItem>().Select(i => i.PlayerData.Name).ToArray()));
+        string screen = Player.Show();
+        Assert.Contains("label GuardRemain: 9/9", screen);
+        Assert.Contains("label GrabableCoin: 20", screen);
+    }
+
+    [Fact]
+    public void EnteringTheDuelPlacesTwelveHeroesForGold()
+    {
+        Duelist("entrant@example.com");
+        Login("entrant@example.com");
+        OpenDuel();
+        Do("tap OperationBtn");
+        Assert.True(Until(() => Window<GUIDuelHero>() != null), Player.Show());
+        for (int i = 1; i <= 12; i++) TapItem<GUIDuelHero, HeroListItem>(h => h.HeroData.Id == "h" + i);
+        Assert.True(Host.Peek(() => Window<GUIDuelHero>().EnterDuelBtn.isEnabled), Player.Show());
+        Do("tap EnterDuelBtn");
+        Assert.True(Until(() => Player.Show().Contains(LocalText.GetString(7108))), Player.Show());
+        Do("tap m_confirmBtn");
+        Assert.True(Until(() => Entry().dEntered && Window<GUIDuelHero>() == null), Player.Show());
+        Assert.Equal(1900, Entry().Gold);
+        Assert.True(Until(() => Player.Show().Contains("label Name: " + Utils.GetVipColorName(0, "entrant"))), Player.Show());
+        lock (m_server.Sync) Assert.True(m_server.Accounts["entrant@example.com"].Player.dEntered);
+    }
+
+    [Fact]
+    public void TheDuelCooldownIsResetForGold()
+    {
+        GameServer.Account account = Duelist("cooling@example.com");
+        lock (m_server.Sync) account.Player.dCDTime = Now() - 60;
+        Login("cooling@example.com");
+        OpenDuel();
+        Assert.Contains("button OperationBtn", Player.Show());
+        Do("tap OperationBtn");
+        Assert.True(Until(() => Player.Show().Contains(LocalText.GetString(7118, 10))), Player.Show());
+        Do("tap m_confirmBtn");
+        Assert.True(Until(() => Entry().dCDTime == 0 && Entry().dResetCDNum == 1), Player.Show());
+        Assert.True(Until(() => Entry().Gold == 1990), Player.Show());
+        lock (m_server.Sync) Assert.Equal(0, account.Player.dCDTime);
+    }
 }

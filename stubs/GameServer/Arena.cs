@@ -23,7 +23,8 @@ namespace GameServer
         // The grab target last found, and the raiders of the grab started, by raider Pid.
         private readonly Dictionary<string, GS2C_GuardGrab> m_grabs = new Dictionary<string, GS2C_GuardGrab>();
         private readonly Dictionary<string, List<Hero>> m_grabRaiders = new Dictionary<string, List<Hero>>();
-        // Each duel entrant's twelve heroes (three teams of four), lives per team, coins and defeats.
+        // Each duel entrant's twelve heroes (three teams of four), lives per team, coins and defeats;
+        // an entrant without one (entered before this server ran) has its first twelve heroes.
         private readonly Dictionary<string, DuelEntry> m_duels = new Dictionary<string, DuelEntry>();
 
         // Duels started and not yet ended, by challenger Pid.
@@ -390,6 +391,19 @@ namespace GameServer
             return Math.Max(0, (Now() - p.dEnterTime) / 60 * p.DuelGainCoinPerMinute + _duel.Coins);
         }
 
+        DuelEntry DuelOf(PlayerEntry p)
+        {
+            DuelEntry t_duel;
+            if (p == null || !p.dEntered) return null;
+            if (!m_duels.TryGetValue(p.Pid, out t_duel))
+            {
+                m_duels[p.Pid] = t_duel = new DuelEntry();
+                t_duel.Heroes.AddRange(p.Heroes.Take(12).Select(h => h.Id));
+                for (int i = 0; i < 3; i++) t_duel.Lives[i] = p.DuelFormationLive;
+            }
+            return t_duel;
+        }
+
         // Packs the lives of the three teams one byte each, team 0 lowest.
         static int Packed(int[] _lives)
         {
@@ -399,8 +413,9 @@ namespace GameServer
         // Leaves the field with the coins held, and starts the re-entry cooldown.
         void LeaveDuel(PlayerEntry p)
         {
-            DuelEntry t_duel;
-            if (!p.dEntered || !m_duels.Remove(p.Pid, out t_duel)) return;
+            DuelEntry t_duel = DuelOf(p);
+            if (t_duel == null) return;
+            m_duels.Remove(p.Pid);
             p.dCoin += DuelCoins(p, t_duel);
             p.dEntered = false;
             p.dCDTime = Now();
@@ -416,8 +431,8 @@ namespace GameServer
             }
             GS2C_ListDuel t_reply = new GS2C_ListDuel { PageTime = _pageTime, dEntered = p.dEntered, dEnterTime = p.dEnterTime,
                 dChallengeNum = p.dChallengeNum, dCDTime = p.dCDTime };
-            DuelEntry t_own;
-            if (m_duels.TryGetValue(p.Pid, out t_own))
+            DuelEntry t_own = DuelOf(p);
+            if (t_own != null)
             {
                 t_reply.GuardHeroes.AddRange(HeroesOf(p, t_own.Heroes));
                 t_reply.dGuard = Packed(t_own.Lives);
@@ -427,7 +442,7 @@ namespace GameServer
             foreach (PlayerEntry t_player in m_accounts.Values.Select(a => a.Player).Where(x => x.dEntered && (_pageTime == 0 || x.dEnterTime < _pageTime))
                 .OrderByDescending(x => x.dEnterTime).Take(DuelPageSize))
             {
-                DuelEntry t_duel = m_duels[t_player.Pid];
+                DuelEntry t_duel = DuelOf(t_player);
                 List<Hero> t_heroes = HeroesOf(t_player, t_duel.Heroes);
                 GS2C_ListDuel.DuelPlayer t_row = new GS2C_ListDuel.DuelPlayer { Vip = t_player.Vip, Name = t_player.PlayerName, Pid = t_player.Pid,
                     Union = "", UnionId = t_player.UnionId ?? "", Combat = Power(t_heroes), Guard = Packed(t_duel.Lives), Debuff = t_duel.BeenAttacked,
@@ -470,16 +485,16 @@ namespace GameServer
         GS2C_StartDuel StartDuel(Conn _conn, PlayerEntry p, C2GS_StartDuel _req)
         {
             GS2C_StartDuel t_reply = new GS2C_StartDuel { ChallengePid = _req.ChallengePid, FormationIdx = _req.ChallengeFormationIdx };
-            DuelEntry t_own, t_their;
             Account t_rival = ByPid(_req.ChallengePid);
+            DuelEntry t_own = DuelOf(p), t_their = DuelOf(t_rival?.Player);
             bool t_gold = p.dChallengeNum >= p.DuelChallengeNum;
-            if (!m_duels.TryGetValue(p.Pid, out t_own) || t_rival == null || t_rival.Player == p || _req.ChallengeFormationIdx < 0 || _req.ChallengeFormationIdx > 2
+            if (t_own == null || t_rival == null || t_rival.Player == p || _req.ChallengeFormationIdx < 0 || _req.ChallengeFormationIdx > 2
                 || DuelCoins(p, t_own) < p.DuelChallengeCoin || (t_gold && p.Gold < p.DuelChallengeMoreGold))
             {
                 t_reply.ErrorCode = 1;
                 return t_reply;
             }
-            if (!m_duels.TryGetValue(_req.ChallengePid, out t_their) || t_their.Lives[_req.ChallengeFormationIdx] == 0)
+            if (t_their == null || t_their.Lives[_req.ChallengeFormationIdx] == 0)
             {
                 t_reply.ErrorCode = 3004;
                 return t_reply;
@@ -502,15 +517,14 @@ namespace GameServer
         {
             GS2C_EndDuel t_reply = new GS2C_EndDuel { Result = _req.Result };
             GS2C_StartDuel t_fight;
-            DuelEntry t_own, t_their;
             Account t_rival = ByPid(_req.ChallengePid);
-            if (!m_duelFights.Remove(p.Pid, out t_fight) || t_fight.ChallengePid != _req.ChallengePid || !m_duels.TryGetValue(p.Pid, out t_own))
+            DuelEntry t_own = DuelOf(p), t_their = DuelOf(t_rival?.Player);
+            if (!m_duelFights.Remove(p.Pid, out t_fight) || t_fight.ChallengePid != _req.ChallengePid || t_own == null)
             {
                 t_reply.ErrorCode = 1;
                 return t_reply;
             }
             PlayerEntry t_other = t_rival.Player;
-            m_duels.TryGetValue(t_other.Pid, out t_their);
             bool t_win = _req.Result == EndCopyResult.ECOPY_RESULT_VICTORY;
             DuelEntry t_loser = t_win ? t_their : t_own, t_winner = t_win ? t_own : t_their;
             int t_coins = t_loser == null ? 0 : Math.Min(p.DuelChallengeCoin, DuelCoins(t_win ? t_other : p, t_loser));
