@@ -133,21 +133,60 @@ public class ArenaJobTests : PlayerSession
         return _done();
     }
 
+    // The arena window in challenge mode against the rival, opened from its row on the arena tab.
+    void CheckRival(string _rival)
+    {
+        OpenRank();
+        TapItem<GUIRank, ArenaListItem>(i => i.RankValue.Pid == _rival);
+        Do("tap ChallengeBtn");
+        Assert.True(Until(() => Window<GUIArena>() != null), Player.Show());
+    }
+
     [Fact]
     public void AnArenaChallengeFightsTheRivalsLineupAndAWinTakesItsPlace()
     {
-        Account("rival@example.com", 4, 60);
+        GameServer.Account rival = Account("rival@example.com", 4, 60);
+        lock (m_server.Sync) foreach (proto.Hero t_hero in rival.Player.Heroes) t_hero.Attrs.BaseAttr.HP = 5;
         Account("champ@example.com", 4, 90);
         Login("champ@example.com");
-        OpenRank();
-        TapItem<GUIRank, ArenaListItem>(i => i.RankValue.Pid == "rival@example.com");
-        Do("tap ChallengeBtn");
-        Assert.True(Until(() => Window<GUIArena>() != null), Player.Show());
+        CheckRival("rival@example.com");
         foreach (string t_id in new[] { "h1", "h2", "h3", "h4" }) TapItem<GUIArena, HeroListItem>(i => i.HeroData.Id == t_id);
         Assert.Contains("label TitleLabel: " + LocalText.GetString(7006, 4), Player.Show());
         Do("tap ChallengeBtn");
         Assert.True(Until(() => AbsScene.GetInstance<ArenaScene>() != null), Player.Show());
+        // The fight runs by the game's own code until its result comes back.
         Assert.True(Fight(() => Window<GUIGrabResult>() != null, 6000), Player.Show());
+        Assert.Equal(proto.EndCopyResult.ECOPY_RESULT_VICTORY, Singleton<GameDataManager>.Instance.GetServerData<proto.GS2C_ArenaChallengeDone>().Result);
+        Assert.True(Until(() => Entry().ArenaCoin == 10), Player.Show());
+        Assert.Equal(490, Entry().Honor);
+        lock (m_server.Sync) Assert.Equal(proto.MailType.ArenaMail, rival.Player.Mails.Single().Type);
+        Assert.Equal(proto.MailType.ArenaMail, Entry().Mails.Single().Type);
+
+        Assert.True(Until(() => Host.Peek(() => GameObject.Find("GUIGrabResult/ReturnMainBtn")) != null), Player.Show());
+        Do("tap GUIGrabResult/ReturnMainBtn");
+        Assert.True(Until(() => AbsScene.GetInstance<MainScene>() != null && Window<GUIArena>() != null), Player.Show());
+        Assert.Null(Window<GUIGrabFight>());
+        // Closing the arena window shows the rank window's kept list; opened again, it is asked anew.
+        Do("tap GUIArena/FormCloseButton");
+        Assert.True(Until(() => Window<GUIArena>() == null), Player.Show());
+        Do("tap GUIRank/FormCloseButton");
+        Assert.True(Until(() => Window<GUIRank>() == null), Player.Show());
+        OpenRank();
+        Assert.Equal(new[] { "champ", "rival@example.com" }, Host.Peek(() => Window<GUIRank>().GetComponentsInChildren<ArenaListItem>().Select(i => i.RankValue.Name).ToArray()));
+    }
+
+    [Fact]
+    public void AChallengeWithFewerThanFourHeroesShowsThePromptAndSendsNothing()
+    {
+        Account("other@example.com", 4);
+        Account("few@example.com", 4);
+        Login("few@example.com");
+        CheckRival("other@example.com");
+        foreach (string t_id in new[] { "h1", "h2", "h3" }) TapItem<GUIArena, HeroListItem>(i => i.HeroData.Id == t_id);
+        string lines = ServerLines(() => Do("tap ChallengeBtn"), 15);
+        Assert.Contains("prompt " + LocalText.GetString(7027), Player.Show());
+        Assert.DoesNotContain("C2GS_ArenaChallenge", lines);
+        Assert.Null(AbsScene.GetInstance<ArenaScene>());
     }
 
     static int Now()

@@ -127,10 +127,12 @@ public class ArenaScene : CopyScene
     }
 
     /// <summary>
-    /// Leaves the arena for the main level once the result is seen or the fight is quit.
+    /// Leaves the arena for the main level once the result is seen or the fight is quit, closing
+    /// the fight window as the city grab does.
     /// </summary>
     public void EndArenaState(bool _forceQuit = false)
     {
+        Singleton<Globals>.Instance.MGUIManager.CloseWindow<GUIGrabFight>();
         EndArenaStateImpl(_forceQuit);
         Singleton<Globals>.Instance.MSceneLoadManager.ChangeScene("MainLevel", null);
     }
