@@ -267,4 +267,32 @@ public class ArenaJobTests : PlayerSession
         Assert.True(Until(() => Entry().Gold == 1990), Player.Show());
         lock (m_server.Sync) Assert.Equal(0, account.Player.dCDTime);
     }
+
+    [Fact]
+    public void ADuelChallengeFightsATeamAndAWinTakesCoinsAndALife()
+    {
+        GameServer.Account rival = Duelist("guard@example.com", 1800);
+        lock (m_server.Sync) foreach (proto.Hero t_hero in rival.Player.Heroes) t_hero.Attrs.BaseAttr.HP = 5;
+        Duelist("raider@example.com", 1200);
+        Login("raider@example.com");
+        OpenDuel();
+        TapItem<GUIDuel, DuelListItem>(i => i.PlayerData.Pid == "guard@example.com");
+        Do("tap ChallengeBtn");
+        Assert.True(Until(() => Window<GUIDuelHero>() != null), Player.Show());
+        Host.Peek(() => Window<GUIDuelHero>().Formation[1].OperationBtn.gameObject).SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
+        Assert.True(Until(() => Player.Show().Contains(LocalText.GetString(7112, 3, 3, 10, Utils.GetVipColorName(0, "guard@example.com"), 2, 30))), Player.Show());
+        Do("tap m_confirmBtn");
+        Assert.True(Until(() => AbsScene.GetInstance<DuelScene>() != null), Player.Show());
+        Assert.True(Fight(() => Window<GUIGrabResult>() != null, 6000), Player.Show());
+        proto.GS2C_EndDuel end = Singleton<GameDataManager>.Instance.GetServerData<proto.GS2C_EndDuel>();
+        Assert.Equal(proto.EndCopyResult.ECOPY_RESULT_VICTORY, end.Result);
+        Assert.Equal(10, end.GrabDuelCoin);
+        lock (m_server.Sync) Assert.Equal(proto.MailType.DuelMail, rival.Player.Mails.Single().Type);
+
+        // Back on the duel list, the beaten team has a life less and the raider holds the coins won.
+        Assert.True(Until(() => Host.Peek(() => GameObject.Find("GUIGrabResult/ReturnMainBtn")) != null), Player.Show());
+        Do("tap GUIGrabResult/ReturnMainBtn");
+        Assert.True(Until(() => AbsScene.GetInstance<MainScene>() != null && Window<GUIDuel>() != null && Player.Show().Contains("label GuardRemain: 8/9")), Player.Show());
+        Assert.True(Until(() => Player.Show().Contains("Earned: 30")), Player.Show());
+    }
 }

@@ -154,7 +154,7 @@ namespace UnityEngine
         // ---- placeholder wiring: null Object fields get blank children ----
         const int MaxFillDepth = 4, FillCount = Several;
         // Arrays that the game's scenes wire with another count than FillCount (type.field -> count).
-        static readonly Dictionary<string, int> wiredCounts = new Dictionary<string, int> { { "GUIRank.PageBtns", 4 }, { "GUIRank.Tiles", 4 }, { "GUIDuelHero.Formation", 3 } };
+        static readonly Dictionary<string, int> wiredCounts = new Dictionary<string, int> { { "GUIRank.PageBtns", 4 }, { "GUIRank.Tiles", 4 }, { "GUIDuelHero.Formation", 3 }, { "DuelHeroList.OwnHeroes", 4 } };
         static void Fill(Component c, int depth, List<Type> chain)
         {
             if (depth >= MaxFillDepth) return;
