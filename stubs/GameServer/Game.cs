@@ -77,7 +77,10 @@ namespace GameServer
                 case C2GS_StartDuel r: return StartDuel(_conn, p, r);
                 case C2GS_EndDuel r: return EndDuel(_conn, p, r);
                 case C2GS_DuelResetCD r: return DuelResetCD(_conn, p);
-                case C2GS_DeleteAccountInfo r: t_account.Player = NewPlayer(p.Username, t_account.Pwd); break;
+                case C2GS_DeleteAccountInfo r:
+                    t_account.Player = NewPlayer(p.Pid, t_account.Pwd);
+                    t_account.Player.Username = p.Username;
+                    break;
             }
             return DefaultReply(_req);
         }
