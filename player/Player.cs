@@ -99,14 +99,16 @@ public static class Player
         Directory.CreateDirectory(dataDir);
         Host.RegisterLevel("Start", typeof(StartLevel));
         Host.RegisterLevel("MainLevel", typeof(MainLevel));
-        Host.RegisterLevel("ArenaLevel", typeof(ArenaScene));
-        Host.RegisterLevel("DuelLevel", typeof(DuelScene));
+        Host.RegisterLevel("ArenaLevel", typeof(ArenaLevel));
+        Host.RegisterLevel("DuelLevel", typeof(ArenaLevel));
         Host.RegisterLevel("FakePKLevel", typeof(FakePKLevel));
         for (int i = 1; i <= 3; i++) Host.RegisterLevel("UnionFLevel" + i, typeof(UnionFScene));
         foreach (CopyConfig copy in ConfigBase.GetConfigList<CopyConfig>().Values)
             if (!string.IsNullOrEmpty(copy.loadLevel))
                 Host.RegisterLevel(copy.loadLevel, typeof(CopyLevel));
         foreach (string folder in new[] { "MiniMapBG", "ShortCopyPicBG", "HeroBodyMat" }) Host.RegisterResourceFolder(folder, typeof(Texture2D));
+        // skill weapons hit (the fight code casts them to HitWeapon)
+        Host.RegisterResourceFolder("SkillWeapon", typeof(HitWeapon));
         Application.LoadLevel("Start");
         Host.RunFrame();
     }

@@ -40,8 +40,9 @@ namespace UnityEngine
 
         static IEnumerable<Collider> Colliders(int layerMask)
         {
-            foreach (GameObject go in Scene.objects.ToArray())
-                if (go.activeInHierarchy && (layerMask & (1 << go.layer)) != 0)
+            // no copy of the list and the layer first: a way-finding grid casts many thousands of rays
+            foreach (GameObject go in Scene.objects)
+                if ((layerMask & (1 << go.layer)) != 0 && go.activeInHierarchy)
                     foreach (Component c in go.components)
                         if (c is Collider && !c.destroyed && ((Collider)c).enabled) yield return (Collider)c;
         }
