@@ -295,4 +295,118 @@ public class ArenaJobTests : PlayerSession
         Assert.True(Until(() => AbsScene.GetInstance<MainScene>() != null && Window<GUIDuel>() != null && Player.Show().Contains("label GuardRemain: 8/9")), Player.Show());
         Assert.True(Until(() => Player.Show().Contains("Earned: 30")), Player.Show());
     }
+
+    // Into the first copy's city and to its guard officer (NPC 500).
+    void OpenCityGuard()
+    {
+        Assert.True(Until(() => Player.Show().Contains("object Castle0")), Player.Show());
+        Do("tap Castle0");
+        // The menu takes taps once it has grown to full size.
+        Assert.True(Until(() => Host.Peek(() => Window<GUIMain>().CopyMenuObj.GetComponent<iTween>()) == null
+            && Window<GUIMain>().CopyMenuObj.transform.localScale == Vector3.one), Player.Show());
+        Do("tap CopyMenuCity");
+        Assert.True(Until(() => AbsScene.GetInstance<CityScene>() != null && Player.Show().Contains("object NPC500")), Player.Show());
+        Do("tap NPC500");
+        Assert.True(Until(() => Window<GUICityGuard>() != null), Player.Show());
+        Player.Frames(3);
+    }
+
+    // A player guarding the first copy's city with its first two heroes since _ago seconds.
+    GameServer.Account Guarded(string _name, int _ago)
+    {
+        GameServer.Account t_account = Account(_name, 3);
+        lock (m_server.Sync)
+        {
+            proto.CopyCompleteAttr t_city = t_account.Player.CopyList.Find(c => c.Id == 0);
+            t_city.GuardHeroes.AddRange(new[] { "h1", "h2" });
+            t_city.GuardTime = t_city.GuardTimeFeat = Now() - _ago;
+            foreach (proto.Hero t_hero in t_account.Player.Heroes) t_hero.Attrs.BaseAttr.HP = 5;
+        }
+        return t_account;
+    }
+
+    [Fact]
+    public void AGuardedHeroStandsInTheCityAndWaitsBeforeItMovesAgain()
+    {
+        GameServer.Account account = Account("keeper@example.com", 3);
+        Login("keeper@example.com");
+        OpenCityGuard();
+        TapItem<GUICityGuard, HeroListItem>(i => i.HeroData.Id == "h2");
+        Assert.True(Until(() => Player.Show().Contains("button GuardBtn")), Player.Show());
+        Do("tap GuardBtn");
+        Assert.True(Until(() => Player.Show().Contains("label Title: " + LocalText.GetString(3400, 1, 3))), Player.Show());
+        lock (m_server.Sync) Assert.Equal(new[] { "h2" }, account.Player.CopyList.Find(c => c.Id == 0).GuardHeroes);
+        Assert.Single(AbsScene.GetInstance<CityScene>().GetHeroList());
+
+        // Recalling it at once is refused by the cooldown's prompt.
+        TapItem<GUICityGuard, HeroListItem>(i => i.HeroData.Id == "h2");
+        Assert.True(Until(() => Player.Show().Contains("button GuardBtn")), Player.Show());
+        Assert.DoesNotContain("C2GS_GuardHero", ServerLines(() => Do("tap GuardBtn"), 10));
+        Assert.Contains("prompt " + LocalText.GetString(3419), Player.Show());
+    }
+
+    [Fact]
+    public void AGrabSearchFindsAnotherPlayersGuardedCityForHonor()
+    {
+        Guarded("held@example.com", 600);
+        GameServer.Account account = Guarded("seeker@example.com", 0);
+        Login("seeker@example.com");
+        OpenCityGuard();
+        Do("tap GuardGrabPlayersBtn");
+        Assert.True(Until(() => Player.Show().Contains(LocalText.GetString(3416, "held@example.com", "--", 200, "--", 0, 3, 10, 0, 10).Split('\n')[0])), Player.Show());
+        Assert.Equal(490, Entry().Honor);
+        Assert.Equal(2, Host.Peek(() => Window<GUICityGuard>().GrabOtherHeroesList.Count));
+    }
+
+    // The grab panel against held@example.com with raiders h2 and h3 picked.
+    GameServer.Account FindGrab()
+    {
+        GameServer.Account held = Guarded("held@example.com", 600);
+        lock (m_server.Sync) held.Player.CopyList.Find(c => c.Id == 0).GuardHeroes.Remove("h2");
+        Guarded("raider@example.com", 0);
+        lock (m_server.Sync) m_server.Accounts["raider@example.com"].Player.CopyList.Find(c => c.Id == 0).GuardHeroes.Remove("h2");
+        Login("raider@example.com");
+        OpenCityGuard();
+        Do("tap GuardGrabPlayersBtn");
+        Assert.True(Until(() => Host.Peek(() => Window<GUICityGuard>().GrabOtherHeroesList.Count) == 1), Player.Show());
+        Player.Frames(35);
+        foreach (string t_id in new[] { "h2", "h3" }) TapItem<GUICityGuard, HeroListItem>(i => i.HeroData.Id == t_id);
+        Assert.True(2 == Host.Peek(() => Window<GUICityGuard>().FightHeroes.Count), Player.Show());
+        Do("tap GrabFightBtn");
+        Assert.True(Until(() => Window<GUIGrabFight>() != null), Player.Show());
+        return held;
+    }
+
+    [Fact]
+    public void AGrabFightTakesTheCitysHonorAndShieldsIt()
+    {
+        GameServer.Account held = FindGrab();
+        Assert.True(Fight(() => Window<GUIGrabResult>() != null, 6000), Player.Show());
+        Assert.Equal(proto.EndCopyResult.ECOPY_RESULT_VICTORY, Singleton<GameDataManager>.Instance.GetServerData<proto.GS2C_GuardGrabEnd>().Result);
+        // The search cost 10 honor; the win brings the 5 that one guard gathered in ten minutes.
+        Assert.True(Until(() => Entry().Honor == 495), Player.Show());
+        lock (m_server.Sync)
+        {
+            Assert.NotEqual(0, held.Player.CopyList.Find(c => c.Id == 0).GrabETime);
+            Assert.Equal(1, m_server.Accounts["raider@example.com"].Player.GrabSucc);
+            Assert.Equal(proto.MailType.GrabMail, held.Player.Mails.Single().Type);
+        }
+        Assert.True(Until(() => Host.Peek(() => GameObject.Find("GUIGrabResult/ReturnMainBtn")) != null), Player.Show());
+        Do("tap GUIGrabResult/ReturnMainBtn");
+        Assert.True(Until(() => Window<GUIGrabResult>() == null && Window<GUIGrabFight>() == null && Window<GUICityGuard>() == null), Player.Show());
+        Assert.False(AbsScene.GetInstance<CityScene>().IsGrabState);
+    }
+
+    [Fact]
+    public void QuittingAGrabFightGoesBackToTheCityWithoutAResult()
+    {
+        FindGrab();
+        Do("tap GUIGrabFight/ReturnMainBtn");
+        Do("tap QuitChallengeBtn");
+        Assert.True(Until(() => Player.Show().Contains(LocalText.GetString(7508))), Player.Show());
+        string lines = ServerLines(() => Do("tap m_confirmBtn"), 15);
+        Assert.Null(Window<GUIGrabFight>());
+        Assert.False(AbsScene.GetInstance<CityScene>().IsGrabState);
+        Assert.DoesNotContain("C2GS_GuardGrabEnd", lines);
+    }
 }
