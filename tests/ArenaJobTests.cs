@@ -352,6 +352,7 @@ public class ArenaJobTests : PlayerSession
         GameServer.Account account = Guarded("seeker@example.com", 0);
         Login("seeker@example.com");
         OpenCityGuard();
+        Assert.Contains("Other players here: 1", Player.Show());
         Do("tap GuardGrabPlayersBtn");
         Assert.True(Until(() => Player.Show().Contains(LocalText.GetString(3416, "held@example.com", "--", 200, "--", 0, 3, 10, 0, 10).Split('\n')[0])), Player.Show());
         Assert.Equal(490, Entry().Honor);

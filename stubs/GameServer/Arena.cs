@@ -295,14 +295,30 @@ namespace GameServer
             return new[] { t_honor, t_feat };
         }
 
+        // The guard officer tells how many other players guard this city, and how many of them
+        // can be grabbed (not shielded).
+        GS2C_NPCClick GuardCounts(PlayerEntry p, GS2C_NPCClick _reply, int _copyId)
+        {
+            if (_reply.NPCClickType != NPCType.GuardOfficer) return _reply;
+            _reply.OtherPlayers = Guards(p, _copyId, false).Count;
+            _reply.OtherGrabPlayers = Guards(p, _copyId, true).Count;
+            return _reply;
+        }
+
+        // The other players guarding the city _copyId; with _grabbable, only those not shielded.
+        List<PlayerEntry> Guards(PlayerEntry p, int _copyId, bool _grabbable)
+        {
+            return m_accounts.Values.Select(a => a.Player).Where(x => x != p && x.CopyList.Exists(c => c.Id == _copyId && c.GuardHeroes.Count > 0
+                && (!_grabbable || c.GrabETime + x.GrabShieldHonors * 3600 <= Now()))).ToList();
+        }
+
         // The next other player guarding this city and not shown since the last reset, for the
         // city's search cost (Copy GrabSearch honor); a shielded city is passed over.
         GS2C_GuardGrab GuardGrab(Conn _conn, PlayerEntry p, C2GS_GuardGrab _req)
         {
             GS2C_GuardGrab t_reply = new GS2C_GuardGrab();
             int t_cost = (int?)Cfg("Copy", _req.CopyId)?["GrabSearch"] ?? 0;
-            List<PlayerEntry> t_guards = m_accounts.Values.Select(a => a.Player).Where(x => x != p && x.CopyList.Exists(c => c.Id == _req.CopyId
-                && c.GuardHeroes.Count > 0 && c.GrabETime + x.GrabShieldHonors * 3600 <= Now())).ToList();
+            List<PlayerEntry> t_guards = Guards(p, _req.CopyId, true);
             PlayerEntry t_target = t_guards.FirstOrDefault(x => !_req.ExceptPid.Contains(x.Pid));
             t_reply.ClearExceptPid = t_target == null;
             t_target = t_target ?? t_guards.FirstOrDefault();

@@ -58,7 +58,7 @@ namespace GameServer
                     break;
                 case C2GS_MailClear r: p.Mails.RemoveAll(m => string.IsNullOrEmpty(r.DeleteMailId) || m.MailID == r.DeleteMailId); break;
                 case C2GS_Newbie r: p.NewbieIndex = r.NewbieIdx; break;
-                case C2GS_NPCClick r: return NPCClick(r);
+                case C2GS_NPCClick r: return GuardCounts(p, NPCClick(r), r.CopyId);
                 case C2GS_BuySellItem r: return BuySell(_conn, p, r);
                 case C2GS_Equipment r: return Equip(_conn, p, r);
                 case C2GS_HireHero r: return Hire(_conn, p, r);
