@@ -586,7 +586,8 @@ namespace GameServer
         }
 
         // The fight's report to the attacker and the defender: attackers as GrabEnemies, defenders
-        // as GuardHeroes; the defender's copy is marked GrabFailed (it was the one attacked).
+        // as GuardHeroes; the defender's copy is marked GrabFailed (it was the one attacked). Result
+        // is the other side's result, as GUIMail reads it (a Lose there is the reader's win).
         void Report(MailType _type, PlayerEntry _attacker, PlayerEntry _defender, List<Hero> _attackers, List<Hero> _defenders, EndCopyResult _result, int _debuff)
         {
             foreach (PlayerEntry t_to in new[] { _attacker, _defender })
@@ -595,7 +596,8 @@ namespace GameServer
                 Mail t_mail = new Mail { MailID = NewId("m"), From = t_from.Pid, FromName = t_from.PlayerName, To = t_to.Pid, Date = Now(), Type = _type,
                     Title = new LocalText { Text = new LocalTextParam { TextCode = 2024 } },
                     Message = new LocalText { Text = new LocalTextParam { Text = t_from.PlayerName } },
-                    Result = _result, GrabFailed = t_to == _defender, dDebuf = _debuff };
+                    Result = t_to == _defender ? _result : _result == EndCopyResult.ECOPY_RESULT_VICTORY ? EndCopyResult.EndCopyResultLose : EndCopyResult.ECOPY_RESULT_VICTORY,
+                    GrabFailed = t_to == _defender, dDebuf = _debuff };
                 t_mail.GrabEnemies.AddRange(_attackers);
                 t_mail.GuardHeroes.AddRange(_defenders);
                 t_to.Mails.Add(t_mail);

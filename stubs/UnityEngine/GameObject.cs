@@ -97,8 +97,10 @@ namespace UnityEngine
         }
         public T[] GetComponentsInChildren<T>(bool includeInactive = false) where T : class
         {
-            T[] found = m_transform.Walk().Where(t => includeInactive || t.gameObject.activeInHierarchy).SelectMany(t => t.gameObject.GetComponents<T>()).ToArray();
-            if (found.Length == 0 && Scene.Materialize(this, typeof(T), true, Scene.Several) != null) return GetComponentsInChildren<T>(includeInactive);
+            Func<T[]> find = () => m_transform.Walk().Where(t => includeInactive || t.gameObject.activeInHierarchy).SelectMany(t => t.gameObject.GetComponents<T>()).ToArray();
+            T[] found = find();
+            // an inactive object's children are not found unless asked for, so none are made for it
+            if (found.Length == 0 && (includeInactive || activeInHierarchy) && Scene.Materialize(this, typeof(T), true, Scene.Several) != null) found = find();
             return found;
         }
         // A placeholder scene holds the component asked for at its root.
