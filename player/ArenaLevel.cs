@@ -10,10 +10,7 @@ public class ArenaLevel : MonoBehaviour
         gameObject.SetActive(false);
         new GameObject("MiniMap Camera").AddComponent<Camera>().transform.parent = transform;
         CopyScene scene = (CopyScene)Host.AddSceneComponent(gameObject, name == "DuelLevel" ? typeof(DuelScene) : typeof(ArenaScene));
-        GameObject bounds = new GameObject("CameraBounds");
-        bounds.transform.parent = transform;
-        bounds.AddComponent<BoxCollider>().size = new Vector3(100f, 100f, 100f);
-        scene.CameraRestriction = bounds.GetComponent<BoxCollider>();
+        scene.CameraRestriction.transform.localScale = Vector3.one * 100f;
         scene.HeroesStartRegion.transform.position = new Vector3(0f, 0f, 6f);
         scene.HeroesStartRegion.transform.forward = Vector3.forward;
         foreach (AreaProperties region in scene.EnemyStartRegions)
