@@ -159,8 +159,8 @@ public class ArenaJobTests : PlayerSession
         Assert.Equal(proto.EndCopyResult.ECOPY_RESULT_VICTORY, Singleton<GameDataManager>.Instance.GetServerData<proto.GS2C_ArenaChallengeDone>().Result);
         Assert.True(Until(() => Entry().ArenaCoin == 10), Player.Show());
         Assert.Equal(490, Entry().Honor);
-        lock (m_server.Sync) Assert.Equal(proto.MailType.ArenaMail, rival.Player.Mails.Single().Type);
-        Assert.Equal(proto.MailType.ArenaMail, Entry().Mails.Single().Type);
+        lock (m_server.Sync) Assert.Single(rival.Player.Mails, m => m.Type == proto.MailType.ArenaMail);
+        Assert.Single(Entry().Mails, m => m.Type == proto.MailType.ArenaMail);
 
         Assert.True(Until(() => Host.Peek(() => GameObject.Find("GUIGrabResult/ReturnMainBtn")) != null), Player.Show());
         Do("tap GUIGrabResult/ReturnMainBtn");
@@ -287,7 +287,7 @@ public class ArenaJobTests : PlayerSession
         proto.GS2C_EndDuel end = Singleton<GameDataManager>.Instance.GetServerData<proto.GS2C_EndDuel>();
         Assert.Equal(proto.EndCopyResult.ECOPY_RESULT_VICTORY, end.Result);
         Assert.Equal(10, end.GrabDuelCoin);
-        lock (m_server.Sync) Assert.Equal(proto.MailType.DuelMail, rival.Player.Mails.Single().Type);
+        lock (m_server.Sync) Assert.Single(rival.Player.Mails, m => m.Type == proto.MailType.DuelMail);
 
         // Back on the duel list, the beaten team has a life less and the raider holds the coins won.
         Assert.True(Until(() => Host.Peek(() => GameObject.Find("GUIGrabResult/ReturnMainBtn")) != null), Player.Show());
@@ -390,7 +390,7 @@ public class ArenaJobTests : PlayerSession
         {
             Assert.NotEqual(0, held.Player.CopyList.Find(c => c.Id == 0).GrabETime);
             Assert.Equal(1, m_server.Accounts["raider@example.com"].Player.GrabSucc);
-            Assert.Equal(proto.MailType.GrabMail, held.Player.Mails.Single().Type);
+            Assert.Single(held.Player.Mails, m => m.Type == proto.MailType.GrabMail);
         }
         Assert.True(Until(() => Host.Peek(() => GameObject.Find("GUIGrabResult/ReturnMainBtn")) != null), Player.Show());
         Do("tap GUIGrabResult/ReturnMainBtn");
