@@ -15,10 +15,12 @@ public class StartLevel : MonoBehaviour
     void Awake()
     {
         // Added while inactive, the managers wake together in this order, so StartScript.Awake
-        // (and with it Globals.Init) runs before GUIManager.Awake.
+        // (and with it Globals.Init) runs before GUIManager.Awake; GUIManager also updates before
+        // the net managers, so a window that asks the server in its Awake is listed before the
+        // reply is handled.
         gameObject.SetActive(false);
-        foreach (Type t in new[] { typeof(StartScript), typeof(SceneLoadManager), typeof(LSNetManager),
-                     typeof(GSNetManager), typeof(GUIManager), typeof(EffectManager) })
+        foreach (Type t in new[] { typeof(StartScript), typeof(SceneLoadManager), typeof(GUIManager),
+                     typeof(LSNetManager), typeof(GSNetManager), typeof(EffectManager) })
             Host.AddSceneComponent(gameObject, t);
         foreach (Type t in new[] { typeof(NetworkState), typeof(AudioManager) })
         {
@@ -95,10 +97,13 @@ public static class Player
         Host.ResourcesPath = Path.Combine(AppContext.BaseDirectory, "Resources");
         Host.PersistentDataPath = dataDir;
         Directory.CreateDirectory(dataDir);
+        // the rank window's tabs and pages, the duel's teams and their rows, as their scenes hold them
+        foreach (string field in new[] { "GUIRank.PageBtns", "GUIRank.Tiles", "DuelHeroList.OwnHeroes" }) Host.WireCount(field, 4);
+        Host.WireCount("GUIDuelHero.Formation", 3);
         Host.RegisterLevel("Start", typeof(StartLevel));
         Host.RegisterLevel("MainLevel", typeof(MainLevel));
-        Host.RegisterLevel("ArenaLevel", typeof(ArenaScene));
-        Host.RegisterLevel("DuelLevel", typeof(DuelScene));
+        Host.RegisterLevel("ArenaLevel", typeof(ArenaLevel));
+        Host.RegisterLevel("DuelLevel", typeof(ArenaLevel));
         Host.RegisterLevel("FakePKLevel", typeof(FakePKLevel));
         for (int i = 1; i <= 3; i++) Host.RegisterLevel("UnionFLevel" + i, typeof(UnionFScene));
         Host.RegisterLevel("GUISmith", typeof(SmithLevel));

@@ -24,6 +24,8 @@ namespace UnityEngine
         public static void PressKey(KeyCode key) { Input.pressed = key; Input.pressedFrame = Time.frameCount; }
         public static void Touch() { Input.touchedFrame = Time.frameCount; }
         public static bool QuitRequested { get { return Application.quit; } }
+        // The scenes wire the array field typeName.field with count parts (others get six).
+        public static void WireCount(string typeAndField, int count) { Scene.wiredCounts[typeAndField] = count; }
         public static void RegisterLevel(string name, Type monoBehaviour) { Scene.levels[name] = monoBehaviour; }
         public static void RegisterResourceFolder(string folder, Type assetType) { Resources.folders[folder] = assetType; }
         public static Component AddSceneComponent(GameObject go, Type type) { return Scene.Add(go, type, true); }

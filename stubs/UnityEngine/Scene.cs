@@ -190,6 +190,8 @@ namespace UnityEngine
 
         // ---- placeholder wiring: null Object fields get blank children ----
         const int MaxFillDepth = 4, FillCount = Several;
+        // Arrays that the host's scenes wire with another count than FillCount (type.field -> count).
+        internal static readonly Dictionary<string, int> wiredCounts = new Dictionary<string, int>();
         static void Fill(Component c, int depth, List<Type> chain)
         {
             if (depth >= MaxFillDepth) return;
@@ -214,8 +216,10 @@ namespace UnityEngine
                 if (!typeof(Object).IsAssignableFrom(t) || chain.Count(x => x == t) >= 2) continue;
                 if (et == null ? cur as Object != null : cur != null) continue;
                 if (et == null) { f.SetValue(target, Blank(c, f.Name, t, depth, chain)); continue; }
-                IList list = ft.IsArray ? Array.CreateInstance(et, FillCount) : (IList)Activator.CreateInstance(ft);
-                for (int i = 0; i < FillCount; i++)
+                int n;
+                if (!wiredCounts.TryGetValue(f.DeclaringType.Name + "." + f.Name, out n)) n = FillCount;
+                IList list = ft.IsArray ? Array.CreateInstance(et, n) : (IList)Activator.CreateInstance(ft);
+                for (int i = 0; i < n; i++)
                 {
                     Object o = Blank(c, f.Name + i, t, depth, chain);
                     if (ft.IsArray) list[i] = o; else list.Add(o);
