@@ -64,6 +64,13 @@ namespace GameServer
                 case C2GS_HireHero r: return Hire(_conn, p, r);
                 case C2GS_RegenTiLi r: return RegenTiLi(_conn, p, r);
                 case C2GS_DeleteAccountInfo r: t_account.Player = NewPlayer(p.Username, t_account.Pwd); break;
+                case C2GS_UnionList r: return UnionList(r);
+                case C2GS_UnionCreate r: return UnionCreate(p, r);
+                case C2GS_UnionJoin r: return UnionJoin(p, r);
+                case C2GS_UnionInviteJoin r: return UnionInviteJoin(p, r);
+                case C2GS_UnionInfo r: return UnionInfo(p, r);
+                case C2GS_UnionQuit r: return UnionQuit(p, r);
+                case C2GS_UnionAssignTitle r: return UnionAssignTitle(p, r);
             }
             return DefaultReply(_req);
         }
@@ -247,12 +254,13 @@ namespace GameServer
         void Chat(PlayerEntry p, C2GS_Chat _req)
         {
             GS2C_Chat t_chat = new GS2C_Chat { Channel = _req.Channel, Message = _req.Message, Name = p.PlayerName, Pid = p.Pid,
-                Date = Now(), Vip = p.Vip, Lang = _req.Lang, UnionName = "" };
+                Date = Now(), Vip = p.Vip, Lang = _req.Lang, UnionName = UnionName(p) };
             if (_req.Channel == ChatChannel.World)
             {
                 m_chats.Add(t_chat);
                 if (m_chats.Count > 50) m_chats.RemoveAt(0);
             }
+            if (_req.Channel == ChatChannel.Union) UnionOf(p)?.Chats.Add(t_chat);
             foreach (Conn t_conn in m_conns.Where(c => c.Account != null))
             {
                 if (_req.Channel != ChatChannel.Union || t_conn.Account.Player.UnionId == p.UnionId) Send(t_conn, t_chat);

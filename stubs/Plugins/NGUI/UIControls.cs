@@ -61,7 +61,8 @@ public class UIGrid : MonoBehaviour
     public enum Arrangement { Horizontal }
 
     public Arrangement arrangement = Arrangement.Horizontal;
-    public int maxPerLine;
+    // The game's grids hold 5 a line (GUIFightHero.AppendReturnCha divides by it).
+    public int maxPerLine = 5;
     public float cellWidth = 200f;
     public float cellHeight = 200f;
     public bool repositionNow;
