@@ -61,7 +61,7 @@ public class UIGrid : MonoBehaviour
     public enum Arrangement { Horizontal }
 
     public Arrangement arrangement = Arrangement.Horizontal;
-    // The game's grids hold 5 a line (GUIFightHero.AppendReturnCha divides by it).
+    // the scenes' grids hold five a line (GUIFightHero counts its rows so); 0 would be one unbroken line
     public int maxPerLine = 5;
     public float cellWidth = 200f;
     public float cellHeight = 200f;
