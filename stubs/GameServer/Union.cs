@@ -215,6 +215,7 @@ namespace GameServer
                 return t_reply;
             }
             if (_req.UnionNoteSpecified && TitleFlag(t_union, p.Pid) is 1 or 2) t_union.Data.PubNote = _req.UnionNote;
+            Count(t_union);
             t_reply.UnionData = t_union.Data;
             foreach (PlayerEntry t_member in Members(t_union))
             {

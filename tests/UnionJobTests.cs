@@ -1,0 +1,251 @@
+using System;
+using System.IO;
+using System.Linq;
+using GameServer;
+using UnityEngine;
+using Xunit;
+
+// The union jobs (J62-J87): unions made by the server stand-in's accounts; a second account made
+// by the test applies, is invited, is kicked. Another account's turn starts the game anew.
+public class UnionJobTests : PlayerSession
+{
+    // A test-made account that has cleared the copy that creating a union asks for (GUIUnionList).
+    Account Account(string _name)
+    {
+        Account t_account = m_server.AddAccount(_name, "secret1");
+        lock (m_server.Sync)
+        {
+            t_account.Player.CopyList.Add(new proto.CopyCompleteAttr { Id = 3 });
+            t_account.Player.PlayerName = _name.Split('@')[0];
+        }
+        return t_account;
+    }
+
+    // Taps the member of that name in the union window's member list.
+    static void TapMember(string _name)
+    {
+        int t_idx = Player.Show().Split('\n').Where(l => l.StartsWith("  label Name: ")).ToList().FindIndex(l => l.Contains(_name));
+        Do("tap MemberListItemPrefab(Clone)" + (t_idx > 0 ? "#" + (t_idx + 1) : ""));
+        Player.Frames(5);
+    }
+
+    // Logs out and starts the game anew (unless at the login window), then logs _name in.
+    void Login(string _name)
+    {
+        if (!Player.Show().Contains("window GUILogin"))
+        {
+            Singleton<Globals>.Instance.MNativeProxy.Logout();
+            Host.Reset();
+            Player.Boot(Path.Combine(Path.GetTempPath(), "zalrovia-" + Guid.NewGuid().ToString("N")));
+            Assert.True(Until(() => Player.Show().Contains("window GUILogin")), Player.Show());
+        }
+        Do("type LoginUsername " + _name);
+        Do("type LoginPwd secret1");
+        Do("tap LoginGame");
+        Assert.True(Until(() => Player.Show().Contains("window GUIMain")), Player.Show());
+    }
+
+    static void Confirm()
+    {
+        Assert.True(Until(() => Player.Show().Contains("window GUIDialog")), Player.Show());
+        Player.Frames(15);
+        Do("tap m_confirmBtn");
+    }
+
+    static bool Shows(string _text) { return Until(() => Player.Show().Contains(_text)); }
+
+    // The union window of the logged-in member (or the list without one).
+    static void OpenUnion(string _window)
+    {
+        Do("tap UnionBtn");
+        Assert.True(Shows("window " + _window), Player.Show());
+        Player.Frames(5);
+    }
+
+    // _creator makes the union through the create form.
+    void Create(string _creator, string _name)
+    {
+        Login(_creator);
+        OpenUnion("GUIUnionList");
+        Do("tap CreateBtn");
+        Player.Frames(15);
+        Do("type UnionName " + _name);
+        Do("type UnionPub Fly high");
+        Do("tap UnionCreateBtn");
+        Confirm();
+        Assert.True(Shows("label Name: " + LocalText.GetString(6073) + "-"), Player.Show());
+    }
+
+    // _name applies to the first union of the list.
+    void Apply(string _name)
+    {
+        Login(_name);
+        OpenUnion("GUIUnionList");
+        Do("tap UnionListItemPrefab(Clone)");
+        Player.Frames(5);
+        Do("tap CheckBtn");
+        Player.Frames(15);
+        Do("tap UnionJoinBtn");
+        Assert.True(Shows("prompt " + LocalText.GetString(6019)), Player.Show());
+    }
+
+    // A union of _creator and the other members, as the server would hold it.
+    Union Made(Account _creator, params Account[] _members)
+    {
+        lock (m_server.Sync)
+        {
+            Union t_union = new Union { Data = new proto.UnionListData { UnionId = "u_test", Name = "Falcons", PubNote = "", ViceCreator = "",
+                CreatorPid = _creator.Player.Pid, CreatorName = _creator.Player.PlayerName, CreateTime = 1, MemberNum = 1 + _members.Length } };
+            m_server.Unions.Add(t_union);
+            foreach (Account t_member in _members.Prepend(_creator)) t_member.Player.UnionId = "u_test";
+            return t_union;
+        }
+    }
+
+    [Fact]
+    public void CreateAUnionWithTheTypedName()
+    {
+        Account t_lead = Account("lead@example.com");
+        Create("lead@example.com", "Falcons");
+        lock (m_server.Sync)
+        {
+            Assert.Equal("Falcons", m_server.Unions.Single().Data.Name);
+            Assert.Equal(m_server.Unions.Single().Data.UnionId, t_lead.Player.UnionId);
+            Assert.Equal(2000 - 500, t_lead.Player.Gold);
+        }
+        Assert.Equal(t_lead.Player.UnionId, Singleton<GameDataManager>.Instance.GetClientData<pdata.PlayerEntry>().UnionId);
+    }
+
+    [Fact]
+    public void AnEmptyUnionNameShowsThePromptAndSendsNothing()
+    {
+        Account("lead@example.com");
+        Login("lead@example.com");
+        OpenUnion("GUIUnionList");
+        Do("tap CreateBtn");
+        Player.Frames(15);
+        string t_lines = ServerLines(() => Do("tap UnionCreateBtn"), 15);
+        Assert.Contains("prompt " + LocalText.GetString(6013, 4, 15), Player.Show());
+        Assert.DoesNotContain("C2GS_UnionCreate", t_lines);
+    }
+
+    [Fact]
+    public void BrowseTheUnionsAndApplyToOne()
+    {
+        Account("lead@example.com");
+        Account t_second = Account("second@example.com");
+        Create("lead@example.com", "Falcons");
+        Apply("second@example.com");
+        Assert.Contains("label Name: Falcons", Player.Show());
+        lock (m_server.Sync)
+        {
+            Assert.Equal(t_second.Player.Pid, m_server.Unions.Single().Data.Joins.Single().Pid);
+            Assert.Equal("", t_second.Player.UnionId);
+        }
+    }
+
+    [Fact]
+    public void TheLeaderAcceptsAnApplicantFromTheUnionChat()
+    {
+        Account("lead@example.com");
+        Account t_second = Account("second@example.com");
+        Create("lead@example.com", "Falcons");
+        Apply("second@example.com");
+        Login("lead@example.com");
+        OpenUnion("GUIUnionInfo");
+        Do("tap AgreeBtn");
+        Confirm();
+        Assert.True(Shows("label Name: [FFFFFF]second[-]"), Player.Show());
+        lock (m_server.Sync) Assert.Equal(m_server.Unions.Single().Data.UnionId, t_second.Player.UnionId);
+    }
+
+    [Fact]
+    public void AMemberSeesTheUnionsInfoAndMembers()
+    {
+        Account t_lead = Account("lead@example.com");
+        Made(t_lead, Account("second@example.com"));
+        Login("second@example.com");
+        OpenUnion("GUIUnionInfo");
+        string t_screen = Player.Show();
+        Assert.Contains("label Name: " + LocalText.GetString(6073) + "-[FFFFFF]lead[-]", t_screen);
+        Assert.Contains("label Name: [FFFFFF]second[-]", t_screen);
+        Assert.Contains("label UnionCombatText: 600(10p)/600(20p)", t_screen);
+    }
+
+    [Fact]
+    public void TheLeaderEditsTheNotice()
+    {
+        Union t_union = Made(Account("lead@example.com"));
+        Login("lead@example.com");
+        OpenUnion("GUIUnionInfo");
+        Do("tap MemberEditNoteBtn");
+        Player.Frames(15);
+        Do("type InputText Meet at nine");
+        Confirm();
+        Do("tap RadioBtns1");
+        Assert.True(Shows("Meet at nine"), Player.Show());
+        lock (m_server.Sync) Assert.Equal("Meet at nine", t_union.Data.PubNote);
+    }
+
+    [Fact]
+    public void AMemberQuitsAndTheWindowCloses()
+    {
+        Account t_second = Account("second@example.com");
+        Union t_union = Made(Account("lead@example.com"), t_second);
+        Login("second@example.com");
+        OpenUnion("GUIUnionInfo");
+        Do("tap MemberQuitBtn");
+        Assert.True(Shows("label m_promptText: " + LocalText.GetString(6052)), Player.Show());
+        Confirm();
+        Assert.True(Until(() => !Player.Show().Contains("window GUIUnionInfo")), Player.Show());
+        lock (m_server.Sync)
+        {
+            Assert.Equal("", t_second.Player.UnionId);
+            Assert.Equal(1, t_union.Data.MemberNum);
+        }
+    }
+
+    [Fact]
+    public void TheLeaderKicksAMember()
+    {
+        Account t_second = Account("second@example.com");
+        Made(Account("lead@example.com"), t_second);
+        Login("lead@example.com");
+        OpenUnion("GUIUnionInfo");
+        TapMember("second");
+        Do("tap KickBtn");
+        Assert.True(Shows("label m_promptText: " + LocalText.GetString(6043, "[FFFFFF]second[-]")), Player.Show());
+        Confirm();
+        Assert.True(Until(() => !Player.Show().Contains("[FFFFFF]second[-]")), Player.Show());
+        lock (m_server.Sync) Assert.Equal("", t_second.Player.UnionId);
+    }
+
+    [Fact]
+    public void TheLeaderMakesAMemberElder()
+    {
+        Account t_second = Account("second@example.com");
+        Union t_union = Made(Account("lead@example.com"), t_second);
+        Login("lead@example.com");
+        OpenUnion("GUIUnionInfo");
+        TapMember("second");
+        Do("tap OperationBtn");
+        Player.Frames(15);
+        Do("tap AssignElderBtn");
+        Assert.True(Shows("label Name: " + LocalText.GetString(6075) + "-[FFFFFF]second[-]"), Player.Show());
+        lock (m_server.Sync) Assert.Equal(new[] { t_second.Player.Pid }, t_union.Data.Elders);
+    }
+
+    [Fact]
+    public void UnionChatReachesTheOtherMember()
+    {
+        Made(Account("lead@example.com"), Account("second@example.com"));
+        Login("second@example.com");
+        OpenUnion("GUIUnionInfo");
+        Do("type PubChatInput Hello lead");
+        Do("tap PubChatSendBtn");
+        Assert.True(Shows("Hello lead"), Player.Show());
+        Login("lead@example.com");
+        OpenUnion("GUIUnionInfo");
+        Assert.Contains("Hello lead", Player.Show());
+    }
+}
