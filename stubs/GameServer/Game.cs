@@ -71,6 +71,16 @@ namespace GameServer
                 case C2GS_UnionInfo r: return UnionInfo(p, r);
                 case C2GS_UnionQuit r: return UnionQuit(p, r);
                 case C2GS_UnionAssignTitle r: return UnionAssignTitle(p, r);
+                case C2GS_UnionFightPanel r: return FightPanel(p);
+                case C2GS_UnionFQueue r: return FQueue(p, r);
+                case C2GS_UnionAutoQueue r: return AutoQueue(p, r);
+                case C2GS_UnionFBuild r: return FBuild(p, r);
+                case C2GS_UnionFLineup r: return FLineup(p, r);
+                case C2GS_UnionFExchange r: return FExchange(p, r);
+                case C2GS_UnionFChallenge r: return FChallenge(p, r);
+                case C2GS_UnionFChallengeDone r: return FChallengeDone(p, r);
+                case C2GS_UnionOccupationInfo r: return OccupationInfo(p, r.CopyCityId);
+                case C2GS_UnionOccupyCity r: return OccupyCity(p, r);
             }
             return DefaultReply(_req);
         }
@@ -116,6 +126,7 @@ namespace GameServer
             int t_tili = (int?)t_copy["TiLi"] ?? 0;
             if (t_tili > 0)
             {
+                AddAct(p, Math.Min(p.TiLi, t_tili));
                 p.TiLi = Math.Max(0, p.TiLi - t_tili);
                 Send(_conn, new GS2C_UpdatePlayer { TiLi = p.TiLi });
             }

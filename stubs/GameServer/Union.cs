@@ -1,8 +1,11 @@
 // Stand-in for the game server's unions (not part of the client): unions made by the accounts,
-// their members, titles, applications and invitations (by mail), notice and chat.
+// their members, titles, applications and invitations (by mail), notice and chat; the union war
+// (queue, a day to prepare, a day to fight) and the cities it wins; the union copies.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 
 namespace GameServer
 {
@@ -12,6 +15,10 @@ namespace GameServer
     {
         public UnionListData Data;
         public List<GS2C_Chat> Chats = new List<GS2C_Chat>();
+        // The union it is at war with, the city at stake (-1 none), each member's war lineup.
+        public Union Pair;
+        public int WarCity = -1;
+        public Dictionary<string, List<Hero>> Lineups = new Dictionary<string, List<Hero>>();
     }
 
     public partial class Server
@@ -89,7 +96,7 @@ namespace GameServer
         void Count(Union _union)
         {
             List<int> t_combat = Members(_union).Select(m => m.TotalCombat).OrderByDescending(c => c).ToList();
-            _union.Data.MemberNum = t_combat.Count;
+            _union.Data.MemberNum = _union.Data.MemberNum1 = t_combat.Count;
             _union.Data.Combat1 = t_combat.Take(10).Sum();
             _union.Data.Combat = t_combat.Take(20).Sum();
         }
@@ -220,7 +227,7 @@ namespace GameServer
             foreach (PlayerEntry t_member in Members(t_union))
             {
                 t_reply.Member.Add(new GS2C_UnionInfo.MemberData { Pid = t_member.Pid, Name = t_member.PlayerName, Vip = t_member.Vip,
-                    JoinTime = t_member.UnionJoinTime, Combat = t_member.TotalCombat });
+                    JoinTime = t_member.UnionJoinTime, Combat = t_member.TotalCombat, UnionAct = { m_acts.GetValueOrDefault(t_member.Pid) } });
             }
             t_reply.Chats.AddRange(t_union.Chats);
             t_reply.UnionTitleFlag = TitleFlag(t_union, p.Pid);
@@ -275,6 +282,390 @@ namespace GameServer
             t_union.Data.Elders.Remove(t_member.Pid);
             if (_req.AssignTitle == 0) t_union.Data.ViceCreator = t_member.Pid;
             else if (_req.AssignTitle == 1) t_union.Data.Elders.Add(t_member.Pid);
+            return t_reply;
+        }
+            // ----- activity: stamina a member spends in copies is the union's activity
+        void AddAct(PlayerEntry p, int _act)
+        {
+            Union t_union = UnionOf(p);
+            if (t_union == null || _act <= 0) return;
+            t_union.Data.TotalAct += _act;
+            m_acts[p.Pid] = m_acts.GetValueOrDefault(p.Pid) + _act;
+        }
+
+        private readonly Dictionary<string, int> m_acts = new Dictionary<string, int>();
+
+        // ----- union war
+        static T Copy<T>(T _data) where T : new()
+        {
+            T t_copy = new T();
+            foreach (PropertyInfo t_prop in typeof(T).GetProperties())
+            {
+                if (t_prop.CanWrite) t_prop.SetValue(t_copy, t_prop.GetValue(_data));
+                else if (t_prop.GetValue(_data) is IList t_list)
+                {
+                    foreach (object t_item in t_list) ((IList)t_prop.GetValue(t_copy)).Add(t_item);
+                }
+            }
+            return t_copy;
+        }
+
+        // The union as p sees it: its opponent beside it and p's own war lineup.
+        UnionListData View(Union _union, PlayerEntry p)
+        {
+            WarTime(_union);
+            UnionListData t_view = Copy(_union.Data);
+            t_view.PairUnion = _union.Pair == null ? null : Copy(_union.Pair.Data);
+            t_view.UnionFLineup.AddRange(Lineup(_union, p));
+            return t_view;
+        }
+
+        // The heroes p fights the war with: the saved lineup, else the copy team.
+        List<Hero> Lineup(Union _union, PlayerEntry p)
+        {
+            List<Hero> t_heroes;
+            return _union.Lineups.TryGetValue(p.Pid, out t_heroes) ? t_heroes : p.Heroes.Where(h => p.FightHeroes.Contains(h.Id)).ToList();
+        }
+
+        UnionFighter Fighter(Union _union, PlayerEntry p)
+        {
+            List<Hero> t_heroes = Lineup(_union, p);
+            UnionFighter t_fighter = new UnionFighter { Pid = p.Pid, Name = p.PlayerName, Vip = p.Vip, Combat = t_heroes.Sum(h => h.Combat),
+                RewardContri = p.UFWinContri, RewardFeat = p.UFWinFeat, RewardHonor = p.UFWinHonor };
+            t_fighter.Heroes.AddRange(t_heroes.Select(h => new SkillLevel { SkillID = h.Attrs.BaseAttr.LogicID, Level = h.Step | (h.Attrs.Level << 16) }));
+            return t_fighter;
+        }
+
+        void SetState(Union _union, UnionFState _state)
+        {
+            _union.Data.State = _state;
+            foreach (PlayerEntry t_member in Members(_union).ToList())
+            {
+                t_member.UnionState = _state;
+                Push(t_member, new GS2C_UpdatePlayer { UnionState = _state });
+            }
+        }
+
+        // Two unions start a war: a day to prepare; the strongest members of the war's size fight,
+        // the others are candidates.
+        void StartWar(Union _union, Union _pair, int _fType)
+        {
+            foreach (Union t_side in new[] { _union, _pair })
+            {
+                t_side.Pair = t_side == _union ? _pair : _union;
+                t_side.Data.FType = _fType;
+                t_side.Data.QTime = Now();
+                t_side.Data.FScore = 0;
+                t_side.Data.Fighters.Clear();
+                t_side.Data.UnionCandidate.Clear();
+                t_side.Data.FightLog.Clear();
+                List<PlayerEntry> t_members = Members(t_side).OrderByDescending(m => m.TotalCombat).ToList();
+                int t_size = t_members.FirstOrDefault()?.UnionFightMemberNum[_fType] ?? 0;
+                t_side.Data.Fighters.AddRange(t_members.Take(t_size).Select(m => Fighter(t_side, m)));
+                t_side.Data.UnionCandidate.AddRange(t_members.Skip(t_size).Select(m => new UnionCandidate { Pid = m.Pid, Name = m.PlayerName, Vip = m.Vip, Combat = m.TotalCombat }));
+                SetState(t_side, UnionFState.UnionFPrepare);
+            }
+        }
+
+        // A day after the pairing the war is fought, a day later it ends: more towers taken wins
+        // (and the city at stake).
+        void WarTime(Union _union)
+        {
+            if (_union.Data.State == UnionFState.UnionFPrepare && Now() >= _union.Data.QTime + 86400)
+            {
+                SetState(_union, UnionFState.UnionFFighting);
+                SetState(_union.Pair, UnionFState.UnionFFighting);
+            }
+            if (_union.Data.State != UnionFState.UnionFFighting || Now() < _union.Data.QTime + 2 * 86400) return;
+            Union t_pair = _union.Pair;
+            foreach (Union t_side in new[] { _union, t_pair })
+            {
+                bool t_won = t_side.Data.FScore > t_side.Pair.Data.FScore;
+                if (t_won) ++t_side.Data.FWins;
+                else ++t_side.Data.FFails;
+                t_side.Data.FPoint += t_side.Data.FScore;
+                if (t_won && t_side.Pair.WarCity >= 0) Occupy(t_side, t_side.Pair.WarCity);
+                t_side.Pair = null;
+                t_side.WarCity = -1;
+                t_side.Lineups.Clear();
+                foreach (PlayerEntry t_member in Members(t_side)) t_member.UnionFAttacked.Clear();
+                SetState(t_side, UnionFState.UnionFEmpty);
+            }
+        }
+
+        GS2C_UnionFightPanel FightPanel(PlayerEntry p)
+        {
+            Union t_union = UnionOf(p);
+            GS2C_UnionFightPanel t_reply = new GS2C_UnionFightPanel();
+            if (t_union == null)
+            {
+                t_reply.ErrorCode = 1;
+                return t_reply;
+            }
+            t_reply.UnionData = View(t_union, p);
+            t_reply.QueueList.AddRange(m_unions.Where(u => u.Data.State == UnionFState.UnionFQueue).Select(u => new GS2C_UnionFightPanel.UnionQueueData
+                { UnionId = u.Data.UnionId, UnionName = u.Data.Name, Combat = u.Data.FType == 0 ? u.Data.Combat1 : u.Data.Combat, FType = u.Data.FType,
+                  FScore = u.Data.FPoint, FWins = u.Data.FWins, FFails = u.Data.FFails }));
+            t_reply.Chats.AddRange(t_union.Chats);
+            t_reply.UnionTitleFlag = TitleFlag(t_union, p.Pid);
+            return t_reply;
+        }
+
+        // A leader or vice leader queues (for the activity and the members UnionFQueue checks), and
+        // a union queued for a war of that size is its opponent; or leaves the queue for part of it.
+        GS2C_UnionFQueue FQueue(PlayerEntry p, C2GS_UnionFQueue _req)
+        {
+            GS2C_UnionFQueue t_reply = new GS2C_UnionFQueue { Cancel = _req.Cancel };
+            Union t_union = UnionOf(p);
+            int t_title = TitleFlag(t_union, p.Pid);
+            UnionFState t_state = t_union == null ? UnionFState.UnionFEmpty : t_union.Data.State;
+            if (t_title == 0 || t_title == 3 || t_state != (_req.Cancel ? UnionFState.UnionFQueue : UnionFState.UnionFEmpty)
+                || (!_req.Cancel && (_req.FType < 0 || _req.FType >= p.UnionFightMemberNum.Count || t_union.Data.TotalAct < p.UnionFightStartAct
+                    || t_union.Data.MemberNum1 < p.UnionFightMemberNum[_req.FType])))
+            {
+                t_reply.ErrorCode = 1;
+                return t_reply;
+            }
+            if (_req.Cancel)
+            {
+                t_union.Data.TotalAct += p.UnionFightStartAct - p.UnionFightCancelAct;
+                SetState(t_union, UnionFState.UnionFEmpty);
+            }
+            else
+            {
+                t_union.Data.TotalAct -= p.UnionFightStartAct;
+                t_union.Data.FType = _req.FType;
+                ++t_union.Data.QCounter;
+                Union t_pair = m_unions.Find(u => u != t_union && u.Data.State == UnionFState.UnionFQueue && u.Data.FType == _req.FType);
+                if (t_pair != null) StartWar(t_union, t_pair, _req.FType);
+                else SetState(t_union, UnionFState.UnionFQueue);
+                t_reply.QueueOrPaired = t_pair == null;
+            }
+            t_reply.FightPanelInfo = FightPanel(p);
+            return t_reply;
+        }
+
+        GS2C_UnionAutoQueue AutoQueue(PlayerEntry p, C2GS_UnionAutoQueue _req)
+        {
+            Union t_union = UnionOf(p);
+            if (TitleFlag(t_union, p.Pid) is not (1 or 2)) return new GS2C_UnionAutoQueue { ErrorCode = 1 };
+            t_union.Data.AutoQueue = _req.AutoQueue;
+            return new GS2C_UnionAutoQueue { AutoQueue = _req.AutoQueue };
+        }
+
+        // Purple and orange weapons donated while preparing give the tower exp and the donor
+        // contribution (UnionFightTowerEquExp, UnionFightTowerRewardContr), up to the donation cap.
+        GS2C_UnionFBuild FBuild(PlayerEntry p, C2GS_UnionFBuild _req)
+        {
+            GS2C_UnionFBuild t_reply = new GS2C_UnionFBuild();
+            Union t_union = UnionOf(p);
+            List<ItemAttr> t_items = _req.Items.Select(id => p.PackageList.Find(i => i.Id == id)).ToList();
+            if (t_union == null || t_union.Data.State != UnionFState.UnionFPrepare || p.UnionJoinTime >= t_union.Data.QTime
+                || t_items.Contains(null) || p.UnionTowerNum + t_items.Count > p.UnionFightTowerBuildMaxNum
+                || t_items.Exists(i => (int)Cfg("Item", i.LogicID)["Type"] != (int)ItemTypeEnum.Weapon || (int)Cfg("Item", i.LogicID)["Color"] < (int)ItemColorEnum.PURPLE))
+            {
+                t_reply.ErrorCode = 1;
+                return t_reply;
+            }
+            foreach (ItemAttr t_item in t_items)
+            {
+                int t_orange = (int)Cfg("Item", t_item.LogicID)["Color"] == (int)ItemColorEnum.Orange ? 1 : 0;
+                t_union.Data.TowerExp += p.UnionFightTowerEquExp[t_orange];
+                t_reply.RewardContr += p.UnionFightTowerRewardContr[t_orange];
+                Push(p, RemoveItem(p, t_item, t_item.OverlayNum));
+            }
+            while (t_union.Data.TowerExp >= p.UnionFightTowerLevelUpExp && t_union.Data.TowerLev < p.UnionFightTowerMaxLevel)
+            {
+                t_union.Data.TowerExp -= p.UnionFightTowerLevelUpExp;
+                ++t_union.Data.TowerLev;
+            }
+            p.UnionTowerNum += t_items.Count;
+            p.UnionContribution += t_reply.RewardContr;
+            Push(p, new GS2C_UpdatePlayer { UnionContribution = p.UnionContribution, UnionTowerNum = p.UnionTowerNum });
+            t_reply.TowerExp = t_union.Data.TowerExp;
+            t_reply.TowerLev = t_union.Data.TowerLev;
+            return t_reply;
+        }
+
+        // A fighter or candidate saves the four or more heroes of the war lineup while preparing.
+        GS2C_UnionFLineup FLineup(PlayerEntry p, C2GS_UnionFLineup _req)
+        {
+            GS2C_UnionFLineup t_reply = new GS2C_UnionFLineup();
+            Union t_union = UnionOf(p);
+            List<Hero> t_heroes = _req.Heroes.Select(id => p.Heroes.Find(h => h.Id == id)).ToList();
+            if (t_union == null || t_union.Data.State != UnionFState.UnionFPrepare || t_heroes.Count < 4 || t_heroes.Contains(null)
+                || (!t_union.Data.Fighters.Exists(f => f.Pid == p.Pid) && !t_union.Data.UnionCandidate.Exists(c => c.Pid == p.Pid)))
+            {
+                t_reply.ErrorCode = 1;
+                return t_reply;
+            }
+            t_union.Lineups[p.Pid] = t_heroes;
+            int t_idx = t_union.Data.Fighters.FindIndex(f => f.Pid == p.Pid);
+            if (t_idx >= 0) t_union.Data.Fighters[t_idx] = Fighter(t_union, p);
+            t_reply.LineupList.AddRange(t_heroes);
+            return t_reply;
+        }
+
+        // While preparing, a leader or vice leader swaps a fighter with a candidate, or a fighter
+        // leaves the list for the strongest candidate.
+        GS2C_UnionFExchange FExchange(PlayerEntry p, C2GS_UnionFExchange _req)
+        {
+            GS2C_UnionFExchange t_reply = new GS2C_UnionFExchange();
+            Union t_union = UnionOf(p);
+            int t_idx = t_union == null ? -1 : t_union.Data.Fighters.FindIndex(f => f.Pid == _req.FighterPid);
+            UnionCandidate t_cand = t_union == null ? null : string.IsNullOrEmpty(_req.CandidatePid)
+                ? t_union.Data.UnionCandidate.OrderByDescending(c => c.Combat).FirstOrDefault() : t_union.Data.UnionCandidate.Find(c => c.Pid == _req.CandidatePid);
+            if (t_idx < 0 || t_cand == null || t_union.Data.State != UnionFState.UnionFPrepare
+                || (_req.FighterPid != p.Pid && TitleFlag(t_union, p.Pid) is not (1 or 2)))
+            {
+                t_reply.ErrorCode = 1;
+                return t_reply;
+            }
+            PlayerEntry t_out = PlayerOf(_req.FighterPid);
+            t_union.Data.UnionCandidate.Remove(t_cand);
+            t_union.Data.UnionCandidate.Add(new UnionCandidate { Pid = t_out.Pid, Name = t_out.PlayerName, Vip = t_out.Vip, Combat = t_out.TotalCombat });
+            t_union.Data.Fighters[t_idx] = Fighter(t_union, PlayerOf(t_cand.Pid));
+            t_reply.Fighters.AddRange(t_union.Data.Fighters);
+            t_reply.UnionCandidate.AddRange(t_union.Data.UnionCandidate);
+            return t_reply;
+        }
+
+        // pid -> the opponent fighter p is fighting now
+        private readonly Dictionary<string, string> m_challenges = new Dictionary<string, string>();
+
+        // While the war is fought, a fighter with attacks left attacks an opponent fighter not yet
+        // attacked, at the tower that fighter holds now.
+        GS2C_UnionFChallenge FChallenge(PlayerEntry p, C2GS_UnionFChallenge _req)
+        {
+            GS2C_UnionFChallenge t_reply = new GS2C_UnionFChallenge { ChallengePid = _req.ChallengePid };
+            Union t_union = UnionOf(p);
+            if (t_union != null) WarTime(t_union);
+            UnionFighter t_own = t_union?.Data.Fighters.Find(f => f.Pid == p.Pid);
+            UnionFighter t_target = t_union?.Pair?.Data.Fighters.Find(f => f.Pid == _req.ChallengePid);
+            List<Hero> t_heroes = _req.HeroesId.Select(id => p.Heroes.Find(h => h.Id == id)).ToList();
+            if (t_own == null || t_target == null || t_union.Data.State != UnionFState.UnionFFighting || t_own.Attacks >= p.UnionFightChallengeNum
+                || p.UnionFAttacked.Contains(t_target.Pid) || t_heroes.Count == 0 || t_heroes.Contains(null))
+            {
+                t_reply.ErrorCode = 1;
+                return t_reply;
+            }
+            PlayerEntry t_defender = PlayerOf(t_target.Pid);
+            ++t_own.Attacks;
+            p.UnionFAttacked.Add(t_target.Pid);
+            m_challenges[p.Pid] = t_target.Pid;
+            t_reply.ChallengeName = t_target.Name;
+            t_reply.ChallengeHero.AddRange(Lineup(t_union.Pair, t_defender));
+            t_reply.Towers = t_target.Towers;
+            t_reply.TowerLev = t_union.Pair.Data.TowerLev;
+            t_reply.Attacks = t_own.Attacks;
+            t_reply.UnionFAttacked.AddRange(p.UnionFAttacked);
+            t_reply.AttackerHero.AddRange(t_heroes);
+            return t_reply;
+        }
+
+        // A won fight takes the defender's next tower and gives the war's win rewards; both
+        // unions' war logs get the fight.
+        GS2C_UnionFChallengeDone FChallengeDone(PlayerEntry p, C2GS_UnionFChallengeDone _req)
+        {
+            GS2C_UnionFChallengeDone t_reply = new GS2C_UnionFChallengeDone { Result = _req.Result };
+            Union t_union = UnionOf(p);
+            string t_pid;
+            if (t_union?.Pair == null || !m_challenges.Remove(p.Pid, out t_pid) || t_pid != _req.ChallengePid)
+            {
+                t_reply.ErrorCode = 1;
+                return t_reply;
+            }
+            UnionFighter t_target = t_union.Pair.Data.Fighters.Find(f => f.Pid == t_pid);
+            PlayerEntry t_defender = PlayerOf(t_pid);
+            bool t_win = _req.Result == EndCopyResult.ECOPY_RESULT_VICTORY;
+            if (t_win && t_target.Towers < p.UnionFightTowerNum)
+            {
+                ++t_target.Towers;
+                ++t_union.Data.FScore;
+            }
+            if (t_win)
+            {
+                p.Honor += p.UFWinHonor;
+                p.UnionContribution += p.UFWinContri;
+                p.Feat += p.UFWinFeat;
+                t_reply.UFWinHonor = p.UFWinHonor;
+                t_reply.UFWinContri = p.UFWinContri;
+                t_reply.UFWinFeat = p.UFWinFeat;
+                Push(p, new GS2C_UpdatePlayer { Honor = p.Honor, UnionContribution = p.UnionContribution, Feat = p.Feat });
+            }
+            UnionFightLog t_log = new UnionFightLog { AttackOrDefend = true, AttackerPid = p.Pid, AttackerName = p.PlayerName, AttackerVip = p.Vip,
+                DefenderPid = t_pid, DefenderName = t_defender.PlayerName, DefenderVip = t_defender.Vip, Result = _req.Result, Towers = t_target.Towers,
+                Time = Now(), TowerLev = t_union.Pair.Data.TowerLev };
+            t_log.AttackerHeroes.AddRange(_req.FightHeroes.Select(id => p.Heroes.Find(h => h.Id == id)).Where(h => h != null));
+            t_log.DefenderHeroes.AddRange(Lineup(t_union.Pair, t_defender));
+            t_union.Data.FightLog.Add(t_log);
+            UnionFightLog t_theirs = Copy(t_log);
+            t_theirs.AttackOrDefend = false;
+            t_union.Pair.Data.FightLog.Add(t_theirs);
+            t_reply.Fighters.AddRange(t_union.Data.Fighters);
+            t_reply.OtherFighters.AddRange(t_union.Pair.Data.Fighters);
+            t_reply.Logs.AddRange(t_union.Data.FightLog);
+            t_reply.FScore = t_union.Data.FScore;
+            t_reply.PairedFScroe = t_union.Pair.Data.FScore;
+            return t_reply;
+        }
+
+        // ----- cities: a union with the points takes a city nobody holds, or declares war on the
+        // holder (the war's winner holds it); a hold ends after UnionOccupyingLostTime.
+        private readonly Dictionary<int, UnionOccupationData> m_cities = new Dictionary<int, UnionOccupationData>();
+
+        void Occupy(Union _union, int _city)
+        {
+            m_cities[_city] = new UnionOccupationData { CopydId = _city, UnionId = _union.Data.UnionId, UnionName = _union.Data.Name, OccupyTime = Now() };
+            foreach (PlayerEntry t_player in m_accounts.Values.Select(a => a.Player))
+            {
+                t_player.CitiesOccupationUnions.Clear();
+                t_player.CitiesOccupationUnions.AddRange(m_cities.Values);
+            }
+        }
+
+        GS2C_UnionOccupationInfo OccupationInfo(PlayerEntry p, int _city)
+        {
+            GS2C_UnionOccupationInfo t_reply = new GS2C_UnionOccupationInfo { CopyCityId = _city };
+            Union t_union = UnionOf(p);
+            if (t_union == null || Cfg("Copy", _city) == null)
+            {
+                t_reply.ErrorCode = 1;
+                return t_reply;
+            }
+            UnionOccupationData t_city;
+            if (m_cities.TryGetValue(_city, out t_city) && Now() - t_city.OccupyTime >= p.UnionOccupyingLostTime) m_cities.Remove(_city);
+            Union t_holder = m_cities.TryGetValue(_city, out t_city) ? m_unions.Find(u => u.Data.UnionId == t_city.UnionId) : null;
+            t_reply.MaintainAct = p.UnionOccupationMaintainAct.ElementAtOrDefault(_city);
+            t_reply.OwnUnionData = View(t_union, p);
+            t_reply.OccupiedUnionData = t_holder == null ? null : View(t_holder, p);
+            t_reply.OccupiedTime = t_holder == null ? 0 : t_city.OccupyTime;
+            return t_reply;
+        }
+
+        // As GUIOccupation checks it; FType -1 takes a free city, 0 or 1 declares a war of that size.
+        GS2C_UnionOccupyCity OccupyCity(PlayerEntry p, C2GS_UnionOccupyCity _req)
+        {
+            GS2C_UnionOccupyCity t_reply = new GS2C_UnionOccupyCity { Info = OccupationInfo(p, _req.CopyCityId), OccupyOrWar = _req.FType < 0 };
+            Union t_union = UnionOf(p);
+            Union t_holder = t_reply.Info.OccupiedUnionData == null ? null : m_unions.Find(u => u.Data.UnionId == t_reply.Info.OccupiedUnionData.UnionId);
+            if (t_reply.Info.ErrorCode != 0 || TitleFlag(t_union, p.Pid) is not (1 or 2) || (t_holder == null) != (_req.FType < 0)
+                || t_union.Data.FPoint < p.UnionOccupationPoints || (t_holder != null && (t_holder == t_union || t_union.Data.State != UnionFState.UnionFEmpty
+                    || t_holder.Data.State > UnionFState.UnionFQueue || t_union.Data.TotalAct < p.UnionFightStartAct
+                    || t_union.Data.MemberNum1 < p.UnionFightMemberNum[_req.FType])))
+            {
+                t_reply.ErrorCode = 1;
+                return t_reply;
+            }
+            t_union.Data.FPoint -= p.UnionOccupationPoints;
+            if (t_holder == null) Occupy(t_union, _req.CopyCityId);
+            else
+            {
+                t_union.Data.TotalAct -= p.UnionFightStartAct;
+                t_holder.WarCity = _req.CopyCityId;
+                StartWar(t_union, t_holder, _req.FType);
+            }
+            t_reply.Info = OccupationInfo(p, _req.CopyCityId);
             return t_reply;
         }
     }

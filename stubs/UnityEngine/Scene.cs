@@ -152,7 +152,9 @@ namespace UnityEngine
         }
 
         // ---- placeholder wiring: null Object fields get blank children ----
-        const int MaxFillDepth = 4, FillCount = Several;
+        const int MaxFillDepth = 5, FillCount = Several;
+        // Arrays whose length the scene fixes and the script relies on (GUIUnionFight pairs its tabs with its four pages).
+        static readonly Dictionary<string, int> s_fillCounts = new Dictionary<string, int> { { "GUIUnionFight.RadioPages", 4 } };
         static void Fill(Component c, int depth, List<Type> chain)
         {
             if (depth >= MaxFillDepth) return;
@@ -177,8 +179,9 @@ namespace UnityEngine
                 if (!typeof(Object).IsAssignableFrom(t) || chain.Count(x => x == t) >= 2) continue;
                 if (et == null ? cur as Object != null : cur != null) continue;
                 if (et == null) { f.SetValue(target, Blank(c, f.Name, t, depth, chain)); continue; }
-                IList list = ft.IsArray ? Array.CreateInstance(et, FillCount) : (IList)Activator.CreateInstance(ft);
-                for (int i = 0; i < FillCount; i++)
+                int n = s_fillCounts.GetValueOrDefault(target.GetType().Name + "." + f.Name, FillCount);
+                IList list = ft.IsArray ? Array.CreateInstance(et, n) : (IList)Activator.CreateInstance(ft);
+                for (int i = 0; i < n; i++)
                 {
                     Object o = Blank(c, f.Name + i, t, depth, chain);
                     if (ft.IsArray) list[i] = o; else list.Add(o);
