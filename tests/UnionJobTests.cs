@@ -50,6 +50,7 @@ public class UnionJobTests : PlayerSession
         Assert.True(Until(() => Player.Show().Contains("window GUIDialog")), Player.Show());
         Player.Frames(15);
         Do("tap m_confirmBtn");
+        Assert.True(Until(() => !Player.Show().Contains("window GUIDialog")), Player.Show());
     }
 
     static bool Shows(string _text) { return Until(() => Player.Show().Contains(_text)); }
@@ -90,16 +91,45 @@ public class UnionJobTests : PlayerSession
     }
 
     // A union of _creator and the other members, as the server would hold it.
-    Union Made(Account _creator, params Account[] _members)
+    Union Made(Account _creator, params Account[] _members) { return Made("Falcons", _creator, _members); }
+    Union Made(string _name, Account _creator, params Account[] _members)
     {
         lock (m_server.Sync)
         {
-            Union t_union = new Union { Data = new proto.UnionListData { UnionId = "u_test", Name = "Falcons", PubNote = "", ViceCreator = "",
-                CreatorPid = _creator.Player.Pid, CreatorName = _creator.Player.PlayerName, CreateTime = 1, MemberNum = 1 + _members.Length } };
+            Union t_union = new Union { Data = new proto.UnionListData { UnionId = "u_" + _name, Name = _name, PubNote = "", ViceCreator = "",
+                CreatorPid = _creator.Player.Pid, CreatorName = _creator.Player.PlayerName, CreateTime = 1, MemberNum = 1 + _members.Length,
+                MemberNum1 = 1 + _members.Length, TotalAct = 150 } };
             m_server.Unions.Add(t_union);
-            foreach (Account t_member in _members.Prepend(_creator)) t_member.Player.UnionId = "u_test";
+            foreach (Account t_member in _members.Prepend(_creator)) t_member.Player.UnionId = t_union.Data.UnionId;
             return t_union;
         }
+    }
+
+    // _n more accounts named _prefix1.._prefixN.
+    Account[] Accounts(string _prefix, int _n)
+    {
+        return Enumerable.Range(1, _n).Select(i => Account(_prefix + i + "@example.com")).ToArray();
+    }
+
+    // The leader of a union of five (the small war's size) opens the war panel from its building.
+    Union WarPanel(Account _lead)
+    {
+        Union t_union = Made(_lead, Accounts("m", 4));
+        Login(_lead.Player.Pid);
+        Assert.True(Shows("object UnionFight"), Player.Show());
+        Do("tap UnionFight");
+        Assert.True(Shows("window GUIUnionFight"), Player.Show());
+        Player.Frames(5);
+        return t_union;
+    }
+
+    // Queues for the small war (and meets the union of five queued before).
+    void Queue(Union _other)
+    {
+        if (_other != null) lock (m_server.Sync) _other.Data.State = proto.UnionFState.UnionFQueue;
+        Do("tap Queue10Btn");
+        Confirm();
+        Assert.True(Shows("prompt " + LocalText.GetString(_other == null ? 6126 : 6127)), Player.Show());
     }
 
     [Fact]
@@ -247,5 +277,117 @@ public class UnionJobTests : PlayerSession
         Login("lead@example.com");
         OpenUnion("GUIUnionInfo");
         Assert.Contains("Hello lead", Player.Show());
+    }
+
+    [Fact]
+    public void TheWarBuildingOpensTheUnionWarPanel()
+    {
+        WarPanel(Account("lead@example.com"));
+        Assert.Contains("button Queue10Btn", Player.Show());
+        Assert.Equal(proto.UnionFState.UnionFEmpty, Singleton<GameDataManager>.Instance.GetClientData<pdata.UnionListData>().State);
+    }
+
+    [Fact]
+    public void WithoutAUnionTheWarBuildingShowsThePromptAndSendsNothing()
+    {
+        Account("lone@example.com");
+        Login("lone@example.com");
+        Assert.True(Shows("object UnionFight"), Player.Show());
+        string t_lines = ServerLines(() => Do("tap UnionFight"), 15);
+        Assert.Contains("prompt " + LocalText.GetString(6119), Player.Show());
+        Assert.DoesNotContain("C2GS_UnionFightPanel", t_lines);
+    }
+
+    [Fact]
+    public void TheLeaderQueuesForTheWarAndLeavesTheQueue()
+    {
+        Union t_union = WarPanel(Account("lead@example.com"));
+        Queue(null);
+        lock (m_server.Sync) Assert.Equal((proto.UnionFState.UnionFQueue, 50), (t_union.Data.State, t_union.Data.TotalAct));
+        Assert.True(Shows("button CancelBtn"), Player.Show());
+        Do("tap CancelBtn");
+        Confirm();
+        Assert.True(Shows("prompt " + LocalText.GetString(6128)), Player.Show());
+        lock (m_server.Sync) Assert.Equal((proto.UnionFState.UnionFEmpty, 130), (t_union.Data.State, t_union.Data.TotalAct));
+    }
+
+    [Fact]
+    public void QueueingBesideAQueuedUnionStartsTheWar()
+    {
+        Union t_other = Made("Ravens", Account("raven@example.com"), Accounts("r", 4));
+        Union t_union = WarPanel(Account("lead@example.com"));
+        Queue(t_other);
+        lock (m_server.Sync)
+        {
+            Assert.Equal(proto.UnionFState.UnionFPrepare, t_union.Data.State);
+            Assert.Same(t_other, t_union.Pair);
+            Assert.Equal(5, t_union.Data.Fighters.Count);
+        }
+        Assert.Equal("Ravens", Singleton<GameDataManager>.Instance.GetClientData<pdata.UnionListData>().PairUnion.Name);
+        Assert.Contains("label TowerLevel: Lv.0", Player.Show());
+    }
+
+    [Fact]
+    public void TheLeaderSetsTheAutoQueue()
+    {
+        Union t_union = WarPanel(Account("lead@example.com"));
+        Do("tap AutoQueueBtn");
+        Player.Frames(15);
+        Do("tap AutoOpts1");
+        Do("tap Background");
+        Assert.True(Until(() => { lock (m_server.Sync) return t_union.Data.AutoQueue == 2; }), Player.Show());
+        Assert.True(Until(() => Singleton<GameDataManager>.Instance.GetClientData<pdata.UnionListData>().AutoQueue == 2));
+    }
+
+    [Fact]
+    public void AMemberDonatesAWeaponToTheTower()
+    {
+        Union t_other = Made("Ravens", Account("raven@example.com"), Accounts("r", 4));
+        Account t_lead = Account("lead@example.com");
+        lock (m_server.Sync) t_lead.Player.PackageList.Add(new proto.ItemAttr { Id = "i_purple", LogicID = 2012, Level = 1, OverlayNum = 1, Price = "10,0" });
+        Union t_union = WarPanel(t_lead);
+        Queue(t_other);
+        Do("tap HeroItemSlotPrefab(Clone)");
+        Assert.True(Shows("button BuildBtn"), Player.Show());
+        Do("tap BuildBtn");
+        Confirm();
+        Assert.True(Shows("prompt " + LocalText.GetString(6130, 5)), Player.Show());
+        lock (m_server.Sync)
+        {
+            Assert.Equal((10, 5, 1), (t_union.Data.TowerExp, t_lead.Player.UnionContribution, t_lead.Player.UnionTowerNum));
+            Assert.DoesNotContain(t_lead.Player.PackageList, i => i.Id == "i_purple");
+        }
+    }
+
+    [Fact]
+    public void TheCityMenuShowsTheCitysOccupation()
+    {
+        Made(Account("lead@example.com"));
+        Login("lead@example.com");
+        Assert.True(Shows("object Castle0"), Player.Show());
+        Do("tap Castle0");
+        Assert.True(Shows("button CityOccupationBtn"), Player.Show());
+        Player.Frames(20);
+        Do("tap CityOccupationBtn");
+        Assert.True(Shows("window GUIOccupation"), Player.Show());
+        Assert.Contains("label OccupationUnion: " + LocalText.GetString(6169, "--"), Player.Show());
+        Assert.Contains("Union: Falcons  Members: 1", Player.Show());
+    }
+
+    [Fact]
+    public void TheLeaderOccupiesAFreeCity()
+    {
+        Union t_union = Made(Account("lead@example.com"));
+        Login("lead@example.com");
+        Assert.True(Shows("object Castle0"), Player.Show());
+        Do("tap Castle0");
+        Assert.True(Shows("button CityOccupationBtn"), Player.Show());
+        Player.Frames(20);
+        Do("tap CityOccupationBtn");
+        Assert.True(Shows("window GUIOccupation"), Player.Show());
+        Do("tap OccupyBtn");
+        Confirm();
+        Assert.True(Shows("label OccupationUnion: " + LocalText.GetString(6169, "Falcons")), Player.Show());
+        lock (m_server.Sync) Assert.Equal("Falcons", m_server.Accounts["lead@example.com"].Player.CitiesOccupationUnions.Single().UnionName);
     }
 }

@@ -650,9 +650,9 @@ namespace GameServer
             Union t_union = UnionOf(p);
             Union t_holder = t_reply.Info.OccupiedUnionData == null ? null : m_unions.Find(u => u.Data.UnionId == t_reply.Info.OccupiedUnionData.UnionId);
             if (t_reply.Info.ErrorCode != 0 || TitleFlag(t_union, p.Pid) is not (1 or 2) || (t_holder == null) != (_req.FType < 0)
-                || t_union.Data.FPoint < p.UnionOccupationPoints || (t_holder != null && (t_holder == t_union || t_union.Data.State != UnionFState.UnionFEmpty
-                    || t_holder.Data.State > UnionFState.UnionFQueue || t_union.Data.TotalAct < p.UnionFightStartAct
-                    || t_union.Data.MemberNum1 < p.UnionFightMemberNum[_req.FType])))
+                || t_union.Data.FPoint < p.UnionOccupationPoints || t_union.Data.TotalAct < p.UnionFightStartAct
+                || (t_holder != null && (t_holder == t_union || t_union.Data.State != UnionFState.UnionFEmpty
+                    || t_holder.Data.State > UnionFState.UnionFQueue || t_union.Data.MemberNum1 < p.UnionFightMemberNum[_req.FType])))
             {
                 t_reply.ErrorCode = 1;
                 return t_reply;
