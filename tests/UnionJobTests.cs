@@ -112,9 +112,9 @@ public class UnionJobTests : PlayerSession
     }
 
     // The leader of a union of five (the small war's size) opens the war panel from its building.
-    Union WarPanel(Account _lead)
+    Union WarPanel(Account _lead, int _members = 4)
     {
-        Union t_union = Made(_lead, Accounts("m", 4));
+        Union t_union = Made(_lead, Accounts("m", _members));
         Login(_lead.Player.Pid);
         Assert.True(Shows("object UnionFight"), Player.Show());
         Do("tap UnionFight");
@@ -389,5 +389,42 @@ public class UnionJobTests : PlayerSession
         Confirm();
         Assert.True(Shows("label OccupationUnion: " + LocalText.GetString(6169, "Falcons")), Player.Show());
         lock (m_server.Sync) Assert.Equal("Falcons", m_server.Accounts["lead@example.com"].Player.CitiesOccupationUnions.Single().UnionName);
+    }
+
+    // The leader of a union of six pairs with a union of five: five fight, one is a candidate.
+    Union Preparing(Account _lead)
+    {
+        Union t_other = Made("Ravens", Account("raven@example.com"), Accounts("r", 4));
+        Union t_union = WarPanel(_lead, 5);
+        Queue(t_other);
+        Do("tap RadioPages2");
+        Assert.True(Shows("button FightListItemPrefab(Clone)#5"), Player.Show());
+        return t_union;
+    }
+
+    [Fact]
+    public void TheLeaderSwapsAFighterWithTheCandidate()
+    {
+        Union t_union = Preparing(Account("lead@example.com"));
+        Do("tap FightListItemPrefab(Clone)#2");
+        Player.Frames(15);
+        Do("tap OpBtn");
+        Assert.True(Shows("button UnionFCandItemPrefab(Clone)"), Player.Show());
+        Player.Frames(15);
+        Do("tap UnionFCandItemPrefab(Clone)");
+        Do("tap OKBtn");
+        Assert.True(Until(() => { lock (m_server.Sync) return t_union.Data.Fighters[1].Pid == "m5@example.com"; }), Player.Show());
+        Assert.True(Until(() => Singleton<GameDataManager>.Instance.GetClientData<pdata.UnionListData>().UnionCandidate.Single().Pid == "m1@example.com"));
+    }
+
+    [Fact]
+    public void AFighterLeavesTheWarList()
+    {
+        Union t_union = Preparing(Account("lead@example.com"));
+        Do("tap QuitBtn");
+        Assert.True(Shows("label m_promptText: " + LocalText.GetString(6149)), Player.Show());
+        Confirm();
+        Assert.True(Until(() => { lock (m_server.Sync) return t_union.Data.UnionCandidate.Single().Pid == "lead@example.com"; }), Player.Show());
+        Assert.True(Until(() => !Player.Show().Contains("button QuitBtn")), Player.Show());
     }
 }

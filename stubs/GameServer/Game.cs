@@ -84,6 +84,10 @@ namespace GameServer
                 case C2GS_UnionFChallengeDone r: return FChallengeDone(p, r);
                 case C2GS_UnionOccupationInfo r: return OccupationInfo(p, r.CopyCityId);
                 case C2GS_UnionOccupyCity r: return OccupyCity(p, r);
+                case C2GS_UnionPublishCopy r: return PublishCopy(p, r);
+                case C2GS_UnionHelpList r: return HelpList(p, 0);
+                case C2GS_UnionHelp r: return UnionHelp(p, r);
+                case C2GS_UnionCopyKickHero r: return CopyKickHero(p, r);
             }
             return DefaultReply(_req);
         }

@@ -6,6 +6,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Text.Json.Nodes;
 
 namespace GameServer
 {
@@ -230,6 +231,7 @@ namespace GameServer
                     JoinTime = t_member.UnionJoinTime, Combat = t_member.TotalCombat, UnionAct = { m_acts.GetValueOrDefault(t_member.Pid) } });
             }
             t_reply.Chats.AddRange(t_union.Chats);
+            t_reply.HelpList = HelpList(p, 0);
             t_reply.UnionTitleFlag = TitleFlag(t_union, p.Pid);
             return t_reply;
         }
@@ -284,7 +286,116 @@ namespace GameServer
             else if (_req.AssignTitle == 1) t_union.Data.Elders.Add(t_member.Pid);
             return t_reply;
         }
-            // ----- activity: stamina a member spends in copies is the union's activity
+            // ----- union copies: a member publishes a copy with all but one of its heroes, another
+        // member lends the last; the publisher starts it, cancels it or sends a helper home.
+        static Hero Lent(PlayerEntry p, Hero _hero)
+        {
+            Hero t_hero = Copy(_hero);
+            t_hero.Pid = p.Pid;
+            t_hero.OwnerName = p.PlayerName;
+            t_hero.OwnerVip = p.Vip;
+            return t_hero;
+        }
+
+        // Open copies of p's union mates (type 0), or p's own (type 1) after a change.
+        GS2C_UnionHelpList HelpList(PlayerEntry p, int _type)
+        {
+            GS2C_UnionHelpList t_list = new GS2C_UnionHelpList { HelpListType = _type };
+            Union t_union = UnionOf(p);
+            if (_type == 1) t_list.Copies.AddRange(p.UnionCopy);
+            else if (t_union != null) t_list.Copies.AddRange(Members(t_union).Where(m => m != p).SelectMany(m => m.UnionCopy).Where(c => c.FinishTime == 0));
+            return t_list;
+        }
+
+        // The publisher gets its own list, its union mates the copy that changed (type 2).
+        void CopyChanged(PlayerEntry _publisher, UnionCopyData _copy)
+        {
+            Push(_publisher, HelpList(_publisher, 1));
+            Union t_union = UnionOf(_publisher);
+            GS2C_UnionHelpList t_changed = new GS2C_UnionHelpList { HelpListType = 2 };
+            t_changed.Copies.Add(_copy);
+            foreach (PlayerEntry t_mate in Members(t_union).Where(m => m != _publisher).ToList()) Push(t_mate, t_changed);
+        }
+
+        GS2C_UnionPublishCopy PublishCopy(PlayerEntry p, C2GS_UnionPublishCopy _req)
+        {
+            JsonNode t_config = Cfg("Copy", _req.CopyId);
+            List<Hero> t_heroes = _req.RemainHeroes.Prepend(_req.OwnHeroId).Select(id => p.Heroes.Find(h => h.Id == id)).ToList();
+            UnionCopyData t_copy = p.UnionCopy.Find(c => c.CopyId == _req.CopyId);
+            if (UnionOf(p) == null || t_config == null || t_heroes.Contains(null) || t_heroes.Count != (int)t_config["heroes"]["max"] - 1
+                || (t_copy == null && p.UnionCopy.Count >= p.UnionMaxCopyPerDay) || (t_copy != null && t_copy.FinishTime != 0))
+            {
+                return new GS2C_UnionPublishCopy { ErrorCode = 1 };
+            }
+            if (t_copy == null)
+            {
+                t_copy = new UnionCopyData { CopyId = _req.CopyId, PublisherPid = p.Pid, PublisherName = p.PlayerName, PublisherVip = p.Vip, Note = _req.Note ?? "" };
+                p.UnionCopy.Add(t_copy);
+            }
+            List<Hero> t_helpers = t_copy.FightHeroes.Where(h => h.Pid != p.Pid).ToList();
+            t_copy.FightHeroes.Clear();
+            t_copy.FightHeroes.AddRange(t_heroes.Select(h => Lent(p, h)).Concat(t_helpers));
+            CopyChanged(p, t_copy);
+            return new GS2C_UnionPublishCopy();
+        }
+
+        // A union mate's hero fills the last place: free while the hero's helps today are below the
+        // VIP level's allowance and the mate has no hero there yet, else for gold. It brings the
+        // lender the publisher's copy honor (by the hero's level) and help contribution.
+        GS2C_UnionHelp UnionHelp(PlayerEntry p, C2GS_UnionHelp _req)
+        {
+            PlayerEntry t_publisher = PlayerOf(_req.PublisherPid);
+            UnionCopyData t_copy = t_publisher?.UnionCopy.Find(c => c.CopyId == _req.CopyId);
+            Hero t_hero = p.Heroes.Find(h => h.Id == _req.HelpHeroId);
+            if (t_copy == null || t_hero == null || t_publisher == p || t_publisher.UnionId != p.UnionId || t_copy.FinishTime != 0
+                || t_copy.FightHeroes.Count >= (int)Cfg("Copy", _req.CopyId)["heroes"]["max"] || t_hero.Combat < p.UnionMinHelpHeroCombat
+                || t_copy.FightHeroes.Exists(h => h.Attrs.BaseAttr.LogicID == t_hero.Attrs.BaseAttr.LogicID))
+            {
+                return new GS2C_UnionHelp { ErrorCode = 1 };
+            }
+            bool t_free = t_hero.UnionHelp < p.TiLiConfig[p.Vip].UnionHeroHelp && !t_copy.FightHeroes.Skip(1).Any(h => h.Pid == p.Pid);
+            if (!t_free && p.Gold < p.UnionCopyHelpMoreTimesGold) return new GS2C_UnionHelp { ErrorCode = 1 };
+            if (!t_free) p.Gold -= p.UnionCopyHelpMoreTimesGold;
+            ++t_hero.UnionHelp;
+            GS2C_UnionHelp t_reply = new GS2C_UnionHelp { RewardHonor = (int)((int)Cfg("Copy", _req.CopyId)["reward"]["honor"] * p.UnionCopyHeroLevelRewardRate) };
+            p.Honor += t_reply.RewardHonor;
+            p.UnionContribution += p.UnionCopyHelpRewardContribution;
+            t_copy.FightHeroes.Add(Lent(p, t_hero));
+            Push(p, new GS2C_UpdateHeroAttr { Id = t_hero.Id, FullAttr = t_hero });
+            Push(p, new GS2C_UpdatePlayer { Gold = p.Gold, Honor = p.Honor, UnionContribution = p.UnionContribution });
+            CopyChanged(t_publisher, t_copy);
+            return t_reply;
+        }
+
+        // The publisher cancels a copy of only its own heroes, or sends a helper's hero home for honor.
+        GS2C_UnionCopyKickHero CopyKickHero(PlayerEntry p, C2GS_UnionCopyKickHero _req)
+        {
+            GS2C_UnionCopyKickHero t_reply = new GS2C_UnionCopyKickHero { CancellCopy = _req.CancellCopy };
+            UnionCopyData t_copy = p.UnionCopy.Find(c => c.CopyId == _req.CopyId);
+            Hero t_hero = t_copy?.FightHeroes.Find(h => h.Id == _req.HeroId && h.Pid != p.Pid);
+            if (t_copy == null || t_copy.FinishTime != 0 || (_req.CancellCopy ? t_copy.FightHeroes.Exists(h => h.Pid != p.Pid)
+                : t_hero == null || p.Honor < p.UnionCopyKickHeroHonor))
+            {
+                t_reply.ErrorCode = 1;
+                return t_reply;
+            }
+            if (_req.CancellCopy) p.UnionCopy.Remove(t_copy);
+            else
+            {
+                t_copy.FightHeroes.Remove(t_hero);
+                p.Honor -= p.UnionCopyKickHeroHonor;
+                Push(p, new GS2C_UpdatePlayer { Honor = p.Honor });
+                t_reply.KickedHeroLogicId = t_hero.Attrs.BaseAttr.LogicID;
+                t_reply.KickedHeroName = t_hero.Name;
+                t_reply.KickedHeroStep = t_hero.Step;
+                t_reply.KickedPlayerName = t_hero.OwnerName;
+                t_reply.KickedPlayerVip = t_hero.OwnerVip;
+            }
+            CopyChanged(p, t_copy);
+            return t_reply;
+        }
+
+        // ----- activity: stamina a member spends in copies is the union's activity
         void AddAct(PlayerEntry p, int _act)
         {
             Union t_union = UnionOf(p);
@@ -314,6 +425,7 @@ namespace GameServer
         UnionListData View(Union _union, PlayerEntry p)
         {
             WarTime(_union);
+            Count(_union);
             UnionListData t_view = Copy(_union.Data);
             t_view.PairUnion = _union.Pair == null ? null : Copy(_union.Pair.Data);
             t_view.UnionFLineup.AddRange(Lineup(_union, p));

@@ -201,7 +201,9 @@ namespace UnityEngine
                 // A field named as a prefab holds an asset, which is not live in the scene.
                 bool prefab = name.Contains("Prefab");
                 GameObject go = new GameObject(name, owner.gameObject.asset || prefab) { placeholder = true };
-                if (!prefab) go.transform.SetParent(owner.transform, false);
+                // A panel of its own (it requires a UIPanel) that a part of a window opens sits beside that part, not in it.
+                bool panel = owner.transform.parent != null && t.GetCustomAttributes(typeof(RequireComponent), true).Any(a => ((RequireComponent)a).m_Type0?.Name == "UIPanel");
+                if (!prefab) go.transform.SetParent(panel ? owner.transform.parent : owner.transform, false);
                 if (t == typeof(Object) || t == typeof(GameObject)) return go;
                 Type ct = t.IsAbstract ? null : t;
                 return ct == null ? null : ct == typeof(Transform) ? go.transform : Add(go, ct, true, depth + 1, chain);
