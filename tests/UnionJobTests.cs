@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Text.Json;
+using System.Text.Json.Serialization;
 using GameServer;
 using UnityEngine;
 using Xunit;
@@ -426,5 +428,128 @@ public class UnionJobTests : PlayerSession
         Confirm();
         Assert.True(Until(() => { lock (m_server.Sync) return t_union.Data.UnionCandidate.Single().Pid == "lead@example.com"; }), Player.Show());
         Assert.True(Until(() => !Player.Show().Contains("button QuitBtn")), Player.Show());
+    }
+
+    // The server's hero for hire, as if _account had hired it: one the others of a union copy's team lack.
+    void FourthHero(Account _account)
+    {
+        JsonSerializerOptions t_json = new JsonSerializerOptions { PreferredObjectCreationHandling = JsonObjectCreationHandling.Populate,
+            Converters = { new JsonStringEnumConverter() } };
+        proto.Hero t_hero = JsonSerializer.Deserialize<proto.Hero[]>(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "hire.json")), t_json)[0];
+        t_hero.Id = "h4";
+        lock (m_server.Sync) _account.Player.Heroes.Add(t_hero);
+    }
+
+    // _name publishes the union copy with its three heroes and the typed note.
+    void Publish(string _name)
+    {
+        Login(_name);
+        OpenUnion("GUIUnionInfo");
+        Do("tap CopyHeroes0");
+        Player.Frames(20);
+        Do("tap HeroListItemPrefab(Clone)");
+        Do("tap HeroListItemPrefab(Clone)#2");
+        Do("tap HeroListItemPrefab(Clone)#3");
+        Player.Frames(5);
+        Do("tap HeroListConfirmBtn");
+        Assert.True(Shows("window GUIDialog"), Player.Show());
+        Player.Frames(15);
+        Do("type InputText Need a hand");
+        Confirm();
+    }
+
+    [Fact]
+    public void AMemberPublishesAUnionCopyWithANote()
+    {
+        Account t_lead = Account("lead@example.com");
+        Made(t_lead);
+        Publish("lead@example.com");
+        Assert.True(Until(() => Singleton<GameDataManager>.Instance.GetClientData<pdata.PlayerEntry>().UnionCopy.Count == 1), Player.Show());
+        lock (m_server.Sync)
+        {
+            proto.UnionCopyData t_copy = t_lead.Player.UnionCopy.Single();
+            Assert.Equal((2000, "Need a hand", 3), (t_copy.CopyId, t_copy.Note, t_copy.FightHeroes.Count));
+        }
+        Assert.Equal("Need a hand", GameConst.GetUnionCopyNote(2000));
+    }
+
+    [Fact]
+    public void AUnionMateLendsAHeroToTheCopy()
+    {
+        Account t_lead = Account("lead@example.com"), t_second = Account("second@example.com");
+        FourthHero(t_second);
+        Made(t_lead, t_second);
+        Publish("lead@example.com");
+        Login("second@example.com");
+        OpenUnion("GUIUnionInfo");
+        Do("tap FightHeroItemPrefab(Clone)#4");
+        Player.Frames(20);
+        Do("tap HeroListItemPrefab(Clone)#4");
+        Do("tap HeroListConfirmBtn");
+        Confirm();
+        Assert.True(Shows("prompt " + LocalText.GetString(6065, 60)), Player.Show());
+        lock (m_server.Sync)
+        {
+            Assert.Equal(new[] { "lead@example.com", "lead@example.com", "lead@example.com", "second@example.com" },
+                t_lead.Player.UnionCopy.Single().FightHeroes.Select(h => h.Pid));
+            Assert.Equal((560, 5), (t_second.Player.Honor, t_second.Player.UnionContribution));
+        }
+    }
+
+    [Fact]
+    public void TheHelpListShowsAMatesNewCopy()
+    {
+        Account t_lead = Account("lead@example.com");
+        Made(t_lead, Account("second@example.com"));
+        Login("second@example.com");
+        OpenUnion("GUIUnionInfo");
+        Assert.DoesNotContain("HelpListItemPrefab", Player.Show());
+        lock (m_server.Sync)
+        {
+            proto.UnionCopyData t_copy = new proto.UnionCopyData { CopyId = 2000, PublisherPid = t_lead.Player.Pid, PublisherName = "lead", Note = "Hold the gate" };
+            t_copy.FightHeroes.Add(t_lead.Player.Heroes[0]);
+            t_lead.Player.UnionCopy.Add(t_copy);
+        }
+        Do("tap HelpListRefreshBtn");
+        Assert.True(Shows("label Note: [FFFFFF]lead[-]: Hold the gate"), Player.Show());
+    }
+
+    [Fact]
+    public void ThePublisherCancelsTheCopy()
+    {
+        Account t_lead = Account("lead@example.com");
+        Made(t_lead);
+        Publish("lead@example.com");
+        Assert.True(Shows("button CopyCancellBtn"), Player.Show());
+        Do("tap CopyCancellBtn");
+        Confirm();
+        Assert.True(Until(() => Singleton<GameDataManager>.Instance.GetClientData<pdata.PlayerEntry>().UnionCopy.Count == 0), Player.Show());
+        lock (m_server.Sync) Assert.Empty(t_lead.Player.UnionCopy);
+    }
+
+    [Fact]
+    public void ThePublisherSendsAHelperHome()
+    {
+        Account t_lead = Account("lead@example.com"), t_second = Account("second@example.com");
+        FourthHero(t_second);
+        Made(t_lead, t_second);
+        Publish("lead@example.com");
+        lock (m_server.Sync)
+        {
+            proto.Hero t_lent = t_second.Player.Heroes[3];
+            t_lent.Pid = t_second.Player.Pid;
+            t_lent.OwnerName = "second";
+            t_lead.Player.UnionCopy.Single().FightHeroes.Add(t_lent);
+        }
+        Login("lead@example.com");
+        OpenUnion("GUIUnionInfo");
+        Do("tap CloseBtn");
+        Confirm();
+        Assert.True(Shows("prompt " + LocalText.GetString(6072, "[FFFFFF]second[-]", HeroConfig.GetHeroName(0, "", 1004))), Player.Show());
+        lock (m_server.Sync)
+        {
+            Assert.Equal(3, t_lead.Player.UnionCopy.Single().FightHeroes.Count);
+            Assert.Equal(500 - 10, t_lead.Player.Honor);
+        }
     }
 }
