@@ -149,7 +149,8 @@ public static class Player
                         scene.gameObject.SendMessage("OnTap", new TapGesture { Position = Camera.main.WorldToScreenPoint(collider.bounds.center) });
                     else
                     {
-                        go.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
+                        // the pointer comes up over it as its click goes out
+                        Host.Release(GUIManager.GetUIScreenPos(go.transform), () => go.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver));
                         // a second tap on it within a quarter second is NGUI's double click
                         if (go == s_lastTap && Time.time - s_lastTapTime < 0.25f) go.SendMessage("OnDoubleClick", SendMessageOptions.DontRequireReceiver);
                     }

@@ -121,7 +121,7 @@ public class UnionJobTests : PlayerSession
         Assert.True(Shows("object UnionFight"), Player.Show());
         Do("tap UnionFight");
         Assert.True(Shows("window GUIUnionFight"), Player.Show());
-        Player.Frames(5);
+        Player.Frames(15);
         return t_union;
     }
 
@@ -336,7 +336,9 @@ public class UnionJobTests : PlayerSession
         Do("tap AutoQueueBtn");
         Player.Frames(15);
         Do("tap AutoOpts1");
-        Do("tap Background");
+        // Several panels have a Background: the tap goes to this panel's, as the player sees it.
+        GameObject t_background = Singleton<Globals>.Instance.MGUIManager.GetGUIWindow<GUIUnionFight>().QueuePage.AutoQueuePanel.Background;
+        t_background.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
         Assert.True(Until(() => { lock (m_server.Sync) return t_union.Data.AutoQueue == 2; }), Player.Show());
         Assert.True(Until(() => Singleton<GameDataManager>.Instance.GetClientData<pdata.UnionListData>().AutoQueue == 2));
     }
@@ -550,6 +552,58 @@ public class UnionJobTests : PlayerSession
         {
             Assert.Equal(3, t_lead.Player.UnionCopy.Single().FightHeroes.Count);
             Assert.Equal(500 - 10, t_lead.Player.Honor);
+        }
+    }
+
+    // _leader, having seen its union window, picks _name's world chat line and invites it.
+    void Invite(string _leader, string _name)
+    {
+        Login(_name);
+        Do("type ChatInputText Looking for a union");
+        Do("tap ChatSendBtn");
+        Assert.True(Shows("Looking for a union"), Player.Show());
+        // The chat history's reply can come in the frame GUIMain starts, before GUIManager lists
+        // the window, and is then dropped (NetReceiver); a second entry shows it.
+        Login(_leader);
+        Player.Frames(15);
+        if (!Player.Show().Contains("Looking for a union")) Login(_leader);
+        Assert.True(Shows("Looking for a union"), Player.Show());
+        OpenUnion("GUIUnionInfo");
+        Do("tap FormCloseButton");
+        Assert.True(Shows("Looking for a union"), Player.Show());
+        Player.Frames(15);
+        Do("tap DraggablePanelContents");
+        Assert.True(Shows("button InviteBtn"), Player.Show());
+        Do("tap InviteBtn");
+        Assert.True(Shows("prompt " + LocalText.GetString(6224)), Player.Show());
+    }
+
+    [Fact]
+    public void TheLeaderInvitesAPlayerFromTheWorldChat()
+    {
+        Account t_second = Account("second@example.com");
+        Made(Account("lead@example.com"));
+        Invite("lead@example.com", "second@example.com");
+        lock (m_server.Sync) Assert.Equal("u_Falcons", t_second.Player.Mails.Single().UnionInviteId);
+    }
+
+    [Fact]
+    public void TheInvitedPlayerJoinsFromTheMail()
+    {
+        Account t_second = Account("second@example.com");
+        Union t_union = Made(Account("lead@example.com"));
+        Invite("lead@example.com", "second@example.com");
+        Login("second@example.com");
+        Do("tap MailBtn");
+        Assert.True(Shows("window GUIMail"), Player.Show());
+        Assert.True(Shows("label UILabel0: " + LocalText.GetString(7416)), Player.Show());
+        Do("tap OperationBtn");
+        Confirm();
+        Assert.True(Until(() => Singleton<GameDataManager>.Instance.GetClientData<pdata.PlayerEntry>().UnionId == "u_Falcons"), Player.Show());
+        lock (m_server.Sync)
+        {
+            Assert.Empty(t_second.Player.Mails);
+            Assert.Equal(2, t_union.Data.MemberNum);
         }
     }
 }

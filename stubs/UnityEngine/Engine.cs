@@ -151,9 +151,11 @@ namespace UnityEngine
         internal static int pressedFrame = -1;
         // a key the host pressed is down for the one frame that runs next
         public static bool GetKey(KeyCode key) { return key == pressed && pressedFrame == Time.frameCount; }
+        internal static Vector3 pointer;
+        internal static bool released;
         public static bool GetMouseButton(int button) { return false; }
-        public static Vector3 mousePosition { get { return Vector3.zero; } }
+        public static Vector3 mousePosition { get { return pointer; } }
         public static bool GetMouseButtonDown(int button) { return false; }
-        public static bool GetMouseButtonUp(int button) { return false; }
+        public static bool GetMouseButtonUp(int button) { return released && button == 0; }
     }
 }

@@ -21,6 +21,13 @@ namespace UnityEngine
         public static void Reset() { Scene.Reset(); Application.quit = false; }
         // Holds key down for the next frame only.
         public static void PressKey(KeyCode key) { Input.pressed = key; Input.pressedFrame = Time.frameCount; }
+        // The pointer is released at screen point pos while act runs (a tap's click).
+        public static void Release(Vector3 pos, Action act)
+        {
+            Input.pointer = pos;
+            Input.released = true;
+            try { act(); } finally { Input.released = false; Input.pointer = Vector3.zero; }
+        }
         public static bool QuitRequested { get { return Application.quit; } }
         public static void RegisterLevel(string name, Type monoBehaviour) { Scene.levels[name] = monoBehaviour; }
         public static Component AddSceneComponent(GameObject go, Type type) { return Scene.Add(go, type, true); }
