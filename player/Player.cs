@@ -85,7 +85,7 @@ public class MainLevel : MonoBehaviour
 
 public static class Player
 {
-    public const string Commands = "tap NAME | type NAME TEXT | key NAME | show | wait N | quit";
+    public const string Commands = "tap NAME | type NAME TEXT | key NAME | press | show | wait N | quit";
     static GameObject s_lastTap;
     static float s_lastTapTime;
 
@@ -101,9 +101,11 @@ public static class Player
         Host.RegisterLevel("DuelLevel", typeof(DuelScene));
         Host.RegisterLevel("FakePKLevel", typeof(FakePKLevel));
         for (int i = 1; i <= 3; i++) Host.RegisterLevel("UnionFLevel" + i, typeof(UnionFScene));
+        Host.RegisterLevel("GUISmith", typeof(SmithLevel));
         foreach (CopyConfig copy in ConfigBase.GetConfigList<CopyConfig>().Values)
             if (!string.IsNullOrEmpty(copy.loadLevel))
-                Host.RegisterLevel(copy.loadLevel, copy.loadLevel.StartsWith("City") ? typeof(CityScene) : typeof(FightScene));
+                Host.RegisterLevel(copy.loadLevel, typeof(CopyLevel));
+        foreach (string folder in new[] { "MiniMapBG", "ShortCopyPicBG", "HeroBodyMat" }) Host.RegisterResourceFolder(folder, typeof(Texture2D));
         Application.LoadLevel("Start");
         Host.RunFrame();
     }
@@ -130,6 +132,9 @@ public static class Player
                 Frames(words.Length > 1 ? int.Parse(words[1]) : 1);
                 return "";
             case "show": return Show();
+            case "press":
+                Host.Touch();
+                return "";
             case "key":
                 KeyCode key;
                 if (words.Length < 2 || !Enum.TryParse(words[1], true, out key)) return "keys: " + string.Join(", ", Enum.GetNames(typeof(KeyCode))) + "\n";
@@ -181,7 +186,14 @@ public static class Player
             foreach (UILabel l in w.GetComponentsInChildren<UILabel>())
                 if (!string.IsNullOrEmpty(l.text)) sb.Append("  label ").Append(l.name).Append(": ").Append(l.text).Append('\n');
             foreach (KeyValuePair<string, GameObject> b in buttons)
-                if (b.Value.GetComponentInParent<GUIWindow>() == w) sb.Append("  button ").Append(b.Key).Append('\n');
+            {
+                if (b.Value.GetComponentInParent<GUIWindow>() != w) continue;
+                sb.Append("  button ").Append(b.Key);
+                // the picture the game put on the button (a toggle's state)
+                UISprite sprite = b.Value.GetComponent<UISprite>();
+                if (sprite != null && !string.IsNullOrEmpty(sprite.spriteName)) sb.Append(" sprite ").Append(sprite.spriteName);
+                sb.Append('\n');
+            }
         }
         foreach (GameObject o in Host.Objects())
         {

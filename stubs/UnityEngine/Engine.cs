@@ -78,8 +78,13 @@ namespace UnityEngine
     public static class Resources
     {
         static readonly Dictionary<string, Object> cache = new Dictionary<string, Object>();
+        internal static readonly Dictionary<string, Type> folders = new Dictionary<string, Type>();
 
-        public static Object Load(string path) { return Load(path, typeof(Object)); }
+        public static Object Load(string path)
+        {
+            Type t;
+            return Load(path, folders.TryGetValue(Path.GetDirectoryName(path), out t) ? t : typeof(Object));
+        }
         public static T Load<T>(string path) where T : Object { return Load(path, typeof(T)) as T; }
         // A .txt or .json file under the Resources folder is a TextAsset; anything else is a
         // blank placeholder of the asked type (a GameObject when the type is Object).
@@ -151,11 +156,14 @@ namespace UnityEngine
         internal static int pressedFrame = -1;
         // a key the host pressed is down for the one frame that runs next
         public static bool GetKey(KeyCode key) { return key == pressed && pressedFrame == Time.frameCount; }
+        // a touch of the screen the host made is down and up in the one frame that runs next
+        internal static int touchedFrame = -1;
+        // a tap's click: the pointer comes up over what it taps while the click goes out
         internal static Vector3 pointer;
         internal static bool released;
-        public static bool GetMouseButton(int button) { return false; }
+        public static bool GetMouseButton(int button) { return button == 0 && touchedFrame == Time.frameCount; }
         public static Vector3 mousePosition { get { return pointer; } }
-        public static bool GetMouseButtonDown(int button) { return false; }
-        public static bool GetMouseButtonUp(int button) { return released && button == 0; }
+        public static bool GetMouseButtonDown(int button) { return GetMouseButton(button); }
+        public static bool GetMouseButtonUp(int button) { return GetMouseButton(button) || (released && button == 0); }
     }
 }
