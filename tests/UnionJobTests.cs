@@ -238,6 +238,20 @@ public class UnionJobTests : PlayerSession
     }
 
     [Fact]
+    public void ALeaderAloneDisbandsTheUnion()
+    {
+        Account t_lead = Account("lead@example.com");
+        Made(t_lead);
+        Login("lead@example.com");
+        OpenUnion("GUIUnionInfo");
+        Do("tap MemberQuitBtn");
+        Assert.True(Shows("label m_promptText: " + LocalText.GetString(6053)), Player.Show());
+        Confirm();
+        Assert.True(Until(() => !Player.Show().Contains("window GUIUnionInfo")), Player.Show());
+        lock (m_server.Sync) Assert.Equal(("", 0), (t_lead.Player.UnionId, m_server.Unions.Count));
+    }
+
+    [Fact]
     public void TheLeaderKicksAMember()
     {
         Account t_second = Account("second@example.com");
@@ -348,7 +362,6 @@ public class UnionJobTests : PlayerSession
     {
         Union t_other = Made("Ravens", Account("raven@example.com"), Accounts("r", 4));
         Account t_lead = Account("lead@example.com");
-        lock (m_server.Sync) t_lead.Player.PackageList.Add(new proto.ItemAttr { Id = "i_purple", LogicID = 2012, Level = 1, OverlayNum = 1, Price = "10,0" });
         Union t_union = WarPanel(t_lead);
         Queue(t_other);
         Do("tap HeroItemSlotPrefab(Clone)");
@@ -359,7 +372,7 @@ public class UnionJobTests : PlayerSession
         lock (m_server.Sync)
         {
             Assert.Equal((10, 5, 1), (t_union.Data.TowerExp, t_lead.Player.UnionContribution, t_lead.Player.UnionTowerNum));
-            Assert.DoesNotContain(t_lead.Player.PackageList, i => i.Id == "i_purple");
+            Assert.DoesNotContain(t_lead.Player.PackageList, i => i.LogicID == 2012);
         }
     }
 
