@@ -619,4 +619,24 @@ public class UnionJobTests : PlayerSession
             Assert.Equal(2, t_union.Data.MemberNum);
         }
     }
+
+    [Fact]
+    public void AFighterSavesAWarLineupOfFour()
+    {
+        Account t_lead = Account("lead@example.com");
+        FourthHero(t_lead);
+        Union t_union = Preparing(t_lead);
+        Do("tap ChangeMyLineupBtn");
+        Assert.True(Shows("window GUIUnionFHero"), Player.Show());
+        Player.Frames(15);
+        Do("tap HeroListItemPrefab(Clone)#4");
+        Assert.True(Shows("button LineupChangeBtn"), Player.Show());
+        Do("tap LineupChangeBtn");
+        Assert.True(Shows("prompt " + LocalText.GetString(6202)), Player.Show());
+        lock (m_server.Sync)
+        {
+            Assert.Equal(4, t_union.Lineups[t_lead.Player.Pid].Count);
+            Assert.Equal(4, t_union.Data.Fighters[0].Heroes.Count);
+        }
+    }
 }
