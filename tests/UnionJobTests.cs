@@ -639,4 +639,45 @@ public class UnionJobTests : PlayerSession
             Assert.Equal(4, t_union.Data.Fighters[0].Heroes.Count);
         }
     }
+
+    [Fact]
+    public void AFighterChallengesAnOpponentInTheWar()
+    {
+        Account t_lead = Account("lead@example.com");
+        FourthHero(t_lead);
+        Union t_union = Preparing(t_lead);
+        // a day passes: the war is fought
+        lock (m_server.Sync) t_union.Data.QTime = t_union.Pair.Data.QTime -= 86400;
+        Do("tap FormCloseButton");
+        Player.Frames(20);
+        Do("tap UnionFight");
+        Assert.True(Shows("button FightListItemPrefab(Clone)#6"), Player.Show());
+        Player.Frames(15);
+        Do("tap FightListItemPrefab(Clone)#6");
+        Player.Frames(15);
+        Do("tap OpBtn");
+        Assert.True(Shows("window GUIUnionFHero"), Player.Show());
+        Player.Frames(15);
+        foreach (string t_hero in new[] { "", "#2", "#3", "#4" }) Do("tap HeroListItemPrefab(Clone)" + t_hero);
+        Do("tap ChallengeBtn");
+        Confirm();
+        // UnionFScene fights it out by the game's own code, then reports the result.
+        // Its frames run without waiting for the clock (the fight's timers count frames), up to
+        // five minutes of fight, a second's frames at a time.
+        for (int i = 0; i < 300 && !Player.Show().Contains("window GUIGrabResult"); i++)
+        {
+            for (int f = 0; f < 29; f++) Host.RunFrame();
+            Player.Frames(1);
+        }
+        Assert.True(Shows("window GUIGrabResult"), Player.Show());
+        Assert.Equal(2, Singleton<Globals>.Instance.MGUIManager.GetGUIWindow<GUIGrabResult>().GrabType);
+        lock (m_server.Sync)
+        {
+            proto.UnionFightLog t_log = t_union.Data.FightLog.Single();
+            Assert.Equal(("lead@example.com", "raven@example.com"), (t_log.AttackerPid, t_log.DefenderPid));
+            Assert.Equal(1, t_union.Data.Fighters[0].Attacks);
+            Assert.Equal(t_log.Result == proto.EndCopyResult.ECOPY_RESULT_VICTORY ? 1 : 0, t_union.Data.FScore);
+        }
+        Assert.Single(Singleton<GameDataManager>.Instance.GetClientData<pdata.UnionListData>().FightLog);
+    }
 }
