@@ -542,6 +542,18 @@ public class UnionJobTests : PlayerSession
         lock (m_server.Sync) Assert.Empty(t_lead.Player.UnionCopy);
     }
 
+    // _mate's fourth hero fills _publisher's union copy, as a lend leaves it on the server.
+    void Lend(Account _mate, Account _publisher)
+    {
+        lock (m_server.Sync)
+        {
+            proto.Hero t_lent = _mate.Player.Heroes[3];
+            t_lent.Pid = _mate.Player.Pid;
+            t_lent.OwnerName = "second";
+            _publisher.Player.UnionCopy.Single().FightHeroes.Add(t_lent);
+        }
+    }
+
     [Fact]
     public void ThePublisherSendsAHelperHome()
     {
@@ -549,13 +561,7 @@ public class UnionJobTests : PlayerSession
         FourthHero(t_second);
         Made(t_lead, t_second);
         Publish("lead@example.com");
-        lock (m_server.Sync)
-        {
-            proto.Hero t_lent = t_second.Player.Heroes[3];
-            t_lent.Pid = t_second.Player.Pid;
-            t_lent.OwnerName = "second";
-            t_lead.Player.UnionCopy.Single().FightHeroes.Add(t_lent);
-        }
+        Lend(t_second, t_lead);
         Login("lead@example.com");
         OpenUnion("GUIUnionInfo");
         Do("tap CloseBtn");
@@ -679,5 +685,27 @@ public class UnionJobTests : PlayerSession
             Assert.Equal(t_log.Result == proto.EndCopyResult.ECOPY_RESULT_VICTORY ? 1 : 0, t_union.Data.FScore);
         }
         Assert.Single(Singleton<GameDataManager>.Instance.GetClientData<pdata.UnionListData>().FightLog);
+    }
+
+    [Fact]
+    public void ThePublisherStartsTheFullUnionCopy()
+    {
+        Account t_lead = Account("lead@example.com"), t_second = Account("second@example.com");
+        FourthHero(t_second);
+        Made(t_lead, t_second);
+        Publish("lead@example.com");
+        Lend(t_second, t_lead);
+        Login("lead@example.com");
+        OpenUnion("GUIUnionInfo");
+        Assert.True(Shows("button CopyStartBtn"), Player.Show());
+        Do("tap CopyStartBtn");
+        Assert.True(Shows("window GUICopy"), Player.Show());
+        lock (m_server.Sync)
+        {
+            Assert.Equal(2000, t_lead.Fights.Values.Single()[0]);
+            // the stamina the copy costs is the union's activity
+            Assert.Equal((50, 160), (t_lead.Player.TiLi, m_server.Unions.Single().Data.TotalAct));
+        }
+        Assert.Contains("h4", Singleton<GameDataManager>.Instance.GetServerData<proto.GS2C_EnterCopy>().Heroes);
     }
 }
