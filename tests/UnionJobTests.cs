@@ -603,7 +603,7 @@ public class UnionJobTests : PlayerSession
         Account t_second = Account("second@example.com");
         Made(Account("lead@example.com"));
         Invite("lead@example.com", "second@example.com");
-        lock (m_server.Sync) Assert.Equal("u_Falcons", t_second.Player.Mails.Single().UnionInviteId);
+        lock (m_server.Sync) Assert.Equal("u_Falcons", t_second.Player.Mails.Single(m => m.Type == proto.MailType.UnionMail).UnionInviteId);
     }
 
     [Fact]
@@ -615,13 +615,15 @@ public class UnionJobTests : PlayerSession
         Login("second@example.com");
         Do("tap MailBtn");
         Assert.True(Shows("window GUIMail"), Player.Show());
+        Player.Frames(15);
+        Do("tap MailTypeRadioBtn" + (int)proto.MailType.UnionMail);
         Assert.True(Shows("label UILabel0: " + LocalText.GetString(7416)), Player.Show());
         Do("tap OperationBtn");
         Confirm();
         Assert.True(Until(() => Singleton<GameDataManager>.Instance.GetClientData<pdata.PlayerEntry>().UnionId == "u_Falcons"), Player.Show());
         lock (m_server.Sync)
         {
-            Assert.Empty(t_second.Player.Mails);
+            Assert.DoesNotContain(t_second.Player.Mails, m => m.Type == proto.MailType.UnionMail);
             Assert.Equal(2, t_union.Data.MemberNum);
         }
     }
