@@ -81,9 +81,13 @@ namespace GameServer
                 case C2GS_ChangeHeroName r: return Rename(_conn, p, r);
                 case C2GS_EmbedItem r: return Embed(_conn, p, r);
                 case C2GS_RegenTiLi r: return RegenTiLi(_conn, p, r);
+                case C2GS_FinishTask r: return FinishTask(_conn, p, r);
+                case C2GS_DailyRecv r: return DailyRecv(_conn, p, r);
+                case C2GS_RecvPCode r: return RecvPCode(_conn, p, r);
                 case C2GS_DeleteAccountInfo r:
                     t_account.Player = NewPlayer(p.Pid, t_account.Pwd);
                     t_account.Player.Username = p.Username;
+                    t_account.Player.Pcode = p.Pcode;
                     break;
                 case C2GS_UnionList r: return UnionList(r);
                 case C2GS_UnionCreate r: return UnionCreate(p, r);
@@ -228,6 +232,7 @@ namespace GameServer
                     p.CopyList.Add(t_done);
                 }
                 t_done.CompleteStyle = CopyComplete.result_success;
+                CopyTasks(_conn, p, t_fight[0]);
                 t_done.Score = Math.Max(t_done.Score, t_reply.FinalScore);
                 foreach (IGrouping<int, int> t_picked in _req.PickItems.GroupBy(i => i))
                 {
