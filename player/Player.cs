@@ -97,8 +97,8 @@ public static class Player
         Host.ResourcesPath = Path.Combine(AppContext.BaseDirectory, "Resources");
         Host.PersistentDataPath = dataDir;
         Directory.CreateDirectory(dataDir);
-        // the rank window's tabs and pages, the duel's teams and their rows, as their scenes hold them
-        foreach (string field in new[] { "GUIRank.PageBtns", "GUIRank.Tiles", "DuelHeroList.OwnHeroes" }) Host.WireCount(field, 4);
+        // the rank window's tabs and pages, the union war's pages, the duel's teams and their rows, as their scenes hold them
+        foreach (string field in new[] { "GUIRank.PageBtns", "GUIRank.Tiles", "GUIUnionFight.RadioPages", "DuelHeroList.OwnHeroes" }) Host.WireCount(field, 4);
         Host.WireCount("GUIDuelHero.Formation", 3);
         Host.RegisterLevel("Start", typeof(StartLevel));
         Host.RegisterLevel("MainLevel", typeof(MainLevel));
@@ -159,7 +159,8 @@ public static class Player
                         scene.gameObject.SendMessage("OnTap", new TapGesture { Position = Camera.main.WorldToScreenPoint(collider.bounds.center) });
                     else
                     {
-                        go.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
+                        // the pointer comes up over it as its click goes out
+                        Host.Release(GUIManager.GetUIScreenPos(go.transform), () => go.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver));
                         // a second tap on it within a quarter second is NGUI's double click
                         if (go == s_lastTap && Time.time - s_lastTapTime < 0.25f) go.SendMessage("OnDoubleClick", SendMessageOptions.DontRequireReceiver);
                     }

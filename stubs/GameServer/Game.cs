@@ -103,6 +103,27 @@ namespace GameServer
                     t_account.Player.Username = p.Username;
                     t_account.Player.Pcode = p.Pcode;
                     break;
+                case C2GS_UnionList r: return UnionList(r);
+                case C2GS_UnionCreate r: return UnionCreate(p, r);
+                case C2GS_UnionJoin r: return UnionJoin(p, r);
+                case C2GS_UnionInviteJoin r: return UnionInviteJoin(p, r);
+                case C2GS_UnionInfo r: return UnionInfo(p, r);
+                case C2GS_UnionQuit r: return UnionQuit(p, r);
+                case C2GS_UnionAssignTitle r: return UnionAssignTitle(p, r);
+                case C2GS_UnionFightPanel r: return FightPanel(p);
+                case C2GS_UnionFQueue r: return FQueue(p, r);
+                case C2GS_UnionAutoQueue r: return AutoQueue(p, r);
+                case C2GS_UnionFBuild r: return FBuild(p, r);
+                case C2GS_UnionFLineup r: return FLineup(p, r);
+                case C2GS_UnionFExchange r: return FExchange(p, r);
+                case C2GS_UnionFChallenge r: return FChallenge(p, r);
+                case C2GS_UnionFChallengeDone r: return FChallengeDone(p, r);
+                case C2GS_UnionOccupationInfo r: return OccupationInfo(p, r.CopyCityId);
+                case C2GS_UnionOccupyCity r: return OccupyCity(p, r);
+                case C2GS_UnionPublishCopy r: return PublishCopy(p, r);
+                case C2GS_UnionHelpList r: return HelpList(p, 0);
+                case C2GS_UnionHelp r: return UnionHelp(p, r);
+                case C2GS_UnionCopyKickHero r: return CopyKickHero(p, r);
             }
             return DefaultReply(_req);
         }
@@ -149,6 +170,7 @@ namespace GameServer
                 if (t_enemies.Enemies.Count > 0) AddDrops(t_enemies.Enemies[^1], t_wave["items"]);
                 t_reply.Attackers.Add(t_enemies);
             }
+            AddAct(p, t_tili);
             p.TiLi -= t_tili;
             t_tries.FightNum += t_reply.RewardRatio;
             Send(_conn, new GS2C_UpdatePlayer { TiLi = p.TiLi, CopyFightNum = t_tries });
@@ -289,12 +311,13 @@ namespace GameServer
         void Chat(PlayerEntry p, C2GS_Chat _req)
         {
             GS2C_Chat t_chat = new GS2C_Chat { Channel = _req.Channel, Message = _req.Message, Name = p.PlayerName, Pid = p.Pid,
-                Date = Now(), Vip = p.Vip, Lang = _req.Lang, UnionName = "" };
+                Date = Now(), Vip = p.Vip, Lang = _req.Lang, UnionName = UnionName(p) };
             if (_req.Channel == ChatChannel.World)
             {
                 m_chats.Add(t_chat);
                 if (m_chats.Count > 50) m_chats.RemoveAt(0);
             }
+            if (_req.Channel == ChatChannel.Union) UnionOf(p)?.Chats.Add(t_chat);
             foreach (Conn t_conn in m_conns.Where(c => c.Account != null))
             {
                 if (_req.Channel != ChatChannel.Union || t_conn.Account.Player.UnionId == p.UnionId) Send(t_conn, t_chat);

@@ -158,9 +158,12 @@ namespace UnityEngine
         public static bool GetKey(KeyCode key) { return key == pressed && pressedFrame == Time.frameCount; }
         // a touch of the screen the host made is down and up in the one frame that runs next
         internal static int touchedFrame = -1;
+        // a tap's click: the pointer comes up over what it taps while the click goes out
+        internal static Vector3 pointer;
+        internal static bool released;
         public static bool GetMouseButton(int button) { return button == 0 && touchedFrame == Time.frameCount; }
-        public static Vector3 mousePosition { get { return Vector3.zero; } }
+        public static Vector3 mousePosition { get { return pointer; } }
         public static bool GetMouseButtonDown(int button) { return GetMouseButton(button); }
-        public static bool GetMouseButtonUp(int button) { return GetMouseButton(button); }
+        public static bool GetMouseButtonUp(int button) { return GetMouseButton(button) || (released && button == 0); }
     }
 }

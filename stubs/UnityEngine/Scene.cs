@@ -189,7 +189,7 @@ namespace UnityEngine
         }
 
         // ---- placeholder wiring: null Object fields get blank children ----
-        const int MaxFillDepth = 4, FillCount = Several;
+        const int MaxFillDepth = 5, FillCount = Several;
         // Arrays that the host's scenes wire with another count than FillCount (type.field -> count).
         internal static readonly Dictionary<string, int> wiredCounts = new Dictionary<string, int>();
         static void Fill(Component c, int depth, List<Type> chain)
@@ -216,8 +216,7 @@ namespace UnityEngine
                 if (!typeof(Object).IsAssignableFrom(t) || chain.Count(x => x == t) >= 2) continue;
                 if (et == null ? cur as Object != null : cur != null) continue;
                 if (et == null) { f.SetValue(target, Blank(c, f.Name, t, depth, chain)); continue; }
-                int n;
-                if (!wiredCounts.TryGetValue(f.DeclaringType.Name + "." + f.Name, out n)) n = FillCount;
+                int n = wiredCounts.GetValueOrDefault(f.DeclaringType.Name + "." + f.Name, FillCount);
                 IList list = ft.IsArray ? Array.CreateInstance(et, n) : (IList)Activator.CreateInstance(ft);
                 for (int i = 0; i < n; i++)
                 {
@@ -239,7 +238,9 @@ namespace UnityEngine
                 // A field named as a prefab holds an asset, which is not live in the scene.
                 bool prefab = name.Contains("Prefab");
                 GameObject go = new GameObject(name, owner.gameObject.asset || prefab) { placeholder = true };
-                if (!prefab) go.transform.SetParent(owner.transform, false);
+                // A panel of its own (it requires a UIPanel) that a part of a window opens sits beside that part, not in it.
+                bool panel = owner.transform.parent != null && t.GetCustomAttributes(typeof(RequireComponent), true).Any(a => ((RequireComponent)a).m_Type0?.Name == "UIPanel");
+                if (!prefab) go.transform.SetParent(panel ? owner.transform.parent : owner.transform, false);
                 if (t == typeof(Object) || t == typeof(GameObject)) return go;
                 Type ct = t.IsAbstract ? null : t;
                 return ct == null ? null : ct == typeof(Transform) ? go.transform : Add(go, ct, true, depth + 1, chain);
