@@ -16,6 +16,8 @@ public abstract class PlayerSession : IDisposable
         m_server.Start(0, 0);
         Environment.SetEnvironmentVariable("ZALROVIA_LOGIN_SERVER", "127.0.0.1:" + m_server.LoginPort);
         Host.Reset();
+        // each test is a new start: the shared dialog's count of open popups, a static, begins again
+        typeof(GUIDialog).GetField("sm_popupCounter", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, 0);
         Player.Boot(Path.Combine(Path.GetTempPath(), "zalrovia-" + Guid.NewGuid().ToString("N")));
         Assert.True(Until(() => Player.Show().Contains("window GUILogin")), Player.Show());
     }
