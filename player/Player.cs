@@ -99,14 +99,15 @@ public static class Player
         Directory.CreateDirectory(dataDir);
         // the rank window's tabs and pages, the union war's pages, the duel's teams and their rows, as their scenes hold them
         foreach (string field in new[] { "GUIRank.PageBtns", "GUIRank.Tiles", "GUIUnionFight.RadioPages", "DuelHeroList.OwnHeroes" }) Host.WireCount(field, 4);
+        // the duel window's teams; the smith's embed slots: the equipment's and its two skill slots
         Host.WireCount("GUIDuelHero.Formation", 3);
+        Host.WireCount("GUISmith.EmbedItemSlots", 3);
         Host.RegisterLevel("Start", typeof(StartLevel));
         Host.RegisterLevel("MainLevel", typeof(MainLevel));
         Host.RegisterLevel("ArenaLevel", typeof(ArenaLevel));
         Host.RegisterLevel("DuelLevel", typeof(ArenaLevel));
         Host.RegisterLevel("FakePKLevel", typeof(FakePKLevel));
         for (int i = 1; i <= 3; i++) Host.RegisterLevel("UnionFLevel" + i, typeof(UnionFScene));
-        Host.RegisterLevel("GUISmith", typeof(SmithLevel));
         foreach (CopyConfig copy in ConfigBase.GetConfigList<CopyConfig>().Values)
             if (!string.IsNullOrEmpty(copy.loadLevel))
                 Host.RegisterLevel(copy.loadLevel, typeof(CopyLevel));
