@@ -112,6 +112,8 @@ public static class Player
             if (!string.IsNullOrEmpty(copy.loadLevel))
                 Host.RegisterLevel(copy.loadLevel, typeof(CopyLevel));
         foreach (string folder in new[] { "MiniMapBG", "ShortCopyPicBG", "HeroBodyMat" }) Host.RegisterResourceFolder(folder, typeof(Texture2D));
+        // skill weapons hit (the fight code casts them to HitWeapon)
+        Host.RegisterResourceFolder("SkillWeapon", typeof(HitWeapon));
         Application.LoadLevel("Start");
         Host.RunFrame();
     }

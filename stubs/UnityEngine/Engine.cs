@@ -83,7 +83,9 @@ namespace UnityEngine
         public static Object Load(string path)
         {
             Type t;
-            return Load(path, folders.TryGetValue(Path.GetDirectoryName(path), out t) ? t : typeof(Object));
+            Object o = Load(path, folders.TryGetValue(Path.GetDirectoryName(path), out t) ? t : typeof(Object));
+            // a folder of prefabs that carry a component: the prefab itself
+            return o is Component ? ((Component)o).gameObject : o;
         }
         public static T Load<T>(string path) where T : Object { return Load(path, typeof(T)) as T; }
         // A .txt or .json file under the Resources folder is a TextAsset; anything else is a

@@ -3,7 +3,7 @@
 // end-of-frame coroutines, destroys; then time advances. RegisterLevel names the MonoBehaviour that
 // Application.LoadLevel*(name) puts on the placeholder scene's root; AddSceneComponent adds a component
 // as a scene would (null Object fields get blank children). RegisterResourceFolder names the kind of
-// asset that Resources.Load(path) without a type finds in a folder (a GameObject elsewhere). ResourcesPath / PersistentDataPath set the folders.
+// asset that Resources.Load(path) without a type finds in a folder (a GameObject elsewhere; for a component, a GameObject carrying it). ResourcesPath / PersistentDataPath set the folders.
 // Reset destroys every object at once (kept ones too) and drops pending loads, destroys and coroutines.
 // PressKey holds a key down for one frame, Touch the screen (no object on it); QuitRequested tells whether the game called Application.Quit.
 using System;
