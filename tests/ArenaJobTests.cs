@@ -159,6 +159,7 @@ public class ArenaJobTests : PlayerSession
         Assert.Equal(proto.EndCopyResult.ECOPY_RESULT_VICTORY, Singleton<GameDataManager>.Instance.GetServerData<proto.GS2C_ArenaChallengeDone>().Result);
         Assert.True(Until(() => Entry().ArenaCoin == 10), Player.Show());
         Assert.Equal(490, Entry().Honor);
+        Assert.Equal(1, Entry().TaskProgress[(int)proto.TaskType.ArenaTask]);
         lock (m_server.Sync) Assert.Single(rival.Player.Mails, m => m.Type == proto.MailType.ArenaMail);
         Assert.Single(Entry().Mails, m => m.Type == proto.MailType.ArenaMail);
 
@@ -386,6 +387,7 @@ public class ArenaJobTests : PlayerSession
         Assert.Equal(proto.EndCopyResult.ECOPY_RESULT_VICTORY, Singleton<GameDataManager>.Instance.GetServerData<proto.GS2C_GuardGrabEnd>().Result);
         // The search cost 10 honor; the win brings the 5 that one guard gathered in ten minutes.
         Assert.True(Until(() => Entry().Honor == 495), Player.Show());
+        Assert.Equal(1, Entry().TaskProgress[(int)proto.TaskType.GrabTask]);
         lock (m_server.Sync)
         {
             Assert.NotEqual(0, held.Player.CopyList.Find(c => c.Id == 0).GrabETime);

@@ -214,7 +214,8 @@ namespace GameServer
         }
 
         // A won challenge takes the rival's place on the ladder if it stood higher, adds the score
-        // and, on the first win over that rival, the group's arena coins; both players get a report.
+        // and, on the first win over that rival, the group's arena coins, and counts for the arena task;
+        // both players get a report.
         GS2C_ArenaChallengeDone ArenaChallengeDone(Conn _conn, PlayerEntry p, C2GS_ArenaChallengeDone _req)
         {
             GS2C_ArenaChallengeDone t_reply = new GS2C_ArenaChallengeDone { Result = _req.Result, ChallengeOrLearn = _req.ChallengeOrLearn, ChallengePid = _req.ChallengePid };
@@ -244,6 +245,7 @@ namespace GameServer
                     m_arena[t_mine] = t_other.Pid;
                 }
                 Send(_conn, new GS2C_UpdatePlayer { ArenaCoin = p.ArenaCoin, ArenaScore = p.ArenaScore });
+                TaskDone(_conn, p, TaskType.ArenaTask);
             }
             Report(MailType.ArenaMail, p, t_other, t_fight.Attackers, t_fight.Defenders, _req.Result, 0);
             return t_reply;
@@ -365,7 +367,7 @@ namespace GameServer
         }
 
         // A won grab takes the gathered honor and feat from the city, restarts its clocks and
-        // shields it; both players get a report, and the grab and guard counts grow.
+        // shields it; both players get a report, and the grab and guard counts (and the grab task) grow.
         GS2C_GuardGrabEnd GuardGrabEnd(Conn _conn, PlayerEntry p, C2GS_GuardGrabEnd _req)
         {
             GS2C_GuardGrabEnd t_reply = new GS2C_GuardGrabEnd { Result = _req.Result };
@@ -393,6 +395,7 @@ namespace GameServer
             }
             else ++t_other.GuardSucc;
             Send(_conn, new GS2C_UpdatePlayer { Honor = p.Honor, Feat = p.Feat, GrabTotal = p.GrabTotal, GrabSucc = p.GrabSucc });
+            TaskDone(_conn, p, TaskType.GrabTask);
             List<Hero> t_raiders;
             m_grabRaiders.Remove(p.Pid, out t_raiders);
             Report(MailType.GrabMail, p, t_other, t_raiders ?? new List<Hero>(), t_grab.FightHeroes, _req.Result, 0);
