@@ -2,7 +2,8 @@
 // level holds CityScene and FightScene (each keeps itself only where it belongs), the minimap
 // camera, the city's NPCs and the field's layout. The field runs along z: the hero castle at the
 // origin, the heroes' start and the towers before it, the enemies' start 40 units away, from where
-// they walk two waypoints to the castle.
+// they walk two waypoints to the castle; the ground under it all (the terrain layer, 9) and the
+// camera above it.
 using UnityEngine;
 
 public class CopyLevel : MonoBehaviour
@@ -11,6 +12,11 @@ public class CopyLevel : MonoBehaviour
     {
         gameObject.SetActive(false);
         Child("MiniMap Camera", transform).AddComponent<Camera>();
+        Camera.main.transform.position = new Vector3(0f, 20f, -10f);
+        GameObject ground = Child("Ground", transform);
+        ground.layer = 9;
+        ground.transform.position = new Vector3(0f, -0.5f, 20f);
+        ground.AddComponent<BoxCollider>().size = new Vector3(100f, 1f, 100f);
         // The city's NPCs, one of each kind in the NPC table, in a row, tappable on layer 14.
         int i = 0;
         foreach (NPCConfig npc in ConfigBase.GetConfigList<NPCConfig>().Values)

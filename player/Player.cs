@@ -87,7 +87,7 @@ public class MainLevel : MonoBehaviour
 
 public static class Player
 {
-    public const string Commands = "tap NAME | type NAME TEXT | key NAME | press | show | wait N | quit";
+    public const string Commands = "tap NAME | drag NAME OBJECT | type NAME TEXT | key NAME | press | show | wait N | quit";
     static GameObject s_lastTap;
     static float s_lastTapTime;
 
@@ -145,6 +145,16 @@ public static class Player
                 KeyCode key;
                 if (words.Length < 2 || !Enum.TryParse(words[1], true, out key)) return "keys: " + string.Join(", ", Enum.GetNames(typeof(KeyCode))) + "\n";
                 Host.PressKey(key);
+                return "";
+            case "drag":
+                // pressed on a button, dragged, and let go over a map object, at its point on the screen
+                GameObject from = words.Length < 3 ? null : Host.Peek(() => GameObject.Find(words[1]));
+                GameObject to = words.Length < 3 ? null : Host.Peek(() => GameObject.Find(words[2]));
+                if (from == null || to == null || to.GetComponent<Collider>() == null) return "drag NAME OBJECT: a button, then a map object\n";
+                from.SendMessage("OnPress", true);
+                from.SendMessage("OnDrag", new Vector2(1f, 1f));
+                Host.Release(Camera.main.WorldToScreenPoint(to.GetComponent<Collider>().bounds.center),
+                    () => from.SendMessage("OnPress", false));
                 return "";
             case "tap":
             case "type":

@@ -45,6 +45,7 @@ public class Globals : Singleton<Globals> {
 
             MEmptyTeach = m_startObject.AddComponent<TeachUnit_Empty>();
             UIEventListener.onAnyClick = delegate(GameObject _go) { GUINewbie.GetTeachUnit().WidgetClicked(_go); };
+            UIEventListener.onAnyPress = delegate(GameObject _go) { GUINewbie.GetTeachUnit().WidgetPressed(_go); };
 
             // The login and game server connections share one reconnect handler.
             MGSNetManager.SetReconnectEvent(ReconnectEvent);

@@ -16,6 +16,8 @@ public class UIEventListener : MonoBehaviour
     public VectorDelegate onDrag;
     // Every tap on a listened object is also handed here; the game sets it for its newbie guide.
     public static VoidDelegate onAnyClick;
+    // ... and every press going down on one, for the same guide.
+    public static VoidDelegate onAnyPress;
 
     // A disabled button's object gets no touch.
     bool Live()
@@ -32,7 +34,12 @@ public class UIEventListener : MonoBehaviour
     }
     void OnDoubleClick() { if (onDoubleClick != null && Live()) onDoubleClick(gameObject); }
     void OnHover(bool isOver) { if (onHover != null && Live()) onHover(gameObject, isOver); }
-    void OnPress(bool isPressed) { if (onPress != null && Live()) onPress(gameObject, isPressed); }
+    void OnPress(bool isPressed)
+    {
+        if (!Live()) return;
+        if (isPressed && onAnyPress != null) onAnyPress(gameObject);
+        if (onPress != null) onPress(gameObject, isPressed);
+    }
     void OnDrag(Vector2 delta) { if (onDrag != null && Live()) onDrag(gameObject, delta); }
 
     public static UIEventListener Get(GameObject go)
