@@ -232,4 +232,31 @@ public class TaskJobTests : PlayerSession
         Assert.DoesNotContain("window GUINewbie", Player.Show());
         Assert.DoesNotContain("C2GS_Newbie", lines);
     }
+
+    [Fact]
+    public void TheFightGuideGoesOnWhenTheHeroIsSentOverTheGroundAndANewLoginKnowsTheStep()
+    {
+        // Every lesson but the first fight's is behind the player.
+        Enter("steps@example.com", p => p.NewbieIndex = int.MaxValue & ~1);
+        Assert.True(Until(() => Player.Show().Contains("object Castle1")), Player.Show());
+        Do("tap Castle1");
+        Assert.True(Until(() => Player.Show().Contains("window GUIFightHero")), Player.Show());
+        Do("tap EnterCopyBtn");
+        Assert.True(Until(() => Player.Show().Contains("label TextPrompt: " + LocalText.GetString(2100))), Player.Show());
+        Assert.Equal(int.MaxValue, ServerPlayer("steps@example.com").NewbieIndex);
+
+        // the first hero picked and sent where the tap meets the ground: the next step
+        Do("tap FightHeroItems0");
+        Do("tap Ground");
+        Assert.True(Until(() => Player.Show().Contains("label TextPrompt: " + LocalText.GetString(2101))), Player.Show());
+        Do("tap SkipBtn");
+        Assert.True(Until(() => !Player.Show().Contains("window GUINewbie")), Player.Show());
+
+        // the next start logs the remembered player in again, with the saved step
+        Singleton<Globals>.Instance.QuitGame();
+        Host.Reset();
+        Player.Boot(Application.persistentDataPath);
+        Assert.True(Until(() => Player.Show().Contains("window GUIMain")), Player.Show());
+        Assert.Equal(int.MaxValue, ClientPlayer().NewbieIndex);
+    }
 }
