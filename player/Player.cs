@@ -148,8 +148,8 @@ public static class Player
                 return "";
             case "drag":
                 // pressed on a button, dragged, and let go over a map object, at its point on the screen
-                GameObject from = words.Length < 3 ? null : Host.Peek(() => GameObject.Find(words[1]));
-                GameObject to = words.Length < 3 ? null : Host.Peek(() => GameObject.Find(words[2]));
+                GameObject from = words.Length < 3 ? null : Named(words[1]);
+                GameObject to = words.Length < 3 ? null : Named(words[2]);
                 if (from == null || to == null || to.GetComponent<Collider>() == null) return "drag NAME OBJECT: a button, then a map object\n";
                 from.SendMessage("OnPress", true);
                 from.SendMessage("OnDrag", new Vector2(1f, 1f));
@@ -158,8 +158,7 @@ public static class Player
                 return "";
             case "tap":
             case "type":
-                GameObject go = words.Length < 2 ? null : words[1].Contains("#")
-                    ? Host.Peek(Buttons).Find(b => b.Key == words[1]).Value : Host.Peek(() => GameObject.Find(words[1]));
+                GameObject go = words.Length < 2 ? null : Named(words[1]);
                 if (go == null) return "no active object named " + (words.Length > 1 ? words[1] : "") + "\n";
                 if (words[0] == "tap")
                 {
@@ -185,6 +184,12 @@ public static class Player
                 return "";
         }
         return "commands: " + Commands + "\n";
+    }
+
+    // The active object of that name or path; NAME#N is the Nth button of that name in show's list.
+    static GameObject Named(string _name)
+    {
+        return _name.Contains("#") ? Host.Peek(Buttons).Find(b => b.Key == _name).Value : Host.Peek(() => GameObject.Find(_name));
     }
 
     /// <summary>The open windows with their active labels' text and buttons, then the prompts.</summary>

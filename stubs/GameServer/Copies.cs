@@ -87,10 +87,11 @@ namespace GameServer
             p.RaidsNum += Math.Min(t_num, Math.Max(t_raids, 0));
             string t_record = NewId("f");
             _conn.Account.Fights[t_record] = new[] { _req.CopyId, t_num };
-            // each swept try is won as with the castle whole, its rewards times the tries
+            // each swept try is won as with the castle whole, its rewards times the tries, each counted for the tasks
             C2GS_EndCopy t_won = new C2GS_EndCopy { FightCopyRecord = t_record, Result = EndCopyResult.ECOPY_RESULT_VICTORY, CastleHPPercent = 1 };
             t_won.FightHeroes.AddRange(_req.FightHeroes);
             t_reply.EndCopy = EndCopy(_conn, _conn.Account, t_won);
+            for (int i = 1; i < t_num; i++) CopyTasks(_conn, p, _req.CopyId);
             t_reply.FightHeroes.AddRange(_req.FightHeroes.Select(h => h.Id));
             Send(_conn, new GS2C_UpdatePlayer { Gold = p.Gold, TiLi = p.TiLi, CopyFightNum = t_data, RaidsNum = p.RaidsNum });
             return t_reply;

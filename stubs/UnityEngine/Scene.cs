@@ -459,7 +459,7 @@ namespace UnityEngine
                 if (!more)
                 {
                     r.stack.Pop();
-                    if (r.stack.Count == 0) { r.Stop(); return; }
+                    if (r.stack.Count == 0) { r.Stop(); Resume(r); return; }
                     continue;
                 }
                 object y = e.Current;
@@ -468,6 +468,13 @@ namespace UnityEngine
                 if (y is WaitForSeconds) r.until = Time.time + ((WaitForSeconds)y).seconds;
                 return;
             }
+        }
+
+        // As in Unity, a coroutine that waits on one that ends goes on in the same frame.
+        static void Resume(Routine ended)
+        {
+            foreach (Routine w in routines.ToArray())
+                if (!w.done && !w.owner.destroyed && w.waiting is Coroutine && ((Coroutine)w.waiting).routine == ended) Step(w);
         }
 
         static void RunRoutines(bool endOfFrame)
