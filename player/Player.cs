@@ -87,7 +87,7 @@ public class MainLevel : MonoBehaviour
 
 public static class Player
 {
-    public const string Commands = "tap NAME | type NAME TEXT | key NAME | press | show | wait N | quit";
+    public const string Commands = "tap NAME | drag NAME OBJECT | type NAME TEXT | key NAME | press | show | wait N | quit";
     static GameObject s_lastTap;
     static float s_lastTapTime;
 
@@ -148,10 +148,19 @@ public static class Player
                 if (words.Length < 2 || !Enum.TryParse(words[1], true, out key)) return "keys: " + string.Join(", ", Enum.GetNames(typeof(KeyCode))) + "\n";
                 Host.PressKey(key);
                 return "";
+            case "drag":
+                // pressed on a button, dragged, and let go over a map object, at its point on the screen
+                GameObject from = words.Length < 3 ? null : Named(words[1]);
+                GameObject to = words.Length < 3 ? null : Named(words[2]);
+                if (from == null || to == null || to.GetComponent<Collider>() == null) return "drag NAME OBJECT: a button, then a map object\n";
+                from.SendMessage("OnPress", true);
+                from.SendMessage("OnDrag", new Vector2(1f, 1f));
+                Host.Release(Camera.main.WorldToScreenPoint(to.GetComponent<Collider>().bounds.center),
+                    () => from.SendMessage("OnPress", false));
+                return "";
             case "tap":
             case "type":
-                GameObject go = words.Length < 2 ? null : words[1].Contains("#")
-                    ? Host.Peek(Buttons).Find(b => b.Key == words[1]).Value : Host.Peek(() => GameObject.Find(words[1]));
+                GameObject go = words.Length < 2 ? null : Named(words[1]);
                 if (go == null) return "no active object named " + (words.Length > 1 ? words[1] : "") + "\n";
                 if (words[0] == "tap")
                 {
@@ -177,6 +186,12 @@ public static class Player
                 return "";
         }
         return "commands: " + Commands + "\n";
+    }
+
+    // The active object of that name or path; NAME#N is the Nth button of that name in show's list.
+    static GameObject Named(string _name)
+    {
+        return _name.Contains("#") ? Host.Peek(Buttons).Find(b => b.Key == _name).Value : Host.Peek(() => GameObject.Find(_name));
     }
 
     /// <summary>The open windows with their active labels' text and buttons, then the prompts.</summary>
