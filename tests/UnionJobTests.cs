@@ -65,11 +65,17 @@ public class UnionJobTests : PlayerSession
         Player.Frames(5);
     }
 
+    // _name logs in and opens its union window.
+    void Enter(string _name, string _window = "GUIUnionInfo")
+    {
+        Login(_name);
+        OpenUnion(_window);
+    }
+
     // _creator makes the union through the create form.
     void Create(string _creator, string _name)
     {
-        Login(_creator);
-        OpenUnion("GUIUnionList");
+        Enter(_creator, "GUIUnionList");
         Do("tap CreateBtn");
         Player.Frames(15);
         Do("type UnionName " + _name);
@@ -82,8 +88,7 @@ public class UnionJobTests : PlayerSession
     // _name applies to the first union of the list.
     void Apply(string _name)
     {
-        Login(_name);
-        OpenUnion("GUIUnionList");
+        Enter(_name, "GUIUnionList");
         Do("tap UnionListItemPrefab(Clone)");
         Player.Frames(5);
         Do("tap CheckBtn");
@@ -152,8 +157,7 @@ public class UnionJobTests : PlayerSession
     public void AnEmptyUnionNameShowsThePromptAndSendsNothing()
     {
         Account("lead@example.com");
-        Login("lead@example.com");
-        OpenUnion("GUIUnionList");
+        Enter("lead@example.com", "GUIUnionList");
         Do("tap CreateBtn");
         Player.Frames(15);
         string t_lines = ServerLines(() => Do("tap UnionCreateBtn"), 15);
@@ -176,15 +180,39 @@ public class UnionJobTests : PlayerSession
         }
     }
 
+    // _name has applied; the leader opens the union window, where the application waits.
+    void Applied(string _name)
+    {
+        Apply(_name);
+        Enter("lead@example.com");
+    }
+
+    [Fact]
+    public void APlayerAppliesFromTheRanksUnionTab()
+    {
+        Account t_second = Account("second@example.com");
+        Union t_union = Made(Account("lead@example.com"));
+        Login("second@example.com");
+        Do("tap FindFriendsBtn");
+        Assert.True(Shows("button PageBtns3"), Player.Show());
+        Do("tap PageBtns3");
+        Assert.True(Shows("label Name: Falcons"), Player.Show());
+        Do("tap UnionRankItemPrefab(Clone)");
+        Player.Frames(15);
+        Do("tap ChallengeBtn");
+        Assert.True(Shows("button UnionJoinBtn"), Player.Show());
+        Do("tap UnionJoinBtn");
+        Assert.True(Shows("prompt " + LocalText.GetString(6019)), Player.Show());
+        lock (m_server.Sync) Assert.Equal(t_second.Player.Pid, t_union.Data.Joins.Single().Pid);
+    }
+
     [Fact]
     public void TheLeaderAcceptsAnApplicantFromTheUnionChat()
     {
         Account("lead@example.com");
         Account t_second = Account("second@example.com");
         Create("lead@example.com", "Falcons");
-        Apply("second@example.com");
-        Login("lead@example.com");
-        OpenUnion("GUIUnionInfo");
+        Applied("second@example.com");
         Do("tap AgreeBtn");
         Confirm();
         Assert.True(Shows("label Name: [FFFFFF]second[-]"), Player.Show());
@@ -192,12 +220,24 @@ public class UnionJobTests : PlayerSession
     }
 
     [Fact]
+    public void TheLeaderRefusesAnApplicant()
+    {
+        Account t_second = Account("second@example.com");
+        Union t_union = Made(Account("lead@example.com"));
+        Applied("second@example.com");
+        Assert.Contains("[FFFFFF]second[-] (power", Player.Show());
+        Do("tap DisagreeBtn");
+        Confirm();
+        Assert.True(Until(() => !Player.Show().Contains("[FFFFFF]second[-] (power")), Player.Show());
+        lock (m_server.Sync) Assert.Equal((0, "", 1), (t_union.Data.Joins.Count, t_second.Player.UnionId, t_union.Data.MemberNum));
+    }
+
+    [Fact]
     public void AMemberSeesTheUnionsInfoAndMembers()
     {
         Account t_lead = Account("lead@example.com");
         Made(t_lead, Account("second@example.com"));
-        Login("second@example.com");
-        OpenUnion("GUIUnionInfo");
+        Enter("second@example.com");
         string t_screen = Player.Show();
         Assert.Contains("label Name: " + LocalText.GetString(6073) + "-[FFFFFF]lead[-]", t_screen);
         Assert.Contains("label Name: [FFFFFF]second[-]", t_screen);
@@ -208,8 +248,7 @@ public class UnionJobTests : PlayerSession
     public void TheLeaderEditsTheNotice()
     {
         Union t_union = Made(Account("lead@example.com"));
-        Login("lead@example.com");
-        OpenUnion("GUIUnionInfo");
+        Enter("lead@example.com");
         Do("tap MemberEditNoteBtn");
         Player.Frames(15);
         Do("type InputText Meet at nine");
@@ -224,8 +263,7 @@ public class UnionJobTests : PlayerSession
     {
         Account t_second = Account("second@example.com");
         Union t_union = Made(Account("lead@example.com"), t_second);
-        Login("second@example.com");
-        OpenUnion("GUIUnionInfo");
+        Enter("second@example.com");
         Do("tap MemberQuitBtn");
         Assert.True(Shows("label m_promptText: " + LocalText.GetString(6052)), Player.Show());
         Confirm();
@@ -242,8 +280,7 @@ public class UnionJobTests : PlayerSession
     {
         Account t_lead = Account("lead@example.com");
         Made(t_lead);
-        Login("lead@example.com");
-        OpenUnion("GUIUnionInfo");
+        Enter("lead@example.com");
         Do("tap MemberQuitBtn");
         Assert.True(Shows("label m_promptText: " + LocalText.GetString(6053)), Player.Show());
         Confirm();
@@ -256,8 +293,7 @@ public class UnionJobTests : PlayerSession
     {
         Account t_second = Account("second@example.com");
         Made(Account("lead@example.com"), t_second);
-        Login("lead@example.com");
-        OpenUnion("GUIUnionInfo");
+        Enter("lead@example.com");
         TapMember("second");
         Do("tap KickBtn");
         Assert.True(Shows("label m_promptText: " + LocalText.GetString(6043, "[FFFFFF]second[-]")), Player.Show());
@@ -271,8 +307,7 @@ public class UnionJobTests : PlayerSession
     {
         Account t_second = Account("second@example.com");
         Union t_union = Made(Account("lead@example.com"), t_second);
-        Login("lead@example.com");
-        OpenUnion("GUIUnionInfo");
+        Enter("lead@example.com");
         TapMember("second");
         Do("tap OperationBtn");
         Player.Frames(15);
@@ -285,13 +320,11 @@ public class UnionJobTests : PlayerSession
     public void UnionChatReachesTheOtherMember()
     {
         Made(Account("lead@example.com"), Account("second@example.com"));
-        Login("second@example.com");
-        OpenUnion("GUIUnionInfo");
+        Enter("second@example.com");
         Do("type PubChatInput Hello lead");
         Do("tap PubChatSendBtn");
         Assert.True(Shows("Hello lead"), Player.Show());
-        Login("lead@example.com");
-        OpenUnion("GUIUnionInfo");
+        Enter("lead@example.com");
         Assert.Contains("Hello lead", Player.Show());
     }
 
@@ -376,17 +409,23 @@ public class UnionJobTests : PlayerSession
         }
     }
 
-    [Fact]
-    public void TheCityMenuShowsTheCitysOccupation()
+    // _name opens the first city's occupation from its menu on the map.
+    void Occupation(string _name)
     {
-        Made(Account("lead@example.com"));
-        Login("lead@example.com");
+        Login(_name);
         Assert.True(Shows("object Castle0"), Player.Show());
         Do("tap Castle0");
         Assert.True(Shows("button CityOccupationBtn"), Player.Show());
         Player.Frames(20);
         Do("tap CityOccupationBtn");
         Assert.True(Shows("window GUIOccupation"), Player.Show());
+    }
+
+    [Fact]
+    public void TheCityMenuShowsTheCitysOccupation()
+    {
+        Made(Account("lead@example.com"));
+        Occupation("lead@example.com");
         Assert.Contains("label OccupationUnion: " + LocalText.GetString(6169, "--"), Player.Show());
         Assert.Contains("Union: Falcons  Members: 1", Player.Show());
     }
@@ -395,17 +434,29 @@ public class UnionJobTests : PlayerSession
     public void TheLeaderOccupiesAFreeCity()
     {
         Union t_union = Made(Account("lead@example.com"));
-        Login("lead@example.com");
-        Assert.True(Shows("object Castle0"), Player.Show());
-        Do("tap Castle0");
-        Assert.True(Shows("button CityOccupationBtn"), Player.Show());
-        Player.Frames(20);
-        Do("tap CityOccupationBtn");
-        Assert.True(Shows("window GUIOccupation"), Player.Show());
+        Occupation("lead@example.com");
         Do("tap OccupyBtn");
         Confirm();
         Assert.True(Shows("label OccupationUnion: " + LocalText.GetString(6169, "Falcons")), Player.Show());
         lock (m_server.Sync) Assert.Equal("Falcons", m_server.Accounts["lead@example.com"].Player.CitiesOccupationUnions.Single().UnionName);
+    }
+
+    [Fact]
+    public void TheLeaderDeclaresWarOnTheCitysHolder()
+    {
+        Union t_other = Made("Ravens", Account("raven@example.com"), Accounts("r", 4));
+        lock (m_server.Sync) m_server.Occupy(t_other, 0);
+        Union t_union = Made(Account("lead@example.com"), Accounts("m", 4));
+        Occupation("lead@example.com");
+        Assert.Contains("label OccupationUnion: " + LocalText.GetString(6169, "Ravens"), Player.Show());
+        Do("tap Declare10BattleBtn");
+        Confirm();
+        Assert.True(Shows("prompt " + LocalText.GetString(6181, "Ravens")), Player.Show());
+        lock (m_server.Sync)
+        {
+            Assert.Equal((proto.UnionFState.UnionFPrepare, 0, 50), (t_union.Data.State, t_other.WarCity, t_union.Data.TotalAct));
+            Assert.Same(t_other, t_union.Pair);
+        }
     }
 
     // The leader of a union of six pairs with a union of five: five fight, one is a candidate.
@@ -458,8 +509,7 @@ public class UnionJobTests : PlayerSession
     // _name publishes the union copy with its three heroes and the typed note.
     void Publish(string _name)
     {
-        Login(_name);
-        OpenUnion("GUIUnionInfo");
+        Enter(_name);
         Do("tap CopyHeroes0");
         Player.Frames(20);
         Do("tap HeroListItemPrefab(Clone)");
@@ -495,8 +545,7 @@ public class UnionJobTests : PlayerSession
         FourthHero(t_second);
         Made(t_lead, t_second);
         Publish("lead@example.com");
-        Login("second@example.com");
-        OpenUnion("GUIUnionInfo");
+        Enter("second@example.com");
         Do("tap FightHeroItemPrefab(Clone)#4");
         Player.Frames(20);
         Do("tap HeroListItemPrefab(Clone)#4");
@@ -516,8 +565,7 @@ public class UnionJobTests : PlayerSession
     {
         Account t_lead = Account("lead@example.com");
         Made(t_lead, Account("second@example.com"));
-        Login("second@example.com");
-        OpenUnion("GUIUnionInfo");
+        Enter("second@example.com");
         Assert.DoesNotContain("HelpListItemPrefab", Player.Show());
         lock (m_server.Sync)
         {
@@ -542,28 +590,38 @@ public class UnionJobTests : PlayerSession
         lock (m_server.Sync) Assert.Empty(t_lead.Player.UnionCopy);
     }
 
-    // _mate's fourth hero fills _publisher's union copy, as a lend leaves it on the server.
-    void Lend(Account _mate, Account _publisher)
-    {
-        lock (m_server.Sync)
-        {
-            proto.Hero t_lent = _mate.Player.Heroes[3];
-            t_lent.Pid = _mate.Player.Pid;
-            t_lent.OwnerName = "second";
-            _publisher.Player.UnionCopy.Single().FightHeroes.Add(t_lent);
-        }
-    }
-
-    [Fact]
-    public void ThePublisherSendsAHelperHome()
+    // The lead's union copy, its fourth place filled by second's hero as a lend leaves it on the
+    // server; the lead opens the union window.
+    Account Helped()
     {
         Account t_lead = Account("lead@example.com"), t_second = Account("second@example.com");
         FourthHero(t_second);
         Made(t_lead, t_second);
         Publish("lead@example.com");
-        Lend(t_second, t_lead);
-        Login("lead@example.com");
-        OpenUnion("GUIUnionInfo");
+        lock (m_server.Sync)
+        {
+            proto.Hero t_lent = t_second.Player.Heroes[3];
+            t_lent.Pid = t_second.Player.Pid;
+            t_lent.OwnerName = "second";
+            t_lead.Player.UnionCopy.Single().FightHeroes.Add(t_lent);
+        }
+        Enter("lead@example.com");
+        return t_lead;
+    }
+
+    [Fact]
+    public void ACopyWithAHelpersHeroIsNotCancelled()
+    {
+        Helped();
+        string t_lines = ServerLines(() => Do("tap CopyCancellBtn"), 15);
+        Assert.Contains("prompt " + LocalText.GetString(6101), Player.Show());
+        Assert.DoesNotContain("C2GS_UnionCopyKickHero", t_lines);
+    }
+
+    [Fact]
+    public void ThePublisherSendsAHelperHome()
+    {
+        Account t_lead = Helped();
         Do("tap CloseBtn");
         Confirm();
         Assert.True(Shows("prompt " + LocalText.GetString(6072, "[FFFFFF]second[-]", HeroConfig.GetHeroName(0, "", 1004))), Player.Show());
@@ -581,13 +639,7 @@ public class UnionJobTests : PlayerSession
         Do("type ChatInputText Looking for a union");
         Do("tap ChatSendBtn");
         Assert.True(Shows("Looking for a union"), Player.Show());
-        // The chat history's reply can come in the frame GUIMain starts, before GUIManager lists
-        // the window, and is then dropped (NetReceiver); a second entry shows it.
-        Login(_leader);
-        Player.Frames(15);
-        if (!Player.Show().Contains("Looking for a union")) Login(_leader);
-        Assert.True(Shows("Looking for a union"), Player.Show());
-        OpenUnion("GUIUnionInfo");
+        Enter(_leader);
         Do("tap FormCloseButton");
         Assert.True(Shows("Looking for a union"), Player.Show());
         Player.Frames(15);
@@ -692,13 +744,7 @@ public class UnionJobTests : PlayerSession
     [Fact]
     public void ThePublisherStartsTheFullUnionCopy()
     {
-        Account t_lead = Account("lead@example.com"), t_second = Account("second@example.com");
-        FourthHero(t_second);
-        Made(t_lead, t_second);
-        Publish("lead@example.com");
-        Lend(t_second, t_lead);
-        Login("lead@example.com");
-        OpenUnion("GUIUnionInfo");
+        Account t_lead = Helped();
         Assert.True(Shows("button CopyStartBtn"), Player.Show());
         Do("tap CopyStartBtn");
         Assert.True(Shows("window GUICopy"), Player.Show());

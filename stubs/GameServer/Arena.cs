@@ -100,12 +100,15 @@ namespace GameServer
                 : t_players.OrderByDescending(x => x.TotalCombat);
             if (_type == RankType.Union)
             {
-                // A union's row carries its id in Pid and its member count in Value3.
+                // A union's row (GUIRank, UnionRankItem): its id in Pid, its name, its notice in UnionName, wins and
+                // losses packed in Value2, its member count in Value3.
                 foreach (IGrouping<string, PlayerEntry> t_union in t_players.Where(x => !string.IsNullOrEmpty(x.UnionId)).GroupBy(x => x.UnionId)
                     .OrderByDescending(g => g.Sum(x => x.TotalCombat)))
                 {
-                    t_reply.Values.Add(new GS2C_Rank.RankValue { Rank = t_reply.Values.Count + 1, Pid = t_union.Key, Name = t_union.Key,
-                        Value = t_union.Sum(x => x.TotalCombat), Value3 = t_union.Count(), UnionId = t_union.Key, UnionName = t_union.Key });
+                    UnionListData t_data = m_unions.Find(u => u.Data.UnionId == t_union.Key).Data;
+                    t_reply.Values.Add(new GS2C_Rank.RankValue { Rank = t_reply.Values.Count + 1, Pid = t_union.Key, Name = t_data.Name,
+                        Value = t_union.Sum(x => x.TotalCombat), Value2 = t_data.FWins << 16 | t_data.FFails, Value3 = t_union.Count(),
+                        UnionId = t_union.Key, UnionName = t_data.PubNote });
                 }
                 return t_reply;
             }

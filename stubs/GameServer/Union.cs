@@ -726,7 +726,7 @@ namespace GameServer
         // holder (the war's winner holds it); a hold ends after UnionOccupyingLostTime.
         private readonly Dictionary<int, UnionOccupationData> m_cities = new Dictionary<int, UnionOccupationData>();
 
-        void Occupy(Union _union, int _city)
+        public void Occupy(Union _union, int _city)
         {
             m_cities[_city] = new UnionOccupationData { CopydId = _city, UnionId = _union.Data.UnionId, UnionName = _union.Data.Name, OccupyTime = Now() };
             foreach (PlayerEntry t_player in m_accounts.Values.Select(a => a.Player))
