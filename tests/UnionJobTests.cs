@@ -55,6 +55,14 @@ public class UnionJobTests : PlayerSession
         Assert.True(Until(() => !Player.Show().Contains("window GUIDialog")), Player.Show());
     }
 
+    // A tap on _btn asks with _prompt; yes.
+    static void Asked(string _btn, string _prompt)
+    {
+        Do("tap " + _btn);
+        Assert.True(Until(() => Player.Show().Contains("label m_promptText: " + _prompt)), Player.Show());
+        Confirm();
+    }
+
     static bool Shows(string _text) { return Until(() => Player.Show().Contains(_text)); }
 
     // The union window of the logged-in member (or the list without one).
@@ -264,9 +272,7 @@ public class UnionJobTests : PlayerSession
         Account t_second = Account("second@example.com");
         Union t_union = Made(Account("lead@example.com"), t_second);
         Enter("second@example.com");
-        Do("tap MemberQuitBtn");
-        Assert.True(Shows("label m_promptText: " + LocalText.GetString(6052)), Player.Show());
-        Confirm();
+        Asked("MemberQuitBtn", LocalText.GetString(6052));
         Assert.True(Until(() => !Player.Show().Contains("window GUIUnionInfo")), Player.Show());
         lock (m_server.Sync)
         {
@@ -281,9 +287,7 @@ public class UnionJobTests : PlayerSession
         Account t_lead = Account("lead@example.com");
         Made(t_lead);
         Enter("lead@example.com");
-        Do("tap MemberQuitBtn");
-        Assert.True(Shows("label m_promptText: " + LocalText.GetString(6053)), Player.Show());
-        Confirm();
+        Asked("MemberQuitBtn", LocalText.GetString(6053));
         Assert.True(Until(() => !Player.Show().Contains("window GUIUnionInfo")), Player.Show());
         lock (m_server.Sync) Assert.Equal(("", 0), (t_lead.Player.UnionId, m_server.Unions.Count));
     }
@@ -295,9 +299,7 @@ public class UnionJobTests : PlayerSession
         Made(Account("lead@example.com"), t_second);
         Enter("lead@example.com");
         TapMember("second");
-        Do("tap KickBtn");
-        Assert.True(Shows("label m_promptText: " + LocalText.GetString(6043, "[FFFFFF]second[-]")), Player.Show());
-        Confirm();
+        Asked("KickBtn", LocalText.GetString(6043, "[FFFFFF]second[-]"));
         Assert.True(Until(() => !Player.Show().Contains("[FFFFFF]second[-]")), Player.Show());
         lock (m_server.Sync) Assert.Equal("", t_second.Player.UnionId);
     }
@@ -489,9 +491,7 @@ public class UnionJobTests : PlayerSession
     public void AFighterLeavesTheWarList()
     {
         Union t_union = Preparing(Account("lead@example.com"));
-        Do("tap QuitBtn");
-        Assert.True(Shows("label m_promptText: " + LocalText.GetString(6149)), Player.Show());
-        Confirm();
+        Asked("QuitBtn", LocalText.GetString(6149));
         Assert.True(Until(() => { lock (m_server.Sync) return t_union.Data.UnionCandidate.Single().Pid == "lead@example.com"; }), Player.Show());
         Assert.True(Until(() => !Player.Show().Contains("button QuitBtn")), Player.Show());
     }
