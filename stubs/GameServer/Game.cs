@@ -154,8 +154,8 @@ namespace GameServer
             }
             foreach (JsonNode t_wave in Arr(t_copy["waves"]))
             {
-                // a short copy (CopyConfig.IsShortCopy) fights each wave against its DelayTime
-                EnemyWave t_enemies = new EnemyWave { HoldTime = 3, DelayTime = _req.CopyID >= 1000 ? 30 : 10 };
+                // a short copy fights each wave against its DelayTime
+                EnemyWave t_enemies = new EnemyWave { HoldTime = 3, DelayTime = CopyConfig.IsShortCopy(_req.CopyID) ? 30 : 10 };
                 foreach (JsonNode t_group in Arr(t_wave["enemies"]))
                 {
                     EnemyData t_data = new EnemyData { ComeOutTime = 3 };

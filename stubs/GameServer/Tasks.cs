@@ -20,7 +20,7 @@ namespace GameServer
         // and the copy that ExCopyId names for the extra-item task.
         void CopyTasks(Conn _conn, PlayerEntry p, int _copyId)
         {
-            TaskDone(_conn, p, _copyId >= 1000 ? TaskType.ShortCopyTask : TaskType.CopyTask);
+            TaskDone(_conn, p, CopyConfig.IsShortCopy(_copyId) ? TaskType.ShortCopyTask : TaskType.CopyTask);
             if (_copyId == p.ExCopyId) TaskDone(_conn, p, TaskType.ExItemTask);
         }
 
