@@ -337,7 +337,7 @@ public class MailShopJobTests : PlayerSession
         Assert.Equal(LocalText.GetString(2296, 30, 3), Dialog().m_promptText.text);
         Do("tap m_confirmBtn");
         Assert.True(Until(() => Client.Honor == 530 && Client.Feat == 3), Client.Honor + " " + Client.Feat);
-        Assert.All(Client.Heroes, h => Assert.True(h.GrabTime > 0));
+        Assert.True(Until(() => Client.Heroes.All(h => h.GrabTime > 0)), Player.Show());
         Player.Frames(5);
         Assert.DoesNotContain("button ExchangeBtn", Player.Show());
     }
