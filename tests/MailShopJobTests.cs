@@ -103,7 +103,7 @@ public class MailShopJobTests : PlayerSession
     }
 
     [Fact]
-    public void J92_ClearAllEmptiesTheBox()
+    public void J92_ClearAllEmptiesTheBoxAndItsReadingPane()
     {
         Register("clearer@example.com");
         OpenMail();
@@ -113,6 +113,8 @@ public class MailShopJobTests : PlayerSession
         Assert.True(Until(() => Client.Mails.Count == 0));
         Assert.Empty(Server("clearer@example.com").Mails);
         Assert.DoesNotContain("button ClearMailBtn", Player.Show());
+        // the pane of the mail that was read is hidden with what it holds
+        Assert.DoesNotContain("button DeleteBtn", Player.Show());
     }
 
     [Fact]

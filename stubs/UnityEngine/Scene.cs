@@ -201,7 +201,9 @@ namespace UnityEngine
         static void FillFields(object target, Component c, int depth, List<Type> chain)
         {
             // [HideInInspector] fields are set by scripts, not wired in a scene
-            foreach (FieldInfo f in SerializedFields(target.GetType()).Where(x => !x.IsDefined(typeof(HideInInspector), true)))
+            FieldInfo[] fields = SerializedFields(target.GetType()).Where(x => !x.IsDefined(typeof(HideInInspector), true)).ToArray();
+            Dictionary<string, IEnumerable> made = new Dictionary<string, IEnumerable>();
+            foreach (FieldInfo f in fields)
             {
                 Type ft = f.FieldType, et = ft.IsArray ? ft.GetElementType()
                     : ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>) ? ft.GetGenericArguments()[0] : null;
@@ -215,7 +217,7 @@ namespace UnityEngine
                 }
                 if (!typeof(Object).IsAssignableFrom(t) || chain.Count(x => x == t) >= 2) continue;
                 if (et == null ? cur as Object != null : cur != null) continue;
-                if (et == null) { f.SetValue(target, Blank(c, f.Name, t, depth, chain)); continue; }
+                if (et == null) { f.SetValue(target, Blank(c, f.Name, t, depth, chain)); made[f.Name] = new[] { f.GetValue(target) }; continue; }
                 int n = wiredCounts.GetValueOrDefault(f.DeclaringType.Name + "." + f.Name, FillCount);
                 IList list = ft.IsArray ? Array.CreateInstance(et, n) : (IList)Activator.CreateInstance(ft);
                 for (int i = 0; i < n; i++)
@@ -224,6 +226,20 @@ namespace UnityEngine
                     if (ft.IsArray) list[i] = o; else list.Add(o);
                 }
                 f.SetValue(target, list);
+                made[f.Name] = list;
+            }
+            // A container holds its controls: a part's fields sit in its MainParent, a field X in the field XParent.
+            foreach (KeyValuePair<string, IEnumerable> kv in made)
+            {
+                Object p = fields.FirstOrDefault(x => x.Name == kv.Key + "Parent")?.GetValue(target) as Object
+                    ?? (target != c ? fields.FirstOrDefault(x => x.Name == "MainParent")?.GetValue(target) as Object : null);
+                Transform pt = (p as GameObject)?.transform ?? (p as Component)?.transform;
+                if (pt == null) continue;
+                foreach (Object o in kv.Value)
+                {
+                    Transform t = (o as GameObject)?.transform ?? (o as Component)?.transform;
+                    if (t != null && t != pt && t.parent == c.transform) t.SetParent(pt, false);
+                }
             }
         }
         static bool Inline(Type t)
