@@ -174,6 +174,23 @@ public class HeroJobTests : PlayerSession
     }
 
     [Fact]
+    public void AComposedItemReinforcesAsTheSeedsDoes()
+    {
+        OpenHeroes();
+        // The seed's iron sword goes on the hero, so that the package's iron sword is the composed one.
+        Taps("8", "OperationBtn");
+        Assert.True(Until(() => Client.Heroes[0].ItemList.Count == 2));
+        Taps("3", "OperationBtn");
+        Confirm();
+        Assert.True(Until(() => Player.Show().Contains("button ReturnBtn")), Player.Show());
+        Taps("ReturnBtn", "7", "ReinforceBtn", "1", "ReinforceConfirmBtn");
+        Confirm();
+        // As the seed's: 150 exp over the 100 that level 1 needs, level 2 with 50.
+        Assert.True(Server(p => p.PackageList.Single(i => i.LogicID == 2002) is proto.ItemAttr t_item && t_item.Id != "i2" && t_item.Level == 2
+            && t_item.HaveExp == 50), Player.Show());
+    }
+
+    [Fact]
     public void UpgradingASkillSpendsTheHerosPoint()
     {
         OpenHeroes();
