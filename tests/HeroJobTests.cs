@@ -107,6 +107,18 @@ public class HeroJobTests : PlayerSession
         Assert.True(Until(() => Player.Show().Contains("label Level: Lv 2")), Player.Show());
     }
 
+    [Fact]
+    public void FeedingFiveExpScrollsRaisesTheHeroTwoLevelsWithASkillPointEach()
+    {
+        OpenHeroes();
+        Taps("1", "ReinforceBtn");
+        Confirm();
+        // 5 x 100 exp: 120 for level 2 and 280 for level 3, 100 left; a point a level.
+        Assert.True(Server(p => p.Heroes[0].Attrs.Level == 3 && p.Heroes[0].Exp == 100 && p.Heroes[0].SkillPoint == 3), Player.Show());
+        Taps("RadioBtns1");
+        Assert.True(Until(() => Player.Show().Contains("label HeroSkillPoint: " + LocalText.GetString(400, "[E6E6E6]3"))), Player.Show());
+    }
+
     // The medal badge on GUIMain's heroes button, shown while some medals are enough for a step.
     static bool MedalBadge()
     {

@@ -279,6 +279,7 @@ namespace GameServer
             {
                 _hero.Exp -= (int)t_level["Upgrade"];
                 ++_hero.Attrs.Level;
+                ++_hero.SkillPoint;
             }
         }
 
