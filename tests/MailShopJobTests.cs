@@ -54,7 +54,7 @@ public class MailShopJobTests : PlayerSession
     {
         GUIMail.NoMoreMail = false;
         GameServer.Account account = m_server.AddAccount("keeper@example.com", "secret1");
-        for (int i = 0; i < 21; i++) m_server.SendMail(account, NewMail(proto.MailType.ArenaMail, "Report " + i));
+        for (int i = 0; i < 21; i++) m_server.SendMail(account.Player, NewMail(proto.MailType.ArenaMail, "Report " + i));
         lock (m_server.Sync) foreach (proto.Mail mail in account.Player.Mails) mail.Date -= 100 + account.Player.Mails.IndexOf(mail);
         Login("keeper@example.com");
         Assert.Equal(20, Client.Mails.Count);
@@ -63,7 +63,7 @@ public class MailShopJobTests : PlayerSession
         Assert.True(Until(() => Client.Mails.Count == 23), Client.Mails.Count.ToString());
         Assert.True(GUIMail.NoMoreMail);
 
-        m_server.SendMail(account, NewMail(proto.MailType.ArenaMail, "Fresh news"));
+        m_server.SendMail(account.Player, NewMail(proto.MailType.ArenaMail, "Fresh news"));
         Assert.True(Until(() => Player.Show().Contains("label Title: Fresh news")), Player.Show());
         Assert.Equal(24, Client.Mails.Count);
     }
@@ -127,8 +127,8 @@ public class MailShopJobTests : PlayerSession
         Do("tap GUIMail/MaskMailPopupPanel/Background");
         Assert.True(Until(() => Server("masker@example.com").MailMask == 1 << (int)proto.MailType.GrabMail), Server("masker@example.com").MailMask + " " + Client.MailMask + Player.Show());
 
-        Assert.False(m_server.SendMail(account, NewMail(proto.MailType.GrabMail, "Grabbed")));
-        Assert.True(m_server.SendMail(account, NewMail(proto.MailType.ArenaMail, "Arena")));
+        Assert.False(m_server.SendMail(account.Player, NewMail(proto.MailType.GrabMail, "Grabbed")));
+        Assert.True(m_server.SendMail(account.Player, NewMail(proto.MailType.ArenaMail, "Arena")));
         Assert.True(Until(() => Client.Mails.Count == 3));
         Assert.DoesNotContain(Client.Mails, m => m.Type == proto.MailType.GrabMail);
     }

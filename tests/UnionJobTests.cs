@@ -649,13 +649,16 @@ public class UnionJobTests : PlayerSession
         Assert.True(Shows("prompt " + LocalText.GetString(6224)), Player.Show());
     }
 
-    [Fact]
-    public void TheLeaderInvitesAPlayerFromTheWorldChat()
+    [Theory]
+    [InlineData(0)]
+    [InlineData(1 << (int)proto.MailType.UnionMail)]
+    public void TheLeaderInvitesAPlayerFromTheWorldChatUnlessItMasksUnionMail(int _mailMask)
     {
         Account t_second = Account("second@example.com");
+        lock (m_server.Sync) t_second.Player.MailMask = _mailMask;
         Made(Account("lead@example.com"));
         Invite("lead@example.com", "second@example.com");
-        lock (m_server.Sync) Assert.Equal("u_Falcons", t_second.Player.Mails.Single(m => m.Type == proto.MailType.UnionMail).UnionInviteId);
+        lock (m_server.Sync) Assert.Equal(_mailMask == 0 ? "u_Falcons" : null, t_second.Player.Mails.SingleOrDefault(m => m.Type == proto.MailType.UnionMail)?.UnionInviteId);
     }
 
     [Fact]

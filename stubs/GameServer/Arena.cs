@@ -598,18 +598,14 @@ namespace GameServer
             foreach (PlayerEntry t_to in new[] { _attacker, _defender })
             {
                 PlayerEntry t_from = t_to == _attacker ? _defender : _attacker;
-                Mail t_mail = new Mail { MailID = NewId("m"), From = t_from.Pid, FromName = t_from.PlayerName, To = t_to.Pid, Date = Now(), Type = _type,
+                Mail t_mail = new Mail { From = t_from.Pid, FromName = t_from.PlayerName, Type = _type,
                     Title = new LocalText { Text = new LocalTextParam { TextCode = 2024 } },
                     Message = new LocalText { Text = new LocalTextParam { Text = t_from.PlayerName } },
                     Result = t_to == _defender ? _result : _result == EndCopyResult.ECOPY_RESULT_VICTORY ? EndCopyResult.EndCopyResultLose : EndCopyResult.ECOPY_RESULT_VICTORY,
                     GrabFailed = t_to == _defender, dDebuf = _debuff };
                 t_mail.GrabEnemies.AddRange(_attackers);
                 t_mail.GuardHeroes.AddRange(_defenders);
-                t_to.Mails.Add(t_mail);
-                foreach (Conn t_conn in m_conns.Where(c => c.Game && c.Account != null && c.Account.Player == t_to))
-                {
-                    Send(t_conn, new GS2C_NewMailRecv { RecvMail = t_mail });
-                }
+                SendMail(t_to, t_mail);
             }
         }
     }

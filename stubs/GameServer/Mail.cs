@@ -14,21 +14,20 @@ namespace GameServer
         const int MailPage = 20;
 
         /// <summary>
-        /// Puts _mail at the top of the account's box and pushes it to its game, unless the player
+        /// Puts _mail at the top of the player's box and pushes it to its game, unless the player
         /// masks its kind (bit Type of MailMask, as GUIMail.RefreshMaskMailPic reads it; system mail
-        /// is never masked). False when masked.
+        /// is never masked). False when masked. Every mail the server makes comes here.
         /// </summary>
-        public bool SendMail(Account _to, Mail _mail)
+        public bool SendMail(PlayerEntry p, Mail _mail)
         {
             lock (m_lock)
             {
-                PlayerEntry p = _to.Player;
                 if (_mail.Type != MailType.SystemMail && (p.MailMask & (1 << (int)_mail.Type)) != 0) return false;
                 _mail.MailID = NewId("m");
                 _mail.Date = Now();
                 _mail.To = p.Pid;
                 p.Mails.Insert(0, _mail);
-                foreach (Conn t_conn in m_conns.Where(c => c.Account == _to)) Send(t_conn, new GS2C_NewMailRecv { RecvMail = _mail });
+                Push(p, new GS2C_NewMailRecv { RecvMail = _mail });
                 return true;
             }
         }

@@ -82,15 +82,10 @@ namespace GameServer
 
         void SendMail(PlayerEntry _to, PlayerEntry _from, Mail _mail)
         {
-            _mail.MailID = NewId("m");
             _mail.From = _from.Pid;
             _mail.FromName = _from.PlayerName;
-            _mail.To = _to.Pid;
-            _mail.Date = Now();
-            _mail.Flag = MailReadFlag.Unread;
             _mail.Type = MailType.UnionMail;
-            _to.Mails.Add(_mail);
-            Push(_to, new GS2C_NewMailRecv { RecvMail = _mail });
+            SendMail(_to, _mail);
         }
 
         // Member count and the power of the 10 and 20 strongest members.
