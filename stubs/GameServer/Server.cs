@@ -169,6 +169,12 @@ namespace GameServer
             return (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
         }
 
+        // The daily reset after _time: the next day's start (UTC).
+        static int NextReset(int _time)
+        {
+            return (_time / 86400 + 1) * 86400;
+        }
+
         string NewId(string _prefix)
         {
             return _prefix + "_" + (++m_nextId);
@@ -341,6 +347,7 @@ namespace GameServer
             }
             _conn.Account = t_account;
             t_account.Player.ServerGMTTime = Now();
+            t_account.Player.RTime = NextReset(Now());
             t_reply.Entry = FirstMailPage(t_account.Player);
             t_reply.Buff.AddRange(Load<List<BuffConfigAttr>>("buffs.json"));
             return t_reply;

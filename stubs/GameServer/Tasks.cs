@@ -51,7 +51,7 @@ namespace GameServer
                 t_reply.ErrorCode = 1;
                 return t_reply;
             }
-            t_daily.RecvTime = (Now() / 86400 + 1) * 86400;
+            t_daily.RecvTime = NextReset(Now());
             Give(_conn, p, t_daily.Items);
             t_reply.NewDailyRecv.AddRange(p.DailyList);
             return t_reply;

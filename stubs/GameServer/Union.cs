@@ -474,11 +474,12 @@ namespace GameServer
             }
         }
 
-        // A day after the pairing the war is fought, a day later it ends: more towers taken wins
-        // (and the city at stake).
+        // The war is fought from the first daily reset at least 86100 s (UnionFTower.PrepareDayTime)
+        // after the pairing, where GUIUnionFight's countdown ends, and ends two days after the
+        // pairing: more towers taken wins (and the city at stake).
         void WarTime(Union _union)
         {
-            if (_union.Data.State == UnionFState.UnionFPrepare && Now() >= _union.Data.QTime + 86400)
+            if (_union.Data.State == UnionFState.UnionFPrepare && Now() >= NextReset(_union.Data.QTime + 86100 - 1))
             {
                 SetState(_union, UnionFState.UnionFFighting);
                 SetState(_union.Pair, UnionFState.UnionFFighting);
