@@ -709,8 +709,8 @@ public class UnionJobTests : PlayerSession
         Account t_lead = Account("lead@example.com");
         FourthHero(t_lead);
         Union t_union = Preparing(t_lead);
-        // the countdown runs out (a day and the 86100 s of UnionFTower.PrepareDayTime at the most): the war is fought
-        lock (m_server.Sync) t_union.Data.QTime = t_union.Pair.Data.QTime -= 86400 + 86100;
+        // paired UnionFTower.PrepareDayTime (86100 s) before today's reset: the war is fought today
+        lock (m_server.Sync) t_union.Data.QTime = t_union.Pair.Data.QTime = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds() / 86400 * 86400 - 86100;
         Do("tap FormCloseButton");
         Player.Frames(20);
         Do("tap UnionFight");

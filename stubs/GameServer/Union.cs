@@ -475,16 +475,17 @@ namespace GameServer
         }
 
         // The war is fought from the first daily reset at least 86100 s (UnionFTower.PrepareDayTime)
-        // after the pairing, where GUIUnionFight's countdown ends, and ends two days after the
-        // pairing: more towers taken wins (and the city at stake).
+        // after the pairing, where GUIUnionFight's countdown ends, until the next reset (UnionFList's
+        // time left): more towers taken wins (and the city at stake).
         void WarTime(Union _union)
         {
-            if (_union.Data.State == UnionFState.UnionFPrepare && Now() >= NextReset(_union.Data.QTime + 86100 - 1))
+            int t_open = NextReset(_union.Data.QTime + 86100 - 1);
+            if (_union.Data.State == UnionFState.UnionFPrepare && Now() >= t_open)
             {
                 SetState(_union, UnionFState.UnionFFighting);
                 SetState(_union.Pair, UnionFState.UnionFFighting);
             }
-            if (_union.Data.State != UnionFState.UnionFFighting || Now() < _union.Data.QTime + 2 * 86400) return;
+            if (_union.Data.State != UnionFState.UnionFFighting || Now() < t_open + 86400) return;
             Union t_pair = _union.Pair;
             foreach (Union t_side in new[] { _union, t_pair })
             {
