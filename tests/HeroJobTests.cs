@@ -107,6 +107,18 @@ public class HeroJobTests : PlayerSession
         Assert.True(Until(() => Player.Show().Contains("label Level: Lv 2")), Player.Show());
     }
 
+    [Fact]
+    public void FeedingFiveExpScrollsRaisesTheHeroTwoLevelsWithASkillPointEach()
+    {
+        OpenHeroes();
+        Taps("1", "ReinforceBtn");
+        Confirm();
+        // 5 x 100 exp: 120 for level 2 and 280 for level 3, 100 left; a point a level.
+        Assert.True(Server(p => p.Heroes[0].Attrs.Level == 3 && p.Heroes[0].Exp == 100 && p.Heroes[0].SkillPoint == 3), Player.Show());
+        Taps("RadioBtns1");
+        Assert.True(Until(() => Player.Show().Contains("label HeroSkillPoint: " + LocalText.GetString(400, "[E6E6E6]3"))), Player.Show());
+    }
+
     // The medal badge on GUIMain's heroes button, shown while some medals are enough for a step.
     static bool MedalBadge()
     {
@@ -171,6 +183,23 @@ public class HeroJobTests : PlayerSession
         Assert.True(Open<GUIComposeSucc>(), Player.Show());
         Assert.True(Server(p => p.Gold == 1000 && !p.PackageList.Any(i => i.Id == "i8" || i.Id == "i11") && p.PackageList.Count(i => i.LogicID == 2002) == 2));
         Assert.True(Until(() => Client.Gold == 1000));
+    }
+
+    [Fact]
+    public void AComposedItemReinforcesAsTheSeedsDoes()
+    {
+        OpenHeroes();
+        // The seed's iron sword goes on the hero, so that the package's iron sword is the composed one.
+        Taps("8", "OperationBtn");
+        Assert.True(Until(() => Client.Heroes[0].ItemList.Count == 2));
+        Taps("3", "OperationBtn");
+        Confirm();
+        Assert.True(Until(() => Player.Show().Contains("button ReturnBtn")), Player.Show());
+        Taps("ReturnBtn", "7", "ReinforceBtn", "1", "ReinforceConfirmBtn");
+        Confirm();
+        // As the seed's: 150 exp over the 100 that level 1 needs, level 2 with 50.
+        Assert.True(Server(p => p.PackageList.Single(i => i.LogicID == 2002) is proto.ItemAttr t_item && t_item.Id != "i2" && t_item.Level == 2
+            && t_item.HaveExp == 50), Player.Show());
     }
 
     [Fact]

@@ -649,13 +649,16 @@ public class UnionJobTests : PlayerSession
         Assert.True(Shows("prompt " + LocalText.GetString(6224)), Player.Show());
     }
 
-    [Fact]
-    public void TheLeaderInvitesAPlayerFromTheWorldChat()
+    [Theory]
+    [InlineData(0)]
+    [InlineData(1 << (int)proto.MailType.UnionMail)]
+    public void TheLeaderInvitesAPlayerFromTheWorldChatUnlessItMasksUnionMail(int _mailMask)
     {
         Account t_second = Account("second@example.com");
+        lock (m_server.Sync) t_second.Player.MailMask = _mailMask;
         Made(Account("lead@example.com"));
         Invite("lead@example.com", "second@example.com");
-        lock (m_server.Sync) Assert.Equal("u_Falcons", t_second.Player.Mails.Single(m => m.Type == proto.MailType.UnionMail).UnionInviteId);
+        lock (m_server.Sync) Assert.Equal(_mailMask == 0 ? "u_Falcons" : null, t_second.Player.Mails.SingleOrDefault(m => m.Type == proto.MailType.UnionMail)?.UnionInviteId);
     }
 
     [Fact]
@@ -706,8 +709,8 @@ public class UnionJobTests : PlayerSession
         Account t_lead = Account("lead@example.com");
         FourthHero(t_lead);
         Union t_union = Preparing(t_lead);
-        // a day passes: the war is fought
-        lock (m_server.Sync) t_union.Data.QTime = t_union.Pair.Data.QTime -= 86400;
+        // paired UnionFTower.PrepareDayTime (86100 s) before today's reset: the war is fought today
+        lock (m_server.Sync) t_union.Data.QTime = t_union.Pair.Data.QTime = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds() / 86400 * 86400 - 86100;
         Do("tap FormCloseButton");
         Player.Frames(20);
         Do("tap UnionFight");

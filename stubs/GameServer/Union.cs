@@ -82,15 +82,10 @@ namespace GameServer
 
         void SendMail(PlayerEntry _to, PlayerEntry _from, Mail _mail)
         {
-            _mail.MailID = NewId("m");
             _mail.From = _from.Pid;
             _mail.FromName = _from.PlayerName;
-            _mail.To = _to.Pid;
-            _mail.Date = Now();
-            _mail.Flag = MailReadFlag.Unread;
             _mail.Type = MailType.UnionMail;
-            _to.Mails.Add(_mail);
-            Push(_to, new GS2C_NewMailRecv { RecvMail = _mail });
+            SendMail(_to, _mail);
         }
 
         // Member count and the power of the 10 and 20 strongest members.
@@ -479,16 +474,18 @@ namespace GameServer
             }
         }
 
-        // A day after the pairing the war is fought, a day later it ends: more towers taken wins
-        // (and the city at stake).
+        // The war is fought from the first daily reset at least 86100 s (UnionFTower.PrepareDayTime)
+        // after the pairing, where GUIUnionFight's countdown ends, until the next reset (UnionFList's
+        // time left): more towers taken wins (and the city at stake).
         void WarTime(Union _union)
         {
-            if (_union.Data.State == UnionFState.UnionFPrepare && Now() >= _union.Data.QTime + 86400)
+            int t_open = NextReset(_union.Data.QTime + 86100 - 1);
+            if (_union.Data.State == UnionFState.UnionFPrepare && Now() >= t_open)
             {
                 SetState(_union, UnionFState.UnionFFighting);
                 SetState(_union.Pair, UnionFState.UnionFFighting);
             }
-            if (_union.Data.State != UnionFState.UnionFFighting || Now() < _union.Data.QTime + 2 * 86400) return;
+            if (_union.Data.State != UnionFState.UnionFFighting || Now() < t_open + 86400) return;
             Union t_pair = _union.Pair;
             foreach (Union t_side in new[] { _union, t_pair })
             {
