@@ -29,13 +29,13 @@ public class CopyJobTests : PlayerSession
         p.CopyList.Add(new proto.CopyCompleteAttr { Id = 1, CompleteStyle = proto.CopyComplete.result_success, Score = 18000 });
     }
 
-    // Taps finished castle 1 and, once its menu has opened, the normal copy in it.
-    void OpenFromCastleMenu()
+    // Taps a finished castle (1) and, once its menu has opened, a copy in it (the normal one; 1 hero, 2 elite).
+    void OpenFromCastleMenu(int _castle = 1, int _button = 0)
     {
-        Do("tap Castle1");
-        Assert.True(Until(() => Player.Show().Contains("button CopyMenuFightBtns0")), Player.Show());
+        Do("tap Castle" + _castle);
+        Assert.True(Until(() => Player.Show().Contains("button CopyMenuFightBtns" + _button)), Player.Show());
         Player.Frames(15);
-        Do("tap CopyMenuFightBtns0");
+        Do("tap CopyMenuFightBtns" + _button);
     }
 
     // ... and taps castle 1.
@@ -165,6 +165,16 @@ public class CopyJobTests : PlayerSession
             // no sweeps of the day in the seed's VIP level: each try is paid for in gold
             Assert.Equal(2000 + 3 * (ConfigBase.GetConfig<CopyConfig>(1).reward.gold - p.BuyRaidsNumGold), p.Gold);
         }
+    }
+
+    [Fact]
+    public void TheEliteCopyOfALaterCastleNamesTheCopyToClearBeforeIt()
+    {
+        Login(p => p.CopyList.Add(new proto.CopyCompleteAttr { Id = 3, CompleteStyle = proto.CopyComplete.result_success }));
+        OpenFromCastleMenu(3, 2);
+        CopyConfig t_elite = ConfigBase.GetConfig<CopyConfig>(203);
+        string t_prompt = LocalText.GetString(147, ConfigBase.GetConfig<CopyConfig>(t_elite.pre).GetFullName(), t_elite.GetFullName());
+        Assert.True(Until(() => Player.Show().Contains("prompt " + t_prompt)), Player.Show());
     }
 
     [Fact]
