@@ -102,6 +102,9 @@ public static class Player
         // the duel window's teams; the smith's embed slots: the equipment's and its two skill slots
         Host.WireCount("GUIDuelHero.Formation", 3);
         Host.WireCount("GUISmith.EmbedItemSlots", 3);
+        // the chest window's chests by chest type: the honor chest, then the gold chest
+        Host.WireCount("GUIChest.Chest", 2);
+        Host.WireValue("ChestData.HonorOrGoldChest", "Chest0", true);
         Host.RegisterLevel("Start", typeof(StartLevel));
         Host.RegisterLevel("MainLevel", typeof(MainLevel));
         Host.RegisterLevel("ArenaLevel", typeof(ArenaLevel));

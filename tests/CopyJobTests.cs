@@ -38,6 +38,18 @@ public class CopyJobTests : PlayerSession
         Do("tap CopyMenuFightBtns" + _button);
     }
 
+    // ... with castles 1-3 won, and as _further makes it, taps the chest on the map.
+    void OpenChests(Action<proto.PlayerEntry> _further = null)
+    {
+        Login(p =>
+        {
+            for (int i = 1; i <= 3; i++) p.CopyList.Add(new proto.CopyCompleteAttr { Id = i, CompleteStyle = proto.CopyComplete.result_success });
+            _further?.Invoke(p);
+        });
+        Do("tap ChestCastle");
+        Assert.True(Until(() => Player.Show().Contains("window GUIChest")), Player.Show());
+    }
+
     // ... and taps castle 1.
     void OpenCopyOne()
     {
@@ -270,13 +282,8 @@ public class CopyJobTests : PlayerSession
     [Fact]
     public void TheChestOnTheMapOpensFreeOnceAndGivesItsItems()
     {
-        Login(p =>
-        {
-            for (int i = 1; i <= 3; i++) p.CopyList.Add(new proto.CopyCompleteAttr { Id = i, CompleteStyle = proto.CopyComplete.result_success });
-        });
-        Do("tap ChestCastle");
-        Assert.True(Until(() => Player.Show().Contains("window GUIChest")), Player.Show());
-        Do("tap ChestBtn");
+        OpenChests();
+        Do("tap ChestBtn#2");
         Assert.True(Until(() => Singleton<GameDataManager>.Instance.GetClientData<pdata.PlayerEntry>().ChestOpenNum.Gold == 1), Player.Show());
         lock (m_server.Sync)
         {
@@ -284,6 +291,17 @@ public class CopyJobTests : PlayerSession
             Assert.All(p.GoldChestGive, g => Assert.Contains(p.PackageList, i => i.LogicID == g.SkillID));
             Assert.Equal(2000, p.Gold);
         }
+    }
+
+    [Fact]
+    public void TheHonorChestOpensForItsCostInHonorOnceItsFreeOpeningIsUsed()
+    {
+        OpenChests(p => p.ChestOpenNum.Honor = 1);
+        Do("tap ChestBtn");
+        Assert.True(Until(() => Player.Show().Contains(LocalText.GetString(3511, 100, LocalText.GetString(117)))), Player.Show());
+        Do("tap m_confirmBtn");
+        Assert.True(Until(() => Singleton<GameDataManager>.Instance.GetClientData<pdata.PlayerEntry>().ChestOpenNum.Honor == 2), Player.Show());
+        lock (m_server.Sync) Assert.Equal(500 - 100, Account().Player.Honor);
     }
 
     [Fact]

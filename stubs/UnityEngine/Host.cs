@@ -33,6 +33,8 @@ namespace UnityEngine
         public static bool QuitRequested { get { return Application.quit; } }
         // The scenes wire the array field typeName.field with count parts (others get six).
         public static void WireCount(string typeAndField, int count) { Scene.wiredCounts[typeAndField] = count; }
+        // The scenes set typeName.field of the component on the object of that name to value.
+        public static void WireValue(string typeAndField, string objectName, object value) { Scene.wiredValues[typeAndField + "@" + objectName] = value; }
         public static void RegisterLevel(string name, Type monoBehaviour) { Scene.levels[name] = monoBehaviour; }
         public static void RegisterResourceFolder(string folder, Type assetType) { Resources.folders[folder] = assetType; }
         public static Component AddSceneComponent(GameObject go, Type type) { return Scene.Add(go, type, true); }

@@ -80,6 +80,7 @@ namespace UnityEngine
             s_filling++;
             try { if (fill) Fill(c, depth, chain ?? new List<Type>()); }
             finally { s_filling--; }
+            if (fill) foreach (FieldInfo f in type.GetFields()) if (wiredValues.TryGetValue(type.Name + "." + f.Name + "@" + go.name, out object v)) f.SetValue(c, v);
             // a placeholder's animation holds a blank clip, as a model's would
             if (fill && c is Animation) ((Animation)c).clip = new AnimationClip { name = "clip" };
             if (go.activeInHierarchy) s_unwoken.Add(c);
@@ -192,6 +193,8 @@ namespace UnityEngine
         const int MaxFillDepth = 5, FillCount = Several;
         // Arrays that the host's scenes wire with another count than FillCount (type.field -> count).
         internal static readonly Dictionary<string, int> wiredCounts = new Dictionary<string, int>();
+        // Values that the host's scenes give a field of the component on an object of that name (type.field@name -> value).
+        internal static readonly Dictionary<string, object> wiredValues = new Dictionary<string, object>();
         static void Fill(Component c, int depth, List<Type> chain)
         {
             if (depth >= MaxFillDepth) return;
