@@ -29,13 +29,25 @@ public class CopyJobTests : PlayerSession
         p.CopyList.Add(new proto.CopyCompleteAttr { Id = 1, CompleteStyle = proto.CopyComplete.result_success, Score = 18000 });
     }
 
-    // Taps finished castle 1 and, once its menu has opened, the normal copy in it.
-    void OpenFromCastleMenu()
+    // Taps a finished castle (1) and, once its menu has opened, a copy in it (the normal one; 1 hero, 2 elite).
+    void OpenFromCastleMenu(int _castle = 1, int _button = 0)
     {
-        Do("tap Castle1");
-        Assert.True(Until(() => Player.Show().Contains("button CopyMenuFightBtns0")), Player.Show());
+        Do("tap Castle" + _castle);
+        Assert.True(Until(() => Player.Show().Contains("button CopyMenuFightBtns" + _button)), Player.Show());
         Player.Frames(15);
-        Do("tap CopyMenuFightBtns0");
+        Do("tap CopyMenuFightBtns" + _button);
+    }
+
+    // ... with castles 1-3 won, and as _further makes it, taps the chest on the map.
+    void OpenChests(Action<proto.PlayerEntry> _further = null)
+    {
+        Login(p =>
+        {
+            for (int i = 1; i <= 3; i++) p.CopyList.Add(new proto.CopyCompleteAttr { Id = i, CompleteStyle = proto.CopyComplete.result_success });
+            _further?.Invoke(p);
+        });
+        Do("tap ChestCastle");
+        Assert.True(Until(() => Player.Show().Contains("window GUIChest")), Player.Show());
     }
 
     // ... and taps castle 1.
@@ -168,6 +180,16 @@ public class CopyJobTests : PlayerSession
     }
 
     [Fact]
+    public void TheEliteCopyOfALaterCastleNamesTheCopyToClearBeforeIt()
+    {
+        Login(p => p.CopyList.Add(new proto.CopyCompleteAttr { Id = 3, CompleteStyle = proto.CopyComplete.result_success }));
+        OpenFromCastleMenu(3, 2);
+        CopyConfig t_elite = ConfigBase.GetConfig<CopyConfig>(203);
+        string t_prompt = LocalText.GetString(147, ConfigBase.GetConfig<CopyConfig>(t_elite.pre).GetFullName(), t_elite.GetFullName());
+        Assert.True(Until(() => Player.Show().Contains("prompt " + t_prompt)), Player.Show());
+    }
+
+    [Fact]
     public void WithNoTriesLeftAPaidResetLetsTheCopyBeEnteredAgain()
     {
         Login(p => p.CopyFightNum.Add(new proto.CopyFightData { CopyId = 1, FightNum = 3 }));
@@ -260,13 +282,8 @@ public class CopyJobTests : PlayerSession
     [Fact]
     public void TheChestOnTheMapOpensFreeOnceAndGivesItsItems()
     {
-        Login(p =>
-        {
-            for (int i = 1; i <= 3; i++) p.CopyList.Add(new proto.CopyCompleteAttr { Id = i, CompleteStyle = proto.CopyComplete.result_success });
-        });
-        Do("tap ChestCastle");
-        Assert.True(Until(() => Player.Show().Contains("window GUIChest")), Player.Show());
-        Do("tap ChestBtn");
+        OpenChests();
+        Do("tap ChestBtn#2");
         Assert.True(Until(() => Singleton<GameDataManager>.Instance.GetClientData<pdata.PlayerEntry>().ChestOpenNum.Gold == 1), Player.Show());
         lock (m_server.Sync)
         {
@@ -274,6 +291,17 @@ public class CopyJobTests : PlayerSession
             Assert.All(p.GoldChestGive, g => Assert.Contains(p.PackageList, i => i.LogicID == g.SkillID));
             Assert.Equal(2000, p.Gold);
         }
+    }
+
+    [Fact]
+    public void TheHonorChestOpensForItsCostInHonorOnceItsFreeOpeningIsUsed()
+    {
+        OpenChests(p => p.ChestOpenNum.Honor = 1);
+        Do("tap ChestBtn");
+        Assert.True(Until(() => Player.Show().Contains(LocalText.GetString(3511, 100, LocalText.GetString(117)))), Player.Show());
+        Do("tap m_confirmBtn");
+        Assert.True(Until(() => Singleton<GameDataManager>.Instance.GetClientData<pdata.PlayerEntry>().ChestOpenNum.Honor == 2), Player.Show());
+        lock (m_server.Sync) Assert.Equal(500 - 100, Account().Player.Honor);
     }
 
     [Fact]
