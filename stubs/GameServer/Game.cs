@@ -285,6 +285,11 @@ namespace GameServer
 
         // Stackable items (config OverlayNum > 1) join the package's stack; others come one per item.
         // A new item carries the seed's exp values: a level needs 100 and it gives ItemConfig's Exp, else 20.
+        static string SeedProvidedExp(JsonNode _config)
+        {
+            return (string)_config?["Exp"] is { Length: > 0 } t_exp ? t_exp : "20";
+        }
+
         void AddItem(PlayerEntry p, int _logicId, int _num, List<GS2C_UpdateItemAttr> _updates)
         {
             JsonNode t_config = Cfg("Item", _logicId);
@@ -295,7 +300,7 @@ namespace GameServer
                 if (t_item == null)
                 {
                     t_item = new ItemAttr { Id = NewId("i"), LogicID = _logicId, Level = 1, Price = "10,0",
-                        ProvidedExp = (string)t_config?["Exp"] is { Length: > 0 } t_exp ? t_exp : "20", NeedExp = "100" };
+                        ProvidedExp = SeedProvidedExp(t_config), NeedExp = "100" };
                     p.PackageList.Add(t_item);
                 }
                 t_item.OverlayNum += t_stack ? _num : 1;
@@ -343,7 +348,7 @@ namespace GameServer
                     foreach (JsonNode t_row in t_items.Where(i => (int)i["Type"] == (int)ItemTypeEnum.Weapon || (int)i["Type"] == (int)ItemTypeEnum.Exp))
                     {
                         t_reply.NPCSells.Add(new ItemAttr { Id = t_row["_id"].ToString(), LogicID = (int)t_row["_id"], Level = 1, OverlayNum = 1,
-                            Price = "100,0", ProvidedExp = (string)t_row["Exp"] is { Length: > 0 } t_exp ? t_exp : "20", NeedExp = "100" });
+                            Price = "100,0", ProvidedExp = SeedProvidedExp(t_row), NeedExp = "100" });
                     }
                     break;
                 case NPCType.HireHero:

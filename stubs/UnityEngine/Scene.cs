@@ -220,7 +220,13 @@ namespace UnityEngine
                 }
                 if (!typeof(Object).IsAssignableFrom(t) || chain.Count(x => x == t) >= 2) continue;
                 if (et == null ? cur as Object != null : cur != null) continue;
-                if (et == null) { f.SetValue(target, Blank(c, f.Name, t, depth, chain)); made[f.Name] = new[] { f.GetValue(target) }; continue; }
+                if (et == null)
+                {
+                    Object o = Blank(c, f.Name, t, depth, chain);
+                    f.SetValue(target, o);
+                    made[f.Name] = new[] { o };
+                    continue;
+                }
                 int n = wiredCounts.GetValueOrDefault(f.DeclaringType.Name + "." + f.Name, FillCount);
                 IList list = ft.IsArray ? Array.CreateInstance(et, n) : (IList)Activator.CreateInstance(ft);
                 for (int i = 0; i < n; i++)
