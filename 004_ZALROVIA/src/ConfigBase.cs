@@ -482,7 +482,7 @@ public abstract class ConfigBase
                             // need a parameterless constructor.
                             if (o != null)
                             {
-                                if (listElemType.IsClass)
+                                if (listElemType.IsClass && listElemType != typeof(string))
                                 {
                                     object objListElem = Activator.CreateInstance(listElemType);
                                     LoadItem(objListElem, (Dictionary<string, object>) o);
