@@ -309,6 +309,11 @@ public class CenterTextPrompt : MonoBehaviour
         Background.transform.localScale = new Vector3(size.x + 20, size.y + 10, 1);
     }
 
+    void OnDestroy()
+    {
+        sm_textList.Remove(this);
+    }
+
     public void Update()
     {
         if ((m_delayTimer += Time.deltaTime) > m_delayTime)
