@@ -182,7 +182,7 @@ public class FightScene : CopyScene
         }
 
         // build towers
-        if (_castle.Attr.Towers.Count > 0)
+        if (_castleAttr.Towers.Count > 0)
         {
             for (int i = 0; i < _castleAttr.Towers.Count; ++i)
             {
