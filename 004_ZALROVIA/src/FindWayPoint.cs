@@ -32,8 +32,6 @@ public class FindWayPoint
 	Vector3 mDirection = new Vector3(0, -1, 0);
 	GameObject testGameObject;
 	
-	public static readonly FindWayPoint Instance = new FindWayPoint();
-	
 	public FindWayPoint()
 	{
 		dir[OWN].offset_x = 0;
@@ -137,6 +135,8 @@ public class FindWayPoint
 	static readonly int SE = 6;
 	static readonly int SW = 7;
 	static readonly int NW = 8;
+	
+	public static readonly FindWayPoint Instance = new FindWayPoint();
 	Dir []dir = new Dir[] {
 		new Dir(), new Dir(), new Dir(), new Dir(), new Dir(), new Dir(), new Dir(), new Dir(), new Dir()
 	};
@@ -356,6 +356,7 @@ public class FindWayPoint
 		m_openList.Add( new Waypoint( dest, 0 ) );
 		int extendNum = 1;
 		int index = 0;
+		bool found = false;
 		while (m_openList.Count != 0 && extendNum < maxExtendPoint)
 		{
 			Vector2 tmp;
@@ -367,6 +368,7 @@ public class FindWayPoint
 			//检查九宫格
 			if ((curWaypoint.m_point - src).sqrMagnitude <= DEST_POS_COMPARE)
 			{
+				found = true;
 				break;
 			}
 
@@ -391,7 +393,7 @@ public class FindWayPoint
 		}
 
 		// 如果没有找到路径，扩展点的数量超出了限制范围
-		if (extendNum >= maxExtendPoint || m_openList.Count == 0)
+		if (!found)
 		{
 			this.ResetList();
 			num = 0;
@@ -404,7 +406,7 @@ public class FindWayPoint
 			Vector2 tmpWP = _src;
 			Vector2 tmp;
 			bool correctIndex = false;
-			for (; iWaypoint < _arrayWayPoint.Length && tm_curWP > 0; ++iWaypoint)
+			for (; iWaypoint < _arrayWayPoint.Length - 1 && tm_curWP > 0; ++iWaypoint)
 			{
 				tmp = m_closeList[tm_curWP].m_point;
 				// Skips ahead along the parent chain while the line of sight from the last
