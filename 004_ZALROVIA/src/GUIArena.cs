@@ -257,7 +257,10 @@ public class GUIArena : GUIHero
     {
         bool isChanged = HasChangedLineup();
         pdata.PlayerEntry p = GameDataManager.Instance.GetClientData<pdata.PlayerEntry>();
-        LockHeroesBtn.gameObject.SetActive(p.ArenaData.LockedHeroes);
+        if (LockHeroesBtn != null)
+        {
+            LockHeroesBtn.gameObject.SetActive(p.ArenaData.LockedHeroes);
+        }
         // When locked, the button is always shown. Unchanged, it carries the ARENA_NOTICE19 label
         // for the free request. Unlocked, it appears only after the selection differs from the
         // saved lineup.
