@@ -970,5 +970,6 @@ public class GUICopy : GUIFight
             yield return new WaitForSeconds(0.4f);
 
         }
+        m_heroesSortList.Clear();
     }
 }
