@@ -302,6 +302,24 @@ public class MailShopJobTests : PlayerSession
     }
 
     [Fact]
+    public void J98_AnExchangeCountsTheItemInEveryStack()
+    {
+        // 7 exp scrolls asked for, held as 5 and 3
+        Open<GUIExMerchant>("stacks@example.com", 600, p =>
+        {
+            p.ExItems[0].ExItemList[0].SkillID = 1061;
+            p.ExItems[0].ExItemList[0].Level = 7;
+            p.PackageList.Add(new proto.ItemAttr { Id = "i12", LogicID = 1061, Level = 1, OverlayNum = 3, Price = "10,0", ProvidedExp = "100", NeedExp = "100" });
+        });
+        Assert.Contains("label ItemNumber: 8/7", Player.Show());
+        Do("tap ExConfirmBtn");
+        Dialog();
+        Do("tap m_confirmBtn");
+        Assert.True(Until(() => Client.ExItemIdx == 1));
+        Assert.Equal(1, Client.PackageList.Where(i => i.LogicID == 1061).Sum(i => i.OverlayNum));
+    }
+
+    [Fact]
     public void J99_MedalsOfOneKindAreExchangedForTheChosenMedal()
     {
         Open<GUIMedalEx>("medal@example.com", 1200);

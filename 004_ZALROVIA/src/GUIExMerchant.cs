@@ -172,9 +172,9 @@ static System.Comparison<pdata.ItemAttr> kk;
                     if (it.LogicID == info.SkillID)
                     {
                         num += it.OverlayNum;
-                        // For stackable items only the first matching stack is counted;
+                        // For stackable items counting stops once the required count is reached;
                         // non-stackable items are summed one by one.
-                        if(bOverlay )
+                        if(bOverlay && num >= info.Level)
                         {
                             break;
                         }
