@@ -254,8 +254,12 @@ public abstract class GUIFight : GUIWindow
 					if (scene.CurrSelectedCha != null &&
 					AbsScene.RayTestTerrain(ref pos))
 					{
-						scene.CurrSelectedCha.CurrActiveSkill = PressActiveSkill.SkillAttr;
-						scene.CurrSelectedCha.StartSkillHitTarget(pos);
+						GameCha cha = PressActiveSkill.SkillAttr.SkillOwner.ChaOwner;
+						if (!PressActiveSkill.SkillAttr.IsFlyState && !cha.ChaAttr.HasSilenceBuff())
+						{
+							cha.CurrActiveSkill = PressActiveSkill.SkillAttr;
+							cha.StartSkillHitTarget(pos);
+						}
 					}
 				}
 				PressActiveSkill = null;
