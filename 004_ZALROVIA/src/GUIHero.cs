@@ -419,6 +419,7 @@ public abstract class GUIHero : GUIWindowForm
             }
             else
             {
+                guiHero.ClearFightHeroes();
                 guiHero.RefreshHeroesList();
             }
         }
