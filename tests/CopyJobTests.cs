@@ -220,6 +220,18 @@ public class CopyJobTests : PlayerSession
     }
 
     [Fact]
+    public void HoldingTheStaminaIconTellsTheTimeUntilItIsFull()
+    {
+        // one point short: full with the next point, under 6 minutes away
+        Login(p => p.TiLi = 59);
+        GUIMain t_main = Singleton<Globals>.Instance.MGUIManager.GetGUIWindow<GUIMain>();
+        t_main.TiLiIcon.gameObject.SendMessage("OnPress", true);
+        Player.Frames(2);
+        string t_tip = Singleton<Globals>.Instance.MGUIManager.GlobalTips.GetComponentsInChildren<UILabel>(true)[0].text;
+        Assert.Contains(LocalText.GetString(151, "{0}", "00:05").Split("{0}")[1], t_tip);
+    }
+
+    [Fact]
     public void TheCityOfAFinishedCastleHasItsNpcsAndLeadsBackToTheMap()
     {
         Login(WonCopyOne);

@@ -868,7 +868,7 @@ public class GUIMain : GUIWindow
                 {
                     int t_needTiliCount = m_reginTiLiMax - t_player.TiLi;
                     int t_totalRemainSeconds = Mathf.FloorToInt(t_needTiliCount *
-                        m_regenTiLiInterval) - t_secondDecrease;
+                        m_regenTiLiInterval - m_regenTiLiTimer);
                     string t_currTime = Utils.TimeStampFormat(t_secondDecrease, "mm:ss", false);
                     string t_totalTime = Utils.TimeStampFormat(t_totalRemainSeconds, "HH:mm", true);
                     m_regenTiLiTipsStr = LocalText.GetString(150, m_regenTiLiMinutes,
