@@ -190,10 +190,10 @@ public class GUIManager : MonoBehaviour
             m_tipsBackground.transform.localScale = new Vector3(tipsSize.x, tipsSize.y, 1);
 
             // Get the render camera
-            Vector3 _screenPos = GetUIScreenPos(_attachWidget);
+            Vector3 _screenPos = _attachWidget != null ? GetUIScreenPos(_attachWidget) : Vector3.zero;
             _screenPos = ScreenPosToGUIWorldPos(_screenPos, MOverlayPanelCamera);
             // Get the size
-            Vector3 _size = GetSize(_attachWidget);
+            Vector3 _size = _attachWidget != null ? GetSize(_attachWidget) : Vector3.zero;
             _size.x = Mathf.Max(100, _size.x) * 0.5f;
             _size.y = Mathf.Max(100, _size.y) * 0.5f;
 
