@@ -215,6 +215,19 @@ public class UnionJobTests : PlayerSession
     }
 
     [Fact]
+    public void AMemberFindsItsOwnUnionOnTheRanksUnionTab()
+    {
+        Made(Account("lead@example.com"));
+        Login("lead@example.com");
+        Do("tap FindFriendsBtn");
+        Assert.True(Shows("button PageBtns3"), Player.Show());
+        Do("tap PageBtns3");
+        Assert.True(Shows("label Name: Falcons"), Player.Show());
+        Player.Frames(15);
+        Assert.DoesNotContain("prompt " + LocalText.GetString(2011), Player.Show());
+    }
+
+    [Fact]
     public void TheLeaderAcceptsAnApplicantFromTheUnionChat()
     {
         Account("lead@example.com");

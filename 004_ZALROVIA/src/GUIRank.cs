@@ -344,7 +344,9 @@ public class GUIRank : GUIWindowForm
 				item = (ArenaListItem)Instantiate(ArenaListItemPrefab);
 
 			item.SetRankValue(i, data, _rank.Type, entry);
-			if (entry.Pid.Equals(data.Pid))
+			if (_rank.Type == proto.RankType.Union
+				? (!string.IsNullOrEmpty(entry.UnionId) && entry.UnionId.Equals(data.Pid))
+				: entry.Pid.Equals(data.Pid))
 			{
 				scrollPos = i;
 			}
