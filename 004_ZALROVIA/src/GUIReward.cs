@@ -224,6 +224,8 @@ public class GUIReward : GUIResult
 		}
 
 		//Gold and Honor
+		PrepareIconLabel(GoldIcon, EarnGold);
+		PrepareIconLabel(HonorIcon, EarnHonor);
 		if (EarnGold.gameObject.activeSelf)
 		{
 			FloatValue = (float)Mathf.Lerp(0, EndGold, _delta);
