@@ -121,7 +121,8 @@ public class GUISceneMovie : GUIWindow
         float musicTime = Globals.Instance.MAudioManager.PlaySceneMovieMusic(0);
 
         // testing
-        musicTime = 120;
+        if (musicTime <= 0)
+            musicTime = 120;
 
         // Speed is the full travel divided by the time: a 1000-high text on an 800-high clip area
         // over 120 s moves (1000 + 800) / 120 = 15 units per second.
@@ -725,7 +726,7 @@ public class GUISceneMovie : GUIWindow
             }
             else
             {
-                return ParseAbsoluteVector(_forward, true);
+                return ParseAbsoluteVector(_forward, false);
             }
         }
 
@@ -1027,7 +1028,7 @@ public class GUISceneMovie : GUIWindow
             string t_side = GetParam<string>(param_side);
 
             // use bottom cutscene board
-            if (t_side.Equals("center"))
+            if ("center".Equals(t_side))
             {
                 GUISceneMovie.Instance.CutsceneBottom.gameObject.SetActive(true);
 
@@ -1341,7 +1342,7 @@ public class GUISceneMovie : GUIWindow
             Vector3 t_offset = Vector3.zero;
 
             if (offsetStr != null)
-                t_offset = ParseAbsoluteVector(offsetStr, true); // is a vector itself
+                t_offset = ParseAbsoluteVector(offsetStr, false); // is a vector itself
 
 
             m_cha = ParseCha(targetStr);
