@@ -437,7 +437,7 @@ public class GameBuff {
 				
 				// 根据技能属性增幅
 				if(BuffOwner != null) {
-					_value = BuffOwner.ChaAttr.EnhanceBuffAttrByAwake(EffectSkill, _name, _value, _buffValue.IsPercent);
+					_value = EffectSkill.SkillOwner.EnhanceBuffAttrByAwake(EffectSkill, _name, _value, _buffValue.IsPercent);
 				}
 				
 				// Example: 2 per second after 3 seconds gives 6.
