@@ -33,7 +33,7 @@ public class BuffConfig : ConfigBase
 
     public BuffValue Time, Range, Rate, CD, Distance, ConsumeAP, RandomEffect;
     public BuffValue HitHP, HitAP, HP, AP, MaxHP, MaxAP, ExtraHP, SkillHP;
-    public BuffValue Attack, Defence, Dodge, SkillDefence, PunctureDefence, ReduceSkill, MaxHurtHP;
+    public BuffValue Attack, AttackRate, Defence, Dodge, SkillDefence, PunctureDefence, ReduceSkill, MaxHurtHP;
     public BuffValue AttackRange, AttackRegion, AttackInterval, AttackBounce, MoveSpeed, DecCD;
     public BuffValue SuckHP, SuckAP, HitBack, LostAPHitHP;
 

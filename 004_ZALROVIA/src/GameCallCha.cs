@@ -185,7 +185,7 @@ public class GameCallCha : GameHero {
             // Without AttackRegion, the region equals the attack range.
             _attr.AttackRegion = _attr.AttackRange;
         }
-		_attr.AttackRate = GetBuffConfigValue(_config.AttackRange, _skillLevel);
+		_attr.AttackRate = GetBuffConfigValue(_config.AttackRate, _skillLevel);
 		_attr.Dodge = GetBuffConfigValue(_config.Dodge, _skillLevel);
 		_attr.Defence = GetBuffConfigValue(_config.Defence, _skillLevel);
 		_attr.AttackInterval = GetBuffConfigValue(_config.AttackInterval, _skillLevel);
