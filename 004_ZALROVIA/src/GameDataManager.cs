@@ -434,7 +434,7 @@ public class GameDataManager : Singleton<GameDataManager> {
 
         string fileName = Application.persistentDataPath + "/" + t.Name + _suffix + _fileType;
 
-        using (Stream fs = File.OpenWrite(fileName)) {
+        using (Stream fs = File.Create(fileName)) {
             byte[] br = inputms.ToArray();
             fs.Write(br, 0, br.Length);
         }
