@@ -88,7 +88,7 @@ public abstract class GameEntity : MonoBehaviour
             CharacterController ctrlCol = (CharacterController)col;
             m_colliderWidthHalf = ctrlCol.radius * transform.lossyScale.x;
             m_colliderWidth = m_colliderWidthHalf * 2f;
-            m_colliderHeight = (ctrlCol.center.y + ctrlCol.bounds.size.y / 2f) * transform.lossyScale.y;
+            m_colliderHeight = (ctrlCol.center.y + ctrlCol.height / 2f) * transform.lossyScale.y;
 
             // When center.y equals radius the center is lifted by 0.01. The stored height was
             // measured before this lift and does not include it.
