@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Globalization;
 
 public class GameStealthEnemy : GameEnemy
 {
@@ -21,9 +22,9 @@ public class GameStealthEnemy : GameEnemy
 				// time, cooldown, then speed factor, e.g. "5,10,0.5" halves the speed for five
 				// seconds.
 				string[] split = _param.Split (new char[] {','});
-				m_stealthTime = float.Parse (split [0]);
-				m_stealthCD = float.Parse (split [1]);
-				m_downSpeedPrecent = float.Parse (split [2]);
+				m_stealthTime = float.Parse (split [0], CultureInfo.InvariantCulture);
+				m_stealthCD = float.Parse (split [1], CultureInfo.InvariantCulture);
+				m_downSpeedPrecent = float.Parse (split [2], CultureInfo.InvariantCulture);
 		}
 
 		public override bool CanBeAttackTarget ()
