@@ -1,6 +1,7 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using pdata;
 
 /// <summary>
@@ -283,17 +284,17 @@ public class GuardCastleHeader : MonoBehaviour
     public static void LoadGuardInfo(PlayerEntry _entry)
     {
         // Cleared first so a reload replaces the list. Each entry needs six comma fields, and
-        // float.Parse follows the current culture's decimal separator.
+        // floats are parsed with the invariant culture's dot decimal separator.
         GuardInfoList.Clear();
         foreach (string t_str in _entry.GuardNPCParam)
         {
             string[] t_strs = t_str.Split(',');
             GuardInfo t_info = new GuardInfo();
-            t_info.HonorPerMinute = float.Parse(t_strs[0]);
-            t_info.HonorMax = float.Parse(t_strs[1]);
+            t_info.HonorPerMinute = float.Parse(t_strs[0], CultureInfo.InvariantCulture);
+            t_info.HonorMax = float.Parse(t_strs[1], CultureInfo.InvariantCulture);
             t_info.MaxGuardHero = int.Parse(t_strs[2]);
-            t_info.FeatPerMinute = float.Parse(t_strs[3]);
-            t_info.FeatMax = float.Parse(t_strs[4]);
+            t_info.FeatPerMinute = float.Parse(t_strs[3], CultureInfo.InvariantCulture);
+            t_info.FeatMax = float.Parse(t_strs[4], CultureInfo.InvariantCulture);
             t_info.FeatMinTotalLevel = int.Parse(t_strs[5]);
             GuardInfoList.Add(t_info);
         }
