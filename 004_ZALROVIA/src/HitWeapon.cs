@@ -168,6 +168,9 @@ public class HitWeapon : Weapon
         _weapon.WeaponHitSound = WeaponHitSound;
         _weapon.WeaponFlySound = WeaponFlySound;
         _weapon.WeaponFlyStyle = WeaponFlyStyle;
+        _weapon.FlyEffectPosition = FlyEffectPosition;
+        _weapon.HitEffectPosition = HitEffectPosition;
+        _weapon.WeaponHitShakeCameraTime = WeaponHitShakeCameraTime;
         _weapon.FlySpeed = FlySpeed;
         _weapon.Gravity = Gravity;
         _weapon.WeaponHitStyle = WeaponHitStyle;
