@@ -173,7 +173,7 @@ public class SkillConfig : ConfigBase
         if (!string.IsNullOrEmpty(Param))
         {
             // float.Parse throws on text that is not a number, so Param must be numeric or empty.
-            SkillTypeLowHP = float.Parse(Param);
+            SkillTypeLowHP = float.Parse(Param, System.Globalization.CultureInfo.InvariantCulture);
         }
 
         AttachIDList = ParseIntegers(AttachID);
@@ -373,7 +373,7 @@ public class SkillConfig : ConfigBase
                     BuffConfig buffRateEnemy = GetConfig<BuffConfig>(RateEnemyBuff);
                     float val = buffRateEnemy.HitBack.GetValue(_level);
                     float time = buffRateEnemy.Time.GetValue(_level);
-                    _sb.Append(LocalText.GetString(Desc, buffRateEnemy.Rate.GetAbsString(_level), (int)val * 100, time));
+                    _sb.Append(LocalText.GetString(Desc, buffRateEnemy.Rate.GetAbsString(_level), (int)(val * 100), time));
                 }
                 break;            
             case 215:
