@@ -106,7 +106,7 @@ public class StartScript : MonoBehaviour
 
 	void Update()
 	{
-		if(Input.GetKey(KeyCode.Escape))
+		if(Input.GetKeyDown(KeyCode.Escape))
 		{
 			GUIDialog.PopupYesNoDialog(
 				LocalText.GetString(104),

@@ -156,8 +156,8 @@ namespace UnityEngine
     {
         internal static KeyCode pressed;
         internal static int pressedFrame = -1;
-        // a key the host pressed is down for the one frame that runs next
-        public static bool GetKey(KeyCode key) { return key == pressed && pressedFrame == Time.frameCount; }
+        // a key the host pressed goes down in the one frame that runs next
+        public static bool GetKeyDown(KeyCode key) { return key == pressed && pressedFrame == Time.frameCount; }
         // a touch of the screen the host made is down and up in the one frame that runs next
         internal static int touchedFrame = -1;
         // a tap's click: the pointer comes up over what it taps while the click goes out
