@@ -26,7 +26,10 @@ public class SystemBroadcast : MonoBehaviour {
         string type_text = LocalText.GetServerString(GameDataManager.ConvertServerToClient<pdata.LocalText>(_cast.Text, null));
         m_textList.Enqueue(type_text);
 
-        NextText();
+        if (m_moveTimer <= m_moveLength)
+        {
+            NextText();
+        }
 
         return type_text;
     }
