@@ -103,18 +103,25 @@ public class TeachUnit_EnterCity : TeachUnit
 		// 准备列表
 		PlayerEntry t_entry = Singleton<GameDataManager>.Instance.GetClientData<PlayerEntry>();
 		List<HireHeroListItem> t_items = new List<HireHeroListItem>();
+		List<int> t_rows = new List<int>();
 		for (int i = 0; i < t_hotel.HireHeroList.Count; ++i)
 		{
 			HireHeroListItem item = (HireHeroListItem)t_hotel.HireHeroList.GetItem(i);
 			if (item.HireGold <= t_entry.Gold)
 			{
 				t_items.Add(item);
+				t_rows.Add(i);
 			}
 		}
-		// If no hero is affordable, the list is empty and indexing it below throws.
+		// If no hero is affordable, the hire steps are skipped.
+		if (t_items.Count == 0)
+		{
+			yield return StartCoroutine(base.MainProcess());
+			yield break;
+		}
 		int t_idx = Random.Range(0, t_items.Count);
 		// Scrolls the list to the chosen index before focusing it so the item is on screen.
-		t_hotel.HireHeroList.ScrollPanelItem(t_idx);
+		t_hotel.HireHeroList.ScrollPanelItem(t_rows[t_idx]);
 		// 选项
 		yield return StartCoroutine(FocusWaitClick(
 			t_items[t_idx], 
