@@ -506,14 +506,14 @@ public class UIScrollList : MonoBehaviour
                 float t_tmpDist;
                 if (m_grid.arrangement == UIGrid.Arrangement.Horizontal)
                 {
-                    t_tmpDist = Mathf.Abs(t_v.y);
+                    t_tmpDist = Mathf.Abs(t_v.y - t_endList[i].y);
                 }
                 else
                 {
-                    t_tmpDist = Mathf.Abs(t_v.x);
+                    t_tmpDist = Mathf.Abs(t_v.x - t_endList[i].x);
                 }
-                // Alpha depends on the item's absolute local coordinate on the slide axis, not its
-                // remaining offset. With t_dist 100, alpha is 1 at 0, 0.5 at 25 and 0 from 50
+                // Alpha depends on the item's remaining offset from its slot on the slide axis.
+                // With t_dist 100, alpha is 1 at 0, 0.5 at 25 and 0 from 50
                 // outward.
                 float t_alpha = Mathf.Max(0.0f, (t_alphaDist - t_tmpDist) / t_alphaDist);
                 foreach (UIWidget w in t_itemWidgetList[i])
