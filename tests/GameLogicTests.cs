@@ -31,6 +31,21 @@ public class GameLogicTests
     }
 
     [Fact]
+    public void ABuffValueReadsItsDecimalPointAlsoWhereTheLocaleWritesADecimalComma()
+    {
+        System.Globalization.CultureInfo t_culture = System.Globalization.CultureInfo.CurrentCulture;
+        System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("id-ID");
+        try
+        {
+            Assert.Equal(0.2f, new BuffConfig(new proto.BuffConfigAttr { Defence = "0.2" }).Defence.GetValue(1), 3);
+        }
+        finally
+        {
+            System.Globalization.CultureInfo.CurrentCulture = t_culture;
+        }
+    }
+
+    [Fact]
     public void RectangleRangeRunsFromTheCasterTowardTheTarget()
     {
         BuffConfig line = new BuffConfig(new proto.BuffConfigAttr { Range = "6$2" });

@@ -83,12 +83,12 @@ public class BuffConfig : ConfigBase
         string suckMax = ExtraParam(_attr.SuckHP);
         if (suckMax != null)
         {
-            SuckHPMax = float.Parse(suckMax);
+            SuckHPMax = float.Parse(suckMax, System.Globalization.CultureInfo.InvariantCulture);
         }
         string width = ExtraParam(_attr.Range);
         if (width != null)
         {
-            m_retangleWidth = float.Parse(width);
+            m_retangleWidth = float.Parse(width, System.Globalization.CultureInfo.InvariantCulture);
         }
     }
 

@@ -237,18 +237,18 @@ public class BuffValue
 
     /// <summary>
     /// A trailing '%' divides by 100 and returns true. An empty string throws, and float.Parse
-    /// follows the current culture's decimal separator.
+    /// uses the invariant culture's dot decimal separator.
     /// </summary>
     private static bool ParseStr(ref float _value, string _str)
     {
         if (_str[_str.Length - 1] == '%')
         {
-            _value = float.Parse(_str.Remove(_str.Length -1 )) / 100.0f;
+            _value = float.Parse(_str.Remove(_str.Length -1 ), System.Globalization.CultureInfo.InvariantCulture) / 100.0f;
             return true;
         }
         else
         {
-            _value = float.Parse(_str);
+            _value = float.Parse(_str, System.Globalization.CultureInfo.InvariantCulture);
             return false;
         }
     }

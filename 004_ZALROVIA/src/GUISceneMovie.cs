@@ -738,7 +738,7 @@ public class GUISceneMovie : GUIWindow
             if (t_vecDataStr.Length == 2)
             {
                 Vector3 t_pos = new Vector3(
-                    float.Parse(t_vecDataStr[0]), 0, float.Parse(t_vecDataStr[1]));
+                    float.Parse(t_vecDataStr[0], System.Globalization.CultureInfo.InvariantCulture), 0, float.Parse(t_vecDataStr[1], System.Globalization.CultureInfo.InvariantCulture));
 
                 if (_positionOrForward)
                 {
@@ -761,9 +761,9 @@ public class GUISceneMovie : GUIWindow
             {
                 // Three numbers are used as given. Any other count gives Vector3.zero.
                 return new Vector3(
-                    float.Parse(t_vecDataStr[0]),
-                    float.Parse(t_vecDataStr[1]),
-                    float.Parse(t_vecDataStr[2]));
+                    float.Parse(t_vecDataStr[0], System.Globalization.CultureInfo.InvariantCulture),
+                    float.Parse(t_vecDataStr[1], System.Globalization.CultureInfo.InvariantCulture),
+                    float.Parse(t_vecDataStr[2], System.Globalization.CultureInfo.InvariantCulture));
             }
             return Vector3.zero;
         }
@@ -1294,7 +1294,7 @@ public class GUISceneMovie : GUIWindow
                         // "<N>" sets the speed for the text after it: "Hi<5>there" gives "Hi" at
                         // 10 and "there" at 5. ReadWord stops on '>', and the loop's own step
                         // skips it.
-                        tTextSpeed = float.Parse(ReadWord(tTextStr, ref tStart, '>'));
+                        tTextSpeed = float.Parse(ReadWord(tTextStr, ref tStart, '>'), System.Globalization.CultureInfo.InvariantCulture);
                         break;
                     default:
                         tTextBuilder.Append(item);

@@ -34,7 +34,7 @@ public class GameBoss2Enemy : GameEnemy
         int t_skillId3 = int.Parse(t_skillParm[3]);
         m_bounceSkillMaxNum = int.Parse(t_skillParm[4]);
         // Parameter 5 is a plain distance and is squared here, so "3" gives 9.
-        m_bounceSkillMinSqrDist = float.Parse(t_skillParm[5]);
+        m_bounceSkillMinSqrDist = float.Parse(t_skillParm[5], System.Globalization.CultureInfo.InvariantCulture);
         m_bounceSkillMinSqrDist *= m_bounceSkillMinSqrDist;
 
         m_skillList.Add(new GameSkill(t_skillId0, ChaAttr));

@@ -15,16 +15,16 @@ public class GameCureEnemy : GameEnemy {
         
         // The parameter is comma-separated: AP cost, heal "min-max", range, interval; fewer fields
         // or an unparsable number throws here.
-        m_cureBehaviour.ComsumeAP = float.Parse(sArray[0]);
+        m_cureBehaviour.ComsumeAP = float.Parse(sArray[0], System.Globalization.CultureInfo.InvariantCulture);
         string[] tempS = sArray[1].Split('-');
-        m_cureBehaviour.CureHPMin = float.Parse(tempS[0]);
-        m_cureBehaviour.CureHPMax = float.Parse(tempS[1]);
+        m_cureBehaviour.CureHPMin = float.Parse(tempS[0], System.Globalization.CultureInfo.InvariantCulture);
+        m_cureBehaviour.CureHPMax = float.Parse(tempS[1], System.Globalization.CultureInfo.InvariantCulture);
 
-        float _r = float.Parse(sArray[2]);
+        float _r = float.Parse(sArray[2], System.Globalization.CultureInfo.InvariantCulture);
         // Stored squared so distance checks can skip a square root, e.g. range 3 gives 9.
         m_cureBehaviour.CureRangeSqr = _r * _r;
 
-        m_cureBehaviour.CureInterval = float.Parse(sArray[3]);
+        m_cureBehaviour.CureInterval = float.Parse(sArray[3], System.Globalization.CultureInfo.InvariantCulture);
 
         m_cureBehaviour.ForCureList = AbsScene.GetInstance<FightScene>().GetEnemyList();
         m_cureBehaviour.ProxyCha = this;

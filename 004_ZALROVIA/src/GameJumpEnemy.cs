@@ -32,7 +32,7 @@ public class GameJumpEnemy : GameSkillEnemy
 
         string[] t_skillParm = _param.Split(',');
         // The jump length is parameter index 1.
-        m_jumpLength = float.Parse(t_skillParm[1]);
+        m_jumpLength = float.Parse(t_skillParm[1], System.Globalization.CultureInfo.InvariantCulture);
     }
 
     public override bool OnHurt(GameCha _who, ref float _hurtHP)

@@ -42,7 +42,7 @@ public class GameShieldEnemy : GameEnemy {
 		string[] _arrParam = _param.Split(new char[] { ',' });
 		// The first comma field is the shield HP. float.Parse throws if it is missing or not a
 		// number.
-		m_shieldHP = float.Parse(_arrParam[0]);
+		m_shieldHP = float.Parse(_arrParam[0], System.Globalization.CultureInfo.InvariantCulture);
 	}
 	
 	public override void Update () {

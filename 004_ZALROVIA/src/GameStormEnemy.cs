@@ -28,8 +28,8 @@ public class GameStormEnemy : GameSkillEnemy {
 		
 		// Field 0 holds the base class's skill list, so skill 0 is the first listed ID. Fields 1
 		// and 2 give the fog lifetime in seconds and its speed.
-		m_stormTime = float.Parse(_arrParam[1]);
-		m_stormSpeed = float.Parse(_arrParam[2]);
+		m_stormTime = float.Parse(_arrParam[1], System.Globalization.CultureInfo.InvariantCulture);
+		m_stormSpeed = float.Parse(_arrParam[2], System.Globalization.CultureInfo.InvariantCulture);
 		
 		// 技能0为迷雾技能
 		GetSkill(0).SetInCDTime(false);

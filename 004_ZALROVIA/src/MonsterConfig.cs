@@ -74,9 +74,9 @@ public class MonsterConfig : ConfigBase
 		if (!string.IsNullOrEmpty(Attack))
 		{
 			string[] attack = Attack.Split('-');
-			AttackMin = float.Parse(attack[0]);
+			AttackMin = float.Parse(attack[0], System.Globalization.CultureInfo.InvariantCulture);
 			if (attack.Length >= 2)
-				AttackMax = float.Parse(attack[1]);
+				AttackMax = float.Parse(attack[1], System.Globalization.CultureInfo.InvariantCulture);
 			else
 				AttackMax = AttackMin;
 		}
