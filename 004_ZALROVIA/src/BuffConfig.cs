@@ -33,7 +33,7 @@ public class BuffConfig : ConfigBase
 
     public BuffValue Time, Range, Rate, CD, Distance, ConsumeAP, RandomEffect;
     public BuffValue HitHP, HitAP, HP, AP, MaxHP, MaxAP, ExtraHP, SkillHP;
-    public BuffValue Attack, Defence, Dodge, SkillDefence, PunctureDefence, ReduceSkill, MaxHurtHP;
+    public BuffValue Attack, AttackRate, Defence, Dodge, SkillDefence, PunctureDefence, ReduceSkill, MaxHurtHP;
     public BuffValue AttackRange, AttackRegion, AttackInterval, AttackBounce, MoveSpeed, DecCD;
     public BuffValue SuckHP, SuckAP, HitBack, LostAPHitHP;
 
@@ -83,12 +83,12 @@ public class BuffConfig : ConfigBase
         string suckMax = ExtraParam(_attr.SuckHP);
         if (suckMax != null)
         {
-            SuckHPMax = float.Parse(suckMax);
+            SuckHPMax = float.Parse(suckMax, System.Globalization.CultureInfo.InvariantCulture);
         }
         string width = ExtraParam(_attr.Range);
         if (width != null)
         {
-            m_retangleWidth = float.Parse(width);
+            m_retangleWidth = float.Parse(width, System.Globalization.CultureInfo.InvariantCulture);
         }
     }
 

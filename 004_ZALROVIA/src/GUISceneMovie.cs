@@ -121,7 +121,8 @@ public class GUISceneMovie : GUIWindow
         float musicTime = Globals.Instance.MAudioManager.PlaySceneMovieMusic(0);
 
         // testing
-        musicTime = 120;
+        if (musicTime <= 0)
+            musicTime = 120;
 
         // Speed is the full travel divided by the time: a 1000-high text on an 800-high clip area
         // over 120 s moves (1000 + 800) / 120 = 15 units per second.
@@ -725,7 +726,7 @@ public class GUISceneMovie : GUIWindow
             }
             else
             {
-                return ParseAbsoluteVector(_forward, true);
+                return ParseAbsoluteVector(_forward, false);
             }
         }
 
@@ -737,7 +738,7 @@ public class GUISceneMovie : GUIWindow
             if (t_vecDataStr.Length == 2)
             {
                 Vector3 t_pos = new Vector3(
-                    float.Parse(t_vecDataStr[0]), 0, float.Parse(t_vecDataStr[1]));
+                    float.Parse(t_vecDataStr[0], System.Globalization.CultureInfo.InvariantCulture), 0, float.Parse(t_vecDataStr[1], System.Globalization.CultureInfo.InvariantCulture));
 
                 if (_positionOrForward)
                 {
@@ -760,9 +761,9 @@ public class GUISceneMovie : GUIWindow
             {
                 // Three numbers are used as given. Any other count gives Vector3.zero.
                 return new Vector3(
-                    float.Parse(t_vecDataStr[0]),
-                    float.Parse(t_vecDataStr[1]),
-                    float.Parse(t_vecDataStr[2]));
+                    float.Parse(t_vecDataStr[0], System.Globalization.CultureInfo.InvariantCulture),
+                    float.Parse(t_vecDataStr[1], System.Globalization.CultureInfo.InvariantCulture),
+                    float.Parse(t_vecDataStr[2], System.Globalization.CultureInfo.InvariantCulture));
             }
             return Vector3.zero;
         }
@@ -1027,7 +1028,7 @@ public class GUISceneMovie : GUIWindow
             string t_side = GetParam<string>(param_side);
 
             // use bottom cutscene board
-            if (t_side.Equals("center"))
+            if ("center".Equals(t_side))
             {
                 GUISceneMovie.Instance.CutsceneBottom.gameObject.SetActive(true);
 
@@ -1293,7 +1294,7 @@ public class GUISceneMovie : GUIWindow
                         // "<N>" sets the speed for the text after it: "Hi<5>there" gives "Hi" at
                         // 10 and "there" at 5. ReadWord stops on '>', and the loop's own step
                         // skips it.
-                        tTextSpeed = float.Parse(ReadWord(tTextStr, ref tStart, '>'));
+                        tTextSpeed = float.Parse(ReadWord(tTextStr, ref tStart, '>'), System.Globalization.CultureInfo.InvariantCulture);
                         break;
                     default:
                         tTextBuilder.Append(item);
@@ -1341,7 +1342,7 @@ public class GUISceneMovie : GUIWindow
             Vector3 t_offset = Vector3.zero;
 
             if (offsetStr != null)
-                t_offset = ParseAbsoluteVector(offsetStr, true); // is a vector itself
+                t_offset = ParseAbsoluteVector(offsetStr, false); // is a vector itself
 
 
             m_cha = ParseCha(targetStr);
