@@ -1885,7 +1885,7 @@ public class NetReceiver : Singleton<NetReceiver>
         GameDataManager.DeleteAllProtoData();
     }
     [PacketHandlerAttribute(PacketOpcode.GS2C_RegenTiLi, typeof(GS2C_RegenTiLi))]
-    public void Recv_GS2C_DeleteAllTmpProto(GS2C_RegenTiLi _protoObj)
+    public void Recv_GS2C_RegenTiLi(GS2C_RegenTiLi _protoObj)
     {
         // The radar is hidden before the error check, so it also clears on failure.
         GUIRadar.Hide();
