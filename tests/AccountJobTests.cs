@@ -3,9 +3,9 @@ using System.IO;
 using UnityEngine;
 using Xunit;
 
-// The account and session jobs: quick login (J2), find password (J4), remember login (J5), change
-// password (J6), bind a guest (J7), log out (J8), rename (J9), delete data (J10), quit (J11) and
-// reconnect (J12).
+// The account and session jobs: quick login, find password, remember login, change
+// password, bind a guest, log out, rename, delete data, quit and
+// reconnect.
 public class AccountJobTests : PlayerSession
 {
     static bool Shows(string _text) { return Player.Show().Contains(_text); }

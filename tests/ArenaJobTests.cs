@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// The rank, arena, guard/grab and duel jobs (J51-J61). Opponents are other accounts of the server
+// The rank, arena, guard/grab and duel jobs. Opponents are other accounts of the server
 // stand-in, made here with AddAccount.
 public class ArenaJobTests : PlayerSession
 {

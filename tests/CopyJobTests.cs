@@ -3,9 +3,9 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// The copy jobs: pick a castle on the map (J36), enter its copy (J37), the fight that the game's own
-// code runs to its end (J39) and the reward that returns to the map (J40), leaving a copy (J45),
-// buying stamina (J44); and the team too small for the copy, which is refused before anything is sent.
+// The copy jobs: pick a castle on the map, enter its copy, the fight that the game's own
+// code runs to its end and the reward that returns to the map, leaving a copy,
+// buying stamina; and the team too small for the copy, which is refused before anything is sent.
 public class CopyJobTests : PlayerSession
 {
     // A player past the tutorials (every teaching step done), and as _further makes it, logs in to the map.

@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// The heroes and items jobs (J22-J35): GUIPackageHero from GUIMain's heroes button, and the city's
+// The heroes and items jobs: GUIPackageHero from GUIMain's heroes button, and the city's
 // hotel, smith, trainer and merchant windows, reached by a tap on the NPC in the first castle's city.
 // The seed player's package, as the window sorts it: 1 exp scroll x5, 2 break crystal x10,
 // 3 sword plan, 4 medal x12, 5 fire stone, 6 chain mail, 7 steel blade Lv.10, 8 iron sword,

@@ -3,7 +3,7 @@ using System.IO;
 using UnityEngine;
 using Xunit;
 
-// The login jobs: register (J3), e-mail login (J1), and the recharge that billing leaves unpaid (J104).
+// The login jobs: register, e-mail login, and the recharge that billing leaves unpaid.
 public class LoginJobTests : PlayerSession
 {
     [Fact]

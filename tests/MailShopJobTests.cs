@@ -5,7 +5,7 @@ using System.Net.Sockets;
 using UnityEngine;
 using Xunit;
 
-// Mail and world chat (J88-J95), shops and exchanges (J96-J101).
+// Mail and world chat, shops and exchanges.
 public class MailShopJobTests : PlayerSession
 {
     static pdata.PlayerEntry Client { get { return Singleton<GameDataManager>.Instance.GetClientData<pdata.PlayerEntry>(); } }
@@ -36,7 +36,7 @@ public class MailShopJobTests : PlayerSession
     }
 
     [Fact]
-    public void J88_OpeningTheMailBoxReadsTheNewestMailAndTheBadgeFollows()
+    public void OpeningTheMailBoxReadsTheNewestMailAndTheBadgeFollows()
     {
         Register("reader@example.com");
         Assert.Equal("2", MailBadge());
@@ -50,7 +50,7 @@ public class MailShopJobTests : PlayerSession
     }
 
     [Fact]
-    public void J89_MoreFetchesTheOlderPageAndANewMailArrivesWhileTheBoxIsOpen()
+    public void MoreFetchesTheOlderPageAndANewMailArrivesWhileTheBoxIsOpen()
     {
         GUIMail.NoMoreMail = false;
         GameServer.Account account = m_server.AddAccount("keeper@example.com", "secret1");
@@ -69,7 +69,7 @@ public class MailShopJobTests : PlayerSession
     }
 
     [Fact]
-    public void J90_ClaimingTheAttachmentGivesGoldAndItemsOnce()
+    public void ClaimingTheAttachmentGivesGoldAndItemsOnce()
     {
         Register("claimer@example.com");
         int scrolls = Client.PackageList.Find(i => i.LogicID == 1061).OverlayNum;
@@ -83,7 +83,7 @@ public class MailShopJobTests : PlayerSession
     }
 
     [Fact]
-    public void J91_AMailWithItsAttachmentIsKeptThenDeletedOnceClaimed()
+    public void AMailWithItsAttachmentIsKeptThenDeletedOnceClaimed()
     {
         Register("deleter@example.com");
         OpenMail();
@@ -103,7 +103,7 @@ public class MailShopJobTests : PlayerSession
     }
 
     [Fact]
-    public void J92_ClearAllEmptiesTheBoxAndItsReadingPane()
+    public void ClearAllEmptiesTheBoxAndItsReadingPane()
     {
         Register("clearer@example.com");
         OpenMail();
@@ -118,7 +118,7 @@ public class MailShopJobTests : PlayerSession
     }
 
     [Fact]
-    public void J93_AMaskedKindOfMailStopsArriving()
+    public void AMaskedKindOfMailStopsArriving()
     {
         GameServer.Account account = m_server.AddAccount("masker@example.com", "secret1");
         Login("masker@example.com");
@@ -136,7 +136,7 @@ public class MailShopJobTests : PlayerSession
     }
 
     [Fact]
-    public void J94_TheFeedbackMailOpensTheAnswerPage()
+    public void TheFeedbackMailOpensTheAnswerPage()
     {
         GameServer.Account account = m_server.AddAccount("writer@example.com", "secret1");
         lock (m_server.Sync) account.Player.Mails.RemoveAt(0);
@@ -184,7 +184,7 @@ public class MailShopJobTests : PlayerSession
     }
 
     [Fact]
-    public void J95_AWorldLineShowsHereAndComesFromAnotherAccountsGame()
+    public void AWorldLineShowsHereAndComesFromAnotherAccountsGame()
     {
         Register("talker@example.com");
         Do("type ChatInputText hello realm");
@@ -197,7 +197,7 @@ public class MailShopJobTests : PlayerSession
     }
 
     [Fact]
-    public void J95_WorldChatStaysClosedBeforeEnoughClearedCopies()
+    public void WorldChatStaysClosedBeforeEnoughClearedCopies()
     {
         GameServer.Account account = m_server.AddAccount("novice@example.com", "secret1");
         lock (m_server.Sync) account.Player.WorldChannelFinishedCopyNum = 2;
@@ -234,7 +234,7 @@ public class MailShopJobTests : PlayerSession
     }
 
     [Fact]
-    public void J96_BuyingFromTheTreasureShopTakesItsGoldAndStock()
+    public void BuyingFromTheTreasureShopTakesItsGoldAndStock()
     {
         Open<GUIMerchant>("buyer@example.com", 700);
         int owned = Client.PackageList.Count(i => i.LogicID == 2003);
@@ -254,7 +254,7 @@ public class MailShopJobTests : PlayerSession
     }
 
     [Fact]
-    public void J96_EachShopPaysInItsOwnCurrency()
+    public void EachShopPaysInItsOwnCurrency()
     {
         Open<GUIMerchant>("elite@example.com", 900);
         string lines = ServerLines(() => Do("tap BuyItemBtn"), 5);
@@ -274,7 +274,7 @@ public class MailShopJobTests : PlayerSession
     }
 
     [Fact]
-    public void J97_ARefreshRestocksTheShopForItsPrice()
+    public void ARefreshRestocksTheShopForItsPrice()
     {
         Open<GUIMerchant>("restock@example.com", 700, p => p.TrItems[0].Num = 1 << 16 | 1);
         Do("tap RefershBtn");
@@ -288,7 +288,7 @@ public class MailShopJobTests : PlayerSession
     }
 
     [Fact]
-    public void J98_TheItemExchangeTakesTheItemsForItsGold()
+    public void TheItemExchangeTakesTheItemsForItsGold()
     {
         Open<GUIExMerchant>("trader@example.com", 600);
         Assert.Contains(LocalText.GetString(2234, 150, 1, 1), Player.Show());
@@ -302,7 +302,7 @@ public class MailShopJobTests : PlayerSession
     }
 
     [Fact]
-    public void J98_AnExchangeCountsTheItemInEveryStack()
+    public void AnExchangeCountsTheItemInEveryStack()
     {
         // 7 exp scrolls asked for, held as 5 and 3
         Open<GUIExMerchant>("stacks@example.com", 600, p =>
@@ -320,7 +320,7 @@ public class MailShopJobTests : PlayerSession
     }
 
     [Fact]
-    public void J99_MedalsOfOneKindAreExchangedForTheChosenMedal()
+    public void MedalsOfOneKindAreExchangedForTheChosenMedal()
     {
         Open<GUIMedalEx>("medal@example.com", 1200);
         Do("tap HeroItemSlotPrefab(Clone)#2");
@@ -338,7 +338,7 @@ public class MailShopJobTests : PlayerSession
     }
 
     [Fact]
-    public void J99_AMedalIsNotExchangedForItself()
+    public void AMedalIsNotExchangedForItself()
     {
         Open<GUIMedalEx>("same@example.com", 1200);
         Do("tap HeroItemSlotPrefab(Clone)");
@@ -350,7 +350,7 @@ public class MailShopJobTests : PlayerSession
     }
 
     [Fact]
-    public void J100_RestedHeroesMobilityBecomesHonorAndFeat()
+    public void RestedHeroesMobilityBecomesHonorAndFeat()
     {
         Open<GUIMobilityEx>("mobile@example.com", 1300);
         Do("tap ExchangeBtn");
@@ -363,7 +363,7 @@ public class MailShopJobTests : PlayerSession
     }
 
     [Fact]
-    public void J101_TheCampaignStepTakesGoldAndItemsForItsPrize()
+    public void TheCampaignStepTakesGoldAndItemsForItsPrize()
     {
         Open<GUICampaignEx>("campaign@example.com", 1500);
         int scrolls = Client.PackageList.Find(i => i.LogicID == 1061).OverlayNum;

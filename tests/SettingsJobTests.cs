@@ -3,9 +3,9 @@ using System.IO;
 using UnityEngine;
 using Xunit;
 
-// The settings and views: music (J13), vibrate (J14), UI language (J15), the chat language tab (J16) and
-// panel (J17), help pages (J18), hero, item and enemy info (J19), the story movie and its skip (J20), the
-// replay of a fight report (J21).
+// The settings and views: music, vibrate, UI language, the chat language tab and
+// panel, help pages, hero, item and enemy info, the story movie and its skip, the
+// replay of a fight report.
 public class SettingsJobTests : PlayerSession, IDisposable
 {
     static GUIManager Gui { get { return Singleton<Globals>.Instance.MGUIManager; } }

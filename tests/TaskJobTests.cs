@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using Xunit;
 
-// Tasks, daily reward, VIP, share, promotion code, more apps and the newbie guide (J102-J109).
+// Tasks, daily reward, VIP, share, promotion code, more apps and the newbie guide.
 public class TaskJobTests : PlayerSession
 {
     // Logs in an account of the server stand-in whose player _change set up first.

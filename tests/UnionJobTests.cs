@@ -7,7 +7,7 @@ using GameServer;
 using UnityEngine;
 using Xunit;
 
-// The union jobs (J62-J87): unions made by the server stand-in's accounts; a second account made
+// The union jobs: unions made by the server stand-in's accounts; a second account made
 // by the test applies, is invited, is kicked. Another account's turn starts the game anew.
 public class UnionJobTests : PlayerSession
 {
