@@ -1,199 +1,342 @@
-using System;
-using System.Collections.Generic;
-using pdata;
-using proto;
 using UnityEngine;
+using pdata;
+using System.Collections.Generic;
+using proto;
+using PlayerEntry = pdata.PlayerEntry;
 
-public class DuelContextMenu : PopupMenu
-{
-	public	UILabel		Name;
-	public	UILabel		UnionName;
-	public	UIButton	ChallengeBtn;
-	public	UISprite	BGSprite;
-    public	UILabel		UnionNote;
+/// <summary>
+/// Hero selection screen for the duel with three teams of four. In PrepareHeroes the teams are
+/// built for entry, in Check the player's own guard teams are shown, and in Challenge an opponent's
+/// teams are shown against the player's own.
+/// </summary>
+public class GUIDuelHero : GUIHero {
+    public enum DuelState {
+        PrepareHeroes,
+        Check,
+        Challenge
+    };
 
-    GS2C_ListDuel.DuelPlayer m_playerData;
+    public DuelHeroList[] Formation;
 
-    public GS2C_ListDuel.DuelPlayer PlayerData { get { return m_playerData; } }
+    public UILabel Title;
 
-    /// <summary>
-    /// The challenge handler reads PlayerData when clicked, so it always uses the duel player from
-    /// the most recent Show call.
-    /// </summary>
-    public override void  Awake()
-    {
+    public UIButton EnterDuelBtn;
+    public UIButton RuleButton;
+    public UnionFRulePopup RulePanel;
+    public ScrollTextArea StartDuelDesc;
+
+    private DuelState m_currState;
+
+    private bool m_defaultSelected;
+
+    GS2C_ListDuel.DuelPlayer m_challengePlayer;
+
+    public override void Awake() {
         base.Awake();
-        UIEventListener.Get(ChallengeBtn.gameObject).onClick = (GameObject go) =>
-        {
-            Singleton<Globals>.Instance.MGUIManager.CreateWindow<GUIDuelHero>((GUIDuelHero _gui) => {
-                _gui.Show(GUIDuelHero.DuelState.Challenge, PlayerData);
-            });
-            // The menu is hidden only after the window request is issued, so one click both opens
-            // the challenge and closes this menu.
-            gameObject.SetActive(false);
-        };
+
+        UIEventListener.Get(RuleButton.gameObject).onClick = BtnEvent;
+        UIEventListener.Get(EnterDuelBtn.gameObject).onClick = BtnEvent;
     }
-
-    public void Show(GS2C_ListDuel.DuelPlayer _playerData)
-    {
-        m_playerData = _playerData;
-
-        Name.text = Utils.GetVipColorName(_playerData.Vip, _playerData.Name);
-
-        if (!string.IsNullOrEmpty(PlayerData.Union))
-        {
-            UnionName.text = "(" + _playerData.Union + ")";
-        }
-        else
-        {
-            UnionName.text = string.Empty;
-        }
-        
-        // The note depends on whether the local player belongs to a union, not on the listed
-        // opponent's union.
-        pdata.PlayerEntry playerEntry = Singleton<GameDataManager>.Instance.GetClientData<pdata.PlayerEntry>();
-        if (string.IsNullOrEmpty(playerEntry.UnionId))
-        {
-            UnionNote.gameObject.SetActive(false);
-        }
-        else
-        {
-            UnionNote.gameObject.SetActive(true);
-        }
-
-        // Challenge is disabled for the player's own entry and for opponents whose defenders sum
-        // to zero.
-        if (PlayerData.Pid.Equals(playerEntry.Pid))
-        {
-            ChallengeBtn.isEnabled = false;
-        }
-        else
-        {
-            ChallengeBtn.isEnabled = DuelListItem.GetGuardRemainNum(PlayerData.Guard) > 0;
-        }
-
-        Popup(-10000, -10000);
-    }
-}
-
-public class DuelHeroList : MonoBehaviour 
-{
-	public	UIScrollList	HeroList;
-	public	UIButton		OperationBtn;
-	public	UISprite		FlashBG;
-	public	UISprite		PreparedSign;
-    public	UILabel			LiveLabel;
-    public	GameObject		OwnFormation;
-	public	UISprite		VSPic;
-
-	private bool			m_canChallenge;
-
-	public	bool			Prepared
-	{
-		get{ return m_prepared; }
-		set
-		{
-			m_prepared = value;
-			PreparedSign.spriteName = m_prepared ? "tick" : "question";
-		}
-	}
-
-	public	bool			Flash
-	{
-		get{ return m_flash.EnableFlash; }
-		set
-		{
-			m_flash.EnableFlash = value;
-			FlashBG.gameObject.SetActive( value );
-		}
-	}
 
     /// <summary>
-    /// Live, Prepared and CanChallenge all write PreparedSign.spriteName, and Live and CanChallenge
-    /// both write the list alpha, so whichever is set last decides what shows.
+    /// The rule text depends on state. In Check the rule button is hidden, so no text is shown.
     /// </summary>
-    public int Live
-    {
-        get { return m_live; }
-        set
-        {
-            m_live = value;
-            if (m_live == 0)
-            {
-                PreparedSign.spriteName = "MissingPickItem";
-                HeroList.m_mainPanel.alpha = 0.5f;
+    private void BtnEvent(GameObject _obj) {
+        if (_obj == RuleButton.gameObject) {
+            PlayerEntry t_entry = Singleton<GameDataManager>.Instance.GetClientData<PlayerEntry>();
+            if (m_currState == DuelState.PrepareHeroes) {
+                RulePanel.Show(LocalText.GetString(eTextID.eDUEL_PREPARE_RULE_MSG, t_entry.DuelGainCoinPerMinute));
+            } else if (m_currState == DuelState.Challenge) {
+                RulePanel.Show(LocalText.GetString(eTextID.eDUEL_CHALLENGE_HELP, t_entry.DuelChallengeCoin));
             }
-            else
-            {
-                PreparedSign.spriteName = "tick";
-                HeroList.m_mainPanel.alpha = 1f;
-            }
-            LiveLabel.gameObject.SetActive(true);
-            // With 2 live and a DuelFormationLive of 3, this reads "(2/3)".
-            LiveLabel.text = "(" + m_live + "/" + Singleton<GameDataManager>.Instance.GetClientData<pdata.PlayerEntry>().DuelFormationLive + ")";
+        } else if (_obj == EnterDuelBtn.gameObject) {
+            string t_str = LocalText.GetString(eTextID.eJUST_ENTER_DUEL_PROMPT);
+            GUIDialog.PopupYesNoDialog(t_str, () => {                
+                List<pdata.Hero> t_duelHeroes = new List<pdata.Hero>();
+                // Heroes are collected team by team in Formation order, so the request lists team
+                // 0 first.
+                GetPrepareDuelHeroes(t_duelHeroes);
+                Singleton<NetSender>.Instance.Request_C2GS_EnterDuel(t_duelHeroes);
+            }, null);
         }
     }
 
-    public	bool			CanChallenge
-	{
-		get{ return m_canChallenge; }
-		set
-		{
-			m_canChallenge = value;
+    /// <summary>
+    /// Resets the team flags, then lays out the window for the given state. _challengePlayer is
+    /// used only in Challenge and must not be null there.
+    /// </summary>
+    public void Show(DuelState _state, GS2C_ListDuel.DuelPlayer _challengePlayer = null) {
+        m_currState = _state;
 
-			if( value ) 
-			{ 
-				OperationBtn.gameObject.SetActive( true );
-				PreparedSign.gameObject.SetActive( false );
-			}
-			else        
-			{ 
-				OperationBtn.gameObject.SetActive( false );
-				PreparedSign.gameObject.SetActive( true );
-				PreparedSign.spriteName = "MissingPickItem";
-			}
+        foreach (var formation in Formation) {
+            formation.Flash = false;
+            formation.Prepared = false;
+        }
+			
+        // The flag makes HeroItemTappedEvent ignore the tap raised by the default selection, so no
+        // hero is added to a team.
+        m_defaultSelected = true;
+        HeroList.SelectDefaultOne();
+        m_defaultSelected = false;
 
-			// A formation that cannot be challenged is dimmed to half alpha together with the VS
-			// picture.
-			float alpha = m_canChallenge ? 1f : 0.5f;
-			HeroList.m_mainPanel.alpha = alpha;
-			VSPic.alpha = alpha;
-		}
-	}
+        Singleton<Globals>.Instance.MGUIManager.HideWindow<GUIDuel>();
+        if (m_currState == DuelState.PrepareHeroes) {
+            GUIManager.SetText(Title, eTextID.eDUEL_TITLE);
+            GUIManager.SetText(RuleButton, eTextID.eDUEL_PREPARE_RULE);
+            GUIManager.SetText(EnterDuelBtn, eTextID.eDUEL_PREPAREING_BUTTONTXT_1);
+            foreach (var formation in Formation) {
+                formation.HeroList.SetSelectChangeEvent(FormationListHeroItemSelected, true);
+                formation.OperationBtn.gameObject.SetActive(false);
+                formation.OwnFormation.SetActive(false);
+            }
+            // The first team is the one that receives tapped heroes. Entering stays disabled until
+            // all teams are full.
+            Formation[0].Flash = true;
+            EnterDuelBtn.isEnabled = false;
+            StartDuelDesc.gameObject.SetActive(false);
+        } else if (m_currState == DuelState.Check) {
+            GUIManager.SetText(Title, eTextID.eDUELEDIT_PANNEL);
+            RuleButton.gameObject.SetActive(false);
+            EnterDuelBtn.gameObject.SetActive(false);
+            StartDuelDesc.gameObject.SetActive(false);
+			
+            List<HeroListItem> t_list = new List<HeroListItem>();
+            GS2C_ListDuel t_duelData = Singleton<GameDataManager>.Instance.GetServerData<GS2C_ListDuel>();
+            foreach (var serData in t_duelData.GuardHeroes) {
+                HeroListItem t_item = (HeroListItem)GameObject.Instantiate(Singleton<Globals>.Instance.MEffectManager.HeroListItemPrefab);
+                t_item.HeroData = GameDataManager.ConvertServerToClient<pdata.Hero>(serData, null);
+                t_list.Add(t_item);
+            }
+            for (int i = 0; i < Formation.Length; ++i) {
+                Formation[i].HeroList.SetSelectChangeEvent(FormationListHeroItemSelected, false);
+                Formation[i].OperationBtn.gameObject.SetActive(false);
+                Formation[i].OwnFormation.SetActive(false);
+                // Guard heroes are stored as consecutive groups of four per team. Min keeps
+                // GetRange inside the list when the last group is short.
+                int t_startIdx = i * 4;
+                RefreshFightHeroListImpl(Formation[i].HeroList, t_list.GetRange(t_startIdx, Mathf.Min(4, t_list.Count - t_startIdx)));
+                // dGuard packs one byte per team, e.g. 0x00020304 gives team 0 a value of 4, team
+                // 1 a value of 3 and team 2 a value of 2.
+                Formation[i].Live = (t_duelData.dGuard & (255 << (i * 8))) >> (i * 8);
+            }
+            for (int i = 0; i < HeroList.Count; ++i) {
+                HeroListItem t_heroItem = (HeroListItem)HeroList.GetItem(i);
+                // Heroes are matched by LogicID, and each hero already on guard is marked as in a
+                // fight.
+                if (t_list.Find((h) => {
+                        return h.HeroData.Attrs.BaseAttr.LogicID == t_heroItem.HeroData.Attrs.BaseAttr.LogicID;
+                    }) != null) {
+                    t_heroItem.HeaderSlot.SetFightEnable(true);
+                }
+            }
+            // These items were built only to hand their data to the team lists and to do the
+            // matching, so they are destroyed here.
+            foreach (var item in t_list) {
+                Destroy(item.gameObject);
+            }
+            t_list.Clear();
+        } else if (m_currState == DuelState.Challenge) {
+            GUIManager.SetText(Title, eTextID.eCHALLENGE_PLAYER_1);
+            GUIManager.SetText(RuleButton, eTextID.eCHALLENGE_PLAYER_2);
+            EnterDuelBtn.gameObject.SetActive(false);
+            m_challengePlayer = _challengePlayer;
 
-	public FightHeroItem[] OwnHeroes;
-	private FlashLogic m_flash = new FlashLogic( 0.3f, 0.5f, 1f, 0, true );
+            GS2C_ListDuel t_duelData = Singleton<GameDataManager>.Instance.GetServerData<GS2C_ListDuel>();
+            List<pdata.Hero> serData = GameDataManager.ConvertServerObjList<pdata.Hero>(t_duelData.GuardHeroes, null);
+            for (int i = 0; i < Formation.Length; ++i) {
+                RefreshOtherHeroList(Formation[i].HeroList, i);
+                // The opponent's Guard uses the same one-byte-per-team packing. A team whose value
+                // is 0 cannot be challenged.
+                int t_guardLive = (m_challengePlayer.Guard & (255 << (i * 8))) >> (i * 8);
+                Formation[i].Live = t_guardLive;
+                Formation[i].CanChallenge = t_guardLive > 0;
+                int t_startIdx = i * 4;
+                Formation[i].SetOwnFormation(serData.GetRange(t_startIdx, Mathf.Min(4, serData.Count - t_startIdx)));
+                UIEventListener.Get(Formation[i].OperationBtn.gameObject).onClick = FormationChallengeBtnEvt;
+            }
+            string t_str = LocalText.GetString(eTextID.eDUEL_CHALLENGE_DESC, Utils.GetVipColorName(m_challengePlayer.Vip, m_challengePlayer.Name), m_challengePlayer.Debuff, m_challengePlayer.DuelCoin);
+            StartDuelDesc.SetText(t_str);
 
-	private	bool	m_prepared;
-    private int m_live;
+            HeroList.gameObject.SetActive(false);
+        }
+    }
 
-	public void Awake()
-	{
-		m_flash.AddFlashWidget( FlashBG );
-	}
+    void FormationChallengeBtnEvt(GameObject _obj) {
+        GS2C_ListDuel t_duelData = Singleton<GameDataManager>.Instance.GetServerData<GS2C_ListDuel>();
+        PlayerEntry t_entry = Singleton<GameDataManager>.Instance.GetClientData<PlayerEntry>();
 
-	public void Update()
-	{
-		m_flash.Update();
-	}
+        // A challenge needs earned duel coins of at least DuelChallengeCoin. This is checked
+        // before anything else.
+        if (t_duelData.EarnDuelCoins < t_entry.DuelChallengeCoin) {
+            Singleton<Globals>.Instance.MGUIManager.PopupTextPrompt(LocalText.GetString(eTextID.eDUEL_CHALLENGE_BAO, t_entry.DuelChallengeCoin), UILabel.UIColorType.NothingColor);
+            return;
+        }
 
-	/// <summary>
-	/// _list must hold at least OwnHeroes.Length entries, or indexing throws. Any extra entries are
-	/// ignored.
-	/// </summary>
-	public	void	SetOwnFormation( List<pdata.Hero> _list )
-	{
-		for( int i=0;i<OwnHeroes.Length;i++)
-		{
-			OwnHeroes[i].HeroData = _list[i];
-			OwnHeroes[i].ItemClickEvent = OwnFormationHeroClickEvt;
-		}
-	}
+        for (int i = 0; i < Formation.Length; ++i) {
+            if (Formation[i].OperationBtn.gameObject == _obj) {
+                int t_challengeFormationIdx = i;
+                string t_str;
+                // Once the free challenges are used up, each further challenge costs
+                // DuelChallengeMoreGold, and there is no prompt if gold is short.
+                if (t_entry.dChallengeNum >= t_entry.DuelChallengeNum) {
+                    if (!Singleton<GameDataManager>.Instance.TestHasEnoughGold(t_entry.DuelChallengeMoreGold)) {
+                        return;
+                    }
+                    // The team number shown is 1-based.
+                    t_str = LocalText.GetString(eTextID.eCHALLENGE_ASK_1, t_entry.DuelChallengeNum, t_entry.DuelChallengeMoreGold, t_entry.DuelChallengeCoin, Utils.GetVipColorName(m_challengePlayer.Vip, m_challengePlayer.Name), t_challengeFormationIdx + 1, m_challengePlayer.DuelCoin);
+                } else {
+                    t_str = LocalText.GetString(eTextID.eCHALLENGE_ASK_2, t_entry.DuelChallengeNum - t_entry.dChallengeNum, t_entry.DuelChallengeNum, t_entry.DuelChallengeCoin, Utils.GetVipColorName(m_challengePlayer.Vip, m_challengePlayer.Name), t_challengeFormationIdx + 1, m_challengePlayer.DuelCoin);
+                }
+                GUIDialog.PopupYesNoDialog(t_str, () => {
+                    GUILoading.Show();
+                    Singleton<NetSender>.Instance.Request_C2GS_StartDuel(t_entry.dChallengeNum, m_challengePlayer, t_challengeFormationIdx);
+                }, null);
+                break;
+            }
+        }
+    }
 
-	private void			OwnFormationHeroClickEvt( GameObject _obj )
-	{
-		var item = _obj.GetComponentInChildren<FightHeroItem>();
+    void RefreshOtherHeroList(UIScrollList _list, int _teamIdx) {
+        _list.ClearList(true);
+        for (int i = 0; i < 4; ++i) {
+            // The opponent's Formation holds four entries per team, so this index needs at least
+            // (team + 1) * 4 entries.
+            proto.SkillLevel t_ser = m_challengePlayer.Formation[_teamIdx * 4 + i];
+            FightHeroItem t_item = (FightHeroItem)GameObject.Instantiate(Singleton<Globals>.Instance.MEffectManager.FightHeroItemPrefab);
+            t_item.HeroData = UnionFightListMenu.GetSimpleHero(GameDataManager.ConvertServerToClient<pdata.SkillLevel>(t_ser, null));
+            _list.AddItem(t_item);
+            t_item.HeaderSlot.APText.text = string.Empty;
+            t_item.HeaderSlot.HPText.text = string.Empty;
 
-		GUIChaInfo.ShowCharInfo( item.HeroData, item.PassiveSkillAttr, GUIManager.GetUIScreenPos(item), true );
-	}
+            // The first and fourth slots hide the header and type icon.
+            if (i == 0 || i == 3) {
+                t_item.HeaderSlot.HeroHeaderPS.gameObject.SetActive(false);
+                t_item.HeaderSlot.TypeIcon.gameObject.SetActive(false);
+            }
+        }
+        _list.ArrageItems(false, false);
+    }
+
+    /// <summary>
+    /// In PrepareHeroes, selecting a hero in a team removes it and frees it in the main list. In
+    /// Check, selecting a hero shows its info.
+    /// </summary>
+    void FormationListHeroItemSelected(UIListItem _item) {        
+        if (m_currState == DuelState.PrepareHeroes) {
+            UIScrollList t_list = _item.GetComponentInParent<UIScrollList>();
+            for (int i = 0; i < Formation.Length; ++i) {
+                DuelHeroList formation = Formation[i];
+                if (formation.HeroList == t_list) {
+                    FightHeroItem t_curitem = (FightHeroItem)_item;
+                    for (int j = 0; j < HeroList.Count; ++j) {
+                        HeroListItem t_heroListItem = (HeroListItem)HeroList.GetItem(j);
+                        if (t_heroListItem.HeroData.Id.Equals(t_curitem.HeroData.Id)) {
+                            t_heroListItem.HeaderSlot.SetFightEnable(false);
+                            break;
+                        }
+                    }
+                    formation.HeroList.RemoveItem(_item);
+                    formation.HeroList.ArrageItems(false, false);
+                    SelectFlashHeroList();
+                    StartFightHeroesMoveAni(_item, HeroList);
+                    break;
+                }
+            }
+        } else if (m_currState == DuelState.Check) {
+            FightHeroItem t_curitem = (FightHeroItem)_item;
+            GUIChaInfo.ShowCharInfo(t_curitem.HeroData, t_curitem.PassiveSkillAttr, GUIManager.GetUIScreenPos(t_curitem));
+        }
+    }
+
+    /// <summary>
+    /// Flash marks the first team still under four, which receives the next hero. Entering is
+    /// enabled only when every team has four.
+    /// </summary>
+    void SelectFlashHeroList() {
+        foreach (DuelHeroList formation in Formation) {
+            formation.Flash = false;
+            formation.Prepared = false;
+        }
+        foreach (DuelHeroList formation in Formation) {			
+            if (formation.HeroList.Count < 4) {
+                formation.Flash = true;
+                break;
+            }
+        }
+        bool t_canEnter = true;
+        foreach (DuelHeroList formation in Formation) {
+            formation.Prepared = formation.HeroList.Count >= 4;
+            t_canEnter = formation.Prepared && t_canEnter;
+        }
+        EnterDuelBtn.isEnabled = t_canEnter;
+    }
+
+    /// <summary>
+    /// Returns the count of heroes across all teams. When _list is given, it also adds them in team
+    /// order.
+    /// </summary>
+    int GetPrepareDuelHeroes(List<pdata.Hero> _list = null) {
+        int t_num = 0;
+        foreach (DuelHeroList formation in Formation) {
+            t_num += formation.HeroList.Count;
+            if (_list != null) {
+                for (int i = 0; i < formation.HeroList.Count; ++i) {
+                    _list.Add(((FightHeroItem)formation.HeroList.GetItem(i)).HeroData);
+                }
+            }
+        }
+        return t_num;
+    }
+
+    DuelHeroList GetFlashHeroList() {
+        foreach (DuelHeroList formation in Formation) {
+            if (formation.Flash) {
+                return formation;
+            }
+        }
+        return null;
+    }
+
+    protected override void HeroItemTappedEvent(HeroListItem _item) {
+        if (m_defaultSelected) {
+            return;
+        }
+        if (m_currState == DuelState.PrepareHeroes) {
+            int t_preparedNum = GetPrepareDuelHeroes();
+            // A tap is ignored once 12 heroes are placed or the hero is already in a team.
+            if (t_preparedNum < 12 && !_item.HeaderSlot.IsFightEnabled()) {
+                DuelHeroList t_formationList = GetFlashHeroList();
+                if (t_formationList != null) {
+                    StartFightHeroesMoveAni(_item, t_formationList);
+                    // The team is rebuilt from a sorted copy that includes the new hero.
+                    // ClearList(false) keeps the existing items so they can be added again.
+                    List<FightHeroItem> t_new = new List<FightHeroItem>();                    
+                    for (int i = 0; i < t_formationList.HeroList.Count; ++i) {
+                        t_new.Add((FightHeroItem)t_formationList.HeroList.GetItem(i));
+                    }
+                    FightHeroItem t_targetItem = (FightHeroItem)GameObject.Instantiate(Singleton<Globals>.Instance.MEffectManager.FightHeroItemPrefab);
+                    t_targetItem.HeroData = _item.HeroData;
+                    t_new.Add(t_targetItem);
+                    t_new.Sort(GetFightHeroItemCmp());
+
+                    t_formationList.HeroList.ClearList(false);
+                    foreach (FightHeroItem fightItem in t_new) {
+                        t_formationList.HeroList.AddItem(fightItem);
+                    }
+                    t_formationList.HeroList.ArrageItems(false, false);
+
+                    SelectFlashHeroList();
+                    _item.HeaderSlot.SetFightEnable(true);
+                }
+            }
+        }
+    }
+
+    /// <summary>
+    /// Closing brings back the lobby that Show hid.
+    /// </summary>
+    public override void Close() {
+        base.Close();
+        Singleton<Globals>.Instance.MGUIManager.ShowWindow<GUIDuel>(false);
+    }
 }
