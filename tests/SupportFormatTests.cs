@@ -2,7 +2,7 @@ using System;
 using Xunit;
 
 // The formatting and parsing rules that the windows' texts rest on: times, prices, joined lists and
-// text ids. Needs tests/Tests.csproj to reference 004_ZALROVIA (configs and texts come from its Resources).
+// text ids. Needs tests/Tests.csproj to reference Assembly-CSharp (configs and texts come from its Resources).
 public class SupportFormatTests
 {
     static SupportFormatTests() { LocalText.SetLocal(LocalText.Local.en_us); }
