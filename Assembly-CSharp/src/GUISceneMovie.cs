@@ -120,7 +120,7 @@ public class GUISceneMovie : GUIWindow
 
         float musicTime = Globals.Instance.MAudioManager.PlaySceneMovieMusic(0);
 
-        // testing
+        // Without a music length, the credits scroll for 120 s.
         if (musicTime <= 0)
             musicTime = 120;
 
