@@ -76,7 +76,7 @@ public class MailShopJobTests : PlayerSession
         OpenMail();
         Do("tap OperationBtn");
         Assert.True(Until(() => Client.Gold == 2300), Client.Gold.ToString());
-        Assert.Contains("prompt " + LocalText.GetString(1019, GUIManager.ComposeItemsString(Client.Mails[0].Attachments)), Player.Show());
+        Assert.True(Until(() => Player.Show().Contains("prompt " + LocalText.GetString(1019, GUIManager.ComposeItemsString(Client.Mails[0].Attachments)))), Player.Show());
         Assert.Equal(scrolls + 2, Client.PackageList.Find(i => i.LogicID == 1061).OverlayNum);
         Assert.True(Server("claimer@example.com").Mails[0].RecvAttach);
         Assert.DoesNotContain("button OperationBtn", Player.Show());
@@ -295,7 +295,7 @@ public class MailShopJobTests : PlayerSession
         Do("tap ExConfirmBtn");
         Dialog();
         Do("tap m_confirmBtn");
-        Assert.True(Until(() => Client.ExItemIdx == 1));
+        Assert.True(Until(() => Client.ExItemIdx == 1 && !Client.PackageList.Exists(i => i.LogicID == 3001)));
         Assert.Equal(2150, Client.Gold);
         Assert.DoesNotContain(Client.PackageList, i => i.LogicID == 3001);
         Assert.True(Until(() => Player.Show().Contains(LocalText.GetString(2237))));
@@ -315,7 +315,7 @@ public class MailShopJobTests : PlayerSession
         Do("tap ExConfirmBtn");
         Dialog();
         Do("tap m_confirmBtn");
-        Assert.True(Until(() => Client.ExItemIdx == 1));
+        Assert.True(Until(() => Client.ExItemIdx == 1 && Client.PackageList.Sum(i => i.LogicID == 1061 ? i.OverlayNum : 0) == 1));
         Assert.Equal(1, Client.PackageList.Where(i => i.LogicID == 1061).Sum(i => i.OverlayNum));
     }
 
@@ -370,7 +370,7 @@ public class MailShopJobTests : PlayerSession
         Do("tap ExchangeBtn");
         Dialog();
         Do("tap m_confirmBtn");
-        Assert.True(Until(() => Client.cExIdx == 1));
+        Assert.True(Until(() => Client.cExIdx == 1 && Client.PackageList.Exists(i => i.LogicID == 2004)));
         Assert.Equal(1900, Client.Gold);
         Assert.Equal(scrolls - 2, Client.PackageList.Find(i => i.LogicID == 1061).OverlayNum);
         Assert.Contains(Client.PackageList, i => i.LogicID == 2004);
