@@ -81,4 +81,22 @@ public class GameLogicTests
         Assert.Equal(GameEntity.ChaState.Die, cha.State);           // a dead unit stays dead
         Host.Reset();
     }
+
+    [Fact]
+    public void ANewStartEffectOutlivesTheOneItReplaces()
+    {
+        Host.Reset();
+        GameObject src = new GameObject("hero");
+        src.AddComponent<GameCha>();
+        Weapon weapon = src.AddComponent<Weapon>();
+        weapon.WeaponStartPrefab = new GameObject("fx");
+        Host.RunFrame();
+
+        weapon.StartAttackEffect();
+        Host.RunFrame();
+        weapon.StartAttackEffect();                                 // the first effect still shows
+        Host.RunFrame();
+        Assert.NotNull(weapon.WeaponStartInstance);                 // the second keeps its 1.5 s
+        Host.Reset();
+    }
 }

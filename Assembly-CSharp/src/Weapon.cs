@@ -149,6 +149,8 @@ public class Weapon : MonoBehaviour
 		}
 		inst.transform.localScale = Vector3.one;
 		inst.transform.forward = AttackSrc.transform.forward;
+		// destroy non-attach instance
+		DestroyWeaponStartInst();
 		// Default lifetime is 1.5 seconds; a Time in the skill's effect buff config replaces it,
 		// read at the skill's level.
 		m_weaponStartDuration = 1.5f;
@@ -158,9 +160,6 @@ public class Weapon : MonoBehaviour
             if (cfg.Time != null)
                 m_weaponStartDuration = cfg.Time.GetValue(AttachSkill.Level, 0);
         }
-		
-		// destroy non-attach instance
-		DestroyWeaponStartInst();
 		
 		// assign attach instance
 		WeaponStartInstance = inst;
