@@ -20,8 +20,8 @@ public class CommSkill333 : AwakeSkill
         m_skill = _awakeSkill;
         var cfg = m_skill.GetBuffConfig(2);
         m_rate = cfg.Rate.GetValue(m_skill.Level);
-        // Stored negative so DecreaseCD shortens cooldowns.
-        m_decCD = -cfg.DecCD.GetValue(m_skill.Level);
+        // DecreaseCD adds it to the elapsed time, so a positive value shortens cooldowns.
+        m_decCD = cfg.DecCD.GetValue(m_skill.Level);
         if (!sm_skillList.Contains(this))
             sm_skillList.Add(this);
     }
@@ -52,9 +52,9 @@ public class CommSkill333 : AwakeSkill
                 for (int i = 0; i < cha.GetSkillCount(); i++)
                 {
                     var gs = cha.GetSkill(i);
-                    // Applies to active skills and to any skill currently cooling down.
+                    // Applies to active skills that are cooling down.
                     if (gs.SkillAttr.SkillType == proto.SkillTypeEnum.Active
-                        || gs.IsCDTime())
+                        && gs.IsCDTime())
                     {
                         gs.DecreaseCD(m_decCD);
                     }
